@@ -1,0 +1,997 @@
+internal partial class Module1
+{
+	internal static unsafe int* dyy(std.ln* self, uint _Pos)
+	{
+		return (int*)(*(int*)self + (int)(_Pos * 4u));
+	}
+
+	internal static unsafe std.lo* blt(std.lo* self)
+	{
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+		return self;
+	}
+
+	internal static unsafe MDObjectFrame* dzi(std.lo* self, uint _Pos)
+	{
+		return (MDObjectFrame*)(*(int*)self + (int)(_Pos * 48u));
+	}
+
+	internal static unsafe void dfz(std.lo* self, MDObjectFrame* _Val)
+	{
+		uint end = (uint)(*(int*)((nint)self + 4));
+		bool inside = !((nuint)_Val >= end) && !((uint)(*(int*)self) > (nuint)_Val);
+		if (inside)
+		{
+			nint index = ((nint)_Val - *(int*)self) / 48;
+			if ((int)end == *(int*)((nint)self + 8))
+			{
+				dgb(self, 1u);
+			}
+			MDObjectFrame* source = (MDObjectFrame*)(index * 48 + *(int*)self);
+			MDObjectFrame* target = (MDObjectFrame*)(*(int*)((nint)self + 4));
+			bool constructed = false;
+			try
+			{
+				if (target != null)
+				{
+					cjs(target, source);
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete((void*)target, (void*)target);
+				}
+			}
+			*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 48;
+		}
+		else
+		{
+			if ((int)end == *(int*)((nint)self + 8))
+			{
+				dgb(self, 1u);
+			}
+			void* place = (void*)(*(int*)((nint)self + 4));
+			MDObjectFrame* target = (MDObjectFrame*)place;
+			bool constructed = false;
+			try
+			{
+				if (place != null)
+				{
+					cjs((MDObjectFrame*)place, _Val);
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete((void*)target, place);
+				}
+			}
+			*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 48;
+		}
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool dga(std.lo* self, MDObjectFrame* _Ptr)
+	{
+		return !((nuint)_Ptr >= (uint)(*(int*)((nint)self + 4))) && !((uint)(*(int*)self) > (nuint)_Ptr);
+	}
+
+	internal static unsafe void dgc(std.lo* self, MDObjectFrame* first, MDObjectFrame* last)
+	{
+	}
+
+	internal static unsafe std.mf* bmc(std.mf* self)
+	{
+		return self;
+	}
+
+	internal static unsafe uint dgf(std.lo* self, uint _Count)
+	{
+		uint grown;
+		uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) / 48);
+		uint half = capacity >> 1;
+		if (89478485u - half < capacity)
+		{
+			grown = 0u;
+		}
+		else
+		{
+			grown = half + capacity;
+		}
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal static unsafe std.mb* dgg(std.mb* self, int _Off)
+	{
+		*(int*)self = *(int*)self + _Off * 48;
+		return self;
+	}
+
+	internal static unsafe std.gz* dgh(std.gz* self, int _Off)
+	{
+		*(int*)self = *(int*)self + _Off * 48;
+		return self;
+	}
+
+	internal static unsafe void dgj(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.mf* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default;
+		dgr(_First, _Count, _Pval, _Al, 0, tag);
+	}
+
+	internal static unsafe MDObjectFrame* dgk(MDObjectFrame* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe MDObjectFrame* dgl(std.lo* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default;
+		return dgz(_First, _Last, _Ptr, (std.mf*)((nint)self + 12), 0, tag);
+	}
+
+	internal static unsafe int dgm(std.mb* self, std.gz* _Right)
+	{
+		return (*(int*)self - *(int*)_Right) / 48;
+	}
+
+	internal static unsafe int dgn(std.gz* self, std.gz* _Right)
+	{
+		return (*(int*)self - *(int*)_Right) / 48;
+	}
+
+	internal static unsafe MDObjectFrame* dgq(MDObjectFrame* self)
+	{
+		return null;
+	}
+
+	internal static unsafe MDObjectFrame* dgs(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.mf* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default;
+		return dgz(_First, _Last, _Dest, _Al, 0, tag);
+	}
+
+	internal static unsafe MDObjectFrame* dgt(std.mb* self)
+	{
+		return (MDObjectFrame*)(*(int*)self);
+	}
+
+	internal static unsafe void dgv(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		if (1 >= ((nint)_Last - (nint)_First) / 48)
+		{
+			return;
+		}
+		dhf(_First, _Last, _Pred, 0, 0);
+	}
+
+	internal static unsafe void dgw(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		dhg(_First, _Last, _Pred);
+	}
+
+	internal static unsafe void dgx(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		dhh(_First, _Last, _Pred, 0);
+	}
+
+	internal static unsafe void dgy(std.mf* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+	{
+		MDObjectFrame* target = _Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				cjs(_Pdest, _Src);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Pdest);
+			}
+		}
+	}
+
+	internal static unsafe void dyw(std.mf* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+	{
+		MDObjectFrame* target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				cjs(_Ptr, _Val);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Ptr);
+			}
+		}
+	}
+
+	internal static unsafe void dha(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		int offset;
+		MDObjectFrame* upperMid;
+		int doubleOffset;
+		uint step;
+		int count = (int)(((nint)_Last - (nint)_First) / 48);
+		if (40 < count)
+		{
+			step = (uint)((count + 1) / 8);
+			doubleOffset = (int)step * 96;
+			offset = (int)step * 48;
+			dhj(_First, (MDObjectFrame*)((nint)_First + offset), (MDObjectFrame*)(doubleOffset + (nint)_First), _Pred);
+			dhj((MDObjectFrame*)((nint)_Mid - offset), _Mid, (MDObjectFrame*)(offset + (nint)_Mid), _Pred);
+			upperMid = (MDObjectFrame*)((nint)_Last - offset);
+			dhj((MDObjectFrame*)((nint)_Last - doubleOffset), upperMid, _Last, _Pred);
+			dhj((MDObjectFrame*)((nint)_First + offset), _Mid, upperMid, _Pred);
+		}
+		else
+		{
+			dhj(_First, _Mid, _Last, _Pred);
+		}
+	}
+
+	internal static unsafe void dhb(MDObjectFrame* _Left, MDObjectFrame* _Right)
+	{
+		dhk(_Left, _Right);
+	}
+
+	internal static unsafe std.acf* dhc(std.acf* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	{
+		*(int*)self = *(int*)_Val1;
+		*(int*)((nint)self + 4) = *(int*)_Val2;
+		return self;
+	}
+
+	internal static unsafe MDObjectFrame* dhd(MDObjectFrame* _Src)
+	{
+		return _Src;
+	}
+
+	internal static unsafe int* dhe(MDObjectFrame* self)
+	{
+		return null;
+	}
+
+	internal static unsafe void dhg(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		int remaining;
+		int byteCount = (int)((nint)_Last - (nint)_First);
+		if (1 >= byteCount / 48)
+		{
+			return;
+		}
+		remaining = byteCount;
+		do
+		{
+			e.ace predicate = _Pred;
+			dhs(_First, _Last, predicate, 0);
+			_Last = (MDObjectFrame*)((nint)_Last - 48);
+			remaining = remaining - 48;
+		} while (1 < remaining / 48);
+	}
+
+	internal static unsafe MDObjectFrame* dhi(MDObjectFrame* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe void dhj(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		if (bov((MDDateTime*)_Mid, (MDDateTime*)_First))
+		{
+			dhk(_Mid, _First);
+		}
+		if (bov((MDDateTime*)_Last, (MDDateTime*)_Mid))
+		{
+			dhk(_Last, _Mid);
+		}
+		if (bov((MDDateTime*)_Mid, (MDDateTime*)_First))
+		{
+			dhk(_Mid, _First);
+		}
+	}
+
+	internal static unsafe MDObjectFrame** dhl(MDObjectFrame** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.acg* dhm(std.acg* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	{
+		*(int*)self = *(int*)_Val1;
+		*(int*)((nint)self + 4) = *(int*)_Val2;
+		return self;
+	}
+
+	internal static unsafe MDObjectFrame* dhn(MDObjectFrame* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe void dho(MDObjectFrame* _First, int _Hole, int _Bottom, MDObjectFrame* _Val, e.ace _Pred)
+	{
+		int child;
+		int top = _Hole;
+		child = _Hole * 2 + 2;
+		if (child < _Bottom)
+		{
+			do
+			{
+				nint childAddress = (nint)_First + child * 48;
+				if (bov((MDDateTime*)childAddress, (MDDateTime*)(childAddress - 48)))
+				{
+					child = child - 1;
+				}
+				cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)(child * 48 + (nint)_First));
+				_Hole = child;
+				child = child * 2 + 2;
+			} while (child < _Bottom);
+		}
+		if (child == _Bottom)
+		{
+			cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)((nint)_First + _Bottom * 48 - 48));
+			_Hole = _Bottom - 1;
+		}
+		dhr(_First, _Hole, top, _Val, _Pred);
+	}
+
+	internal static unsafe void dhp(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	{
+		dhs(_First, _Last, _Pred, 0);
+	}
+
+	internal static unsafe MDObjectFrame* dhq(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
+	{
+		MDObjectFrame* source;
+		MDObjectFrame* target = _Dest;
+		source = _Last;
+		while ((nint)source != (nint)_First)
+		{
+			source = (MDObjectFrame*)((nint)source - 48);
+			target = (MDObjectFrame*)((nint)target - 48);
+			cjv(target, source);
+		}
+		return target;
+	}
+
+	internal static unsafe void dhr(MDObjectFrame* _First, int _Hole, int _Top, MDObjectFrame* _Val, e.ace _Pred)
+	{
+		int parent = (_Hole - 1) / 2;
+		while (_Top < _Hole)
+		{
+			MDObjectFrame* parentFrame = (MDObjectFrame*)((nint)_First + parent * 48);
+			if (!bov((MDDateTime*)parentFrame, (MDDateTime*)_Val))
+			{
+				break;
+			}
+			cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), parentFrame);
+			_Hole = parent;
+			parent = (parent - 1) / 2;
+		}
+		cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), _Val);
+	}
+
+	internal static unsafe MDObjectFrame* dhq(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		while ((nint)_First != (nint)_Last)
+		{
+			_Last = (MDObjectFrame*)((nint)_Last - 48);
+			_Dest = (MDObjectFrame*)((nint)_Dest - 48);
+			cjv(_Dest, _Last);
+		}
+		return _Dest;
+	}
+
+	internal static unsafe void dht(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, e.ace _Pred, int* __unnamed005)
+	{
+		cjv(_Dest, _First);
+		dho(_First, 0, (int)(((nint)_Last - (nint)_First) / 48), _Val, _Pred);
+	}
+
+	internal static unsafe int dhx(ChronologicMotionOverlap* self, int layer, int numGroup)
+	{
+		return *(int*)((nint)brw(clr(), layer, numGroup) + 24);
+	}
+
+	internal static unsafe sbyte* dhz(rapidxml.parse_error* self)
+	{
+		return (sbyte*)(*(int*)((nint)self + 12));
+	}
+
+	internal static unsafe void dib(rapidxml.parse_error* self)
+	{
+		dtv((std.exception*)self);
+	}
+
+	internal static unsafe std.lo* dic(MDObject* self)
+	{
+		return (std.lo*)((nint)self + 120);
+	}
+
+	internal static unsafe void dig(rapidxml.adb* self)
+	{
+		dkk((rapidxml.adj*)((nint)self + 48));
+	}
+
+	internal static unsafe void dih(std.adh* self)
+	{
+		djq((std.adk*)self);
+	}
+
+	internal static unsafe VideoSummary.ResultCode dij(MDDataBase* self)
+	{
+		*(int*)((nint)self + 65832) = 268;
+		*(int*)((nint)self + 65836) = (int)dtw(268u);
+		*(int*)((nint)self + 65840) = 0;
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe VideoSummary.ResultCode dil(MDDataBase* self)
+	{
+		int result = (int)VideoSummary.ResultCode.xns_NO_ERROR;
+		if (*(int*)((nint)self + 65840) != 0)
+		{
+			result = 5002;
+		}
+		*(int*)((nint)self + 65840) = 0;
+		djt((std.adk*)((nint)self + 65816));
+		*(int*)((nint)self + 65832) = 0;
+		dtp(*(int*)((nint)self + 65836));
+		*(int*)((nint)self + 65836) = 0;
+		return (VideoSummary.ResultCode)result;
+	}
+
+	internal static unsafe void dim(MDDataBase* self, VideoSummary.xns_metadata_time_header_tag* metadata_header)
+	{
+		uint field4;
+		uint field3;
+		uint field2;
+		uint field1;
+		uint field0;
+		field0 = (uint)(*(int*)metadata_header);
+		*(int*)metadata_header = (((int)field0 << 16) | ((int)field0 & 65280)) << 8 | ((int)(field0 >> 8) & 65280) | *(byte*)((nint)metadata_header + 3);
+		field1 = (uint)(*(int*)((nint)metadata_header + 4));
+		*(int*)((nint)metadata_header + 4) = (((int)field1 << 16) | ((int)field1 & 65280)) << 8 | ((int)(field1 >> 8) & 65280) | *(byte*)((nint)metadata_header + 7);
+		field2 = (uint)(*(int*)((nint)metadata_header + 8));
+		*(int*)((nint)metadata_header + 8) = (((int)field2 << 16) | ((int)field2 & 65280)) << 8 | ((int)(field2 >> 8) & 65280) | *(byte*)((nint)metadata_header + 11);
+		field3 = (uint)(*(int*)((nint)metadata_header + 12));
+		*(int*)((nint)metadata_header + 12) = (((int)field3 << 16) | ((int)field3 & 65280)) << 8 | ((int)(field3 >> 8) & 65280) | *(byte*)((nint)metadata_header + 15);
+		field4 = (uint)(*(int*)((nint)metadata_header + 16));
+		*(int*)((nint)metadata_header + 16) = (((int)field4 << 16) | ((int)field4 & 65280)) << 8 | ((int)(field4 >> 8) & 65280) | *(byte*)((nint)metadata_header + 19);
+	}
+
+	internal static unsafe void din(MDDataBase* self, VideoSummary.NvrFixedFrameMeta_tag* strNVR)
+	{
+		*(ushort*)strNVR = (ushort)((((int)(*(ushort*)strNVR)) << 8 & 65280) | *(byte*)((nint)strNVR + 1));
+		*(ushort*)((nint)strNVR + 2) = (ushort)((((int)(*(ushort*)((nint)strNVR + 2))) << 8 & 65280) | *(byte*)((nint)strNVR + 3));
+		VideoSummary.NvrFixedFrameMeta_tag* boxField;
+		int value;
+		VideoSummary.NvrFixedFrameMeta_tag* valueField;
+		int index = 0;
+		if (0u < (uint)(*(byte*)((nint)strNVR + 4)))
+		{
+			valueField = (VideoSummary.NvrFixedFrameMeta_tag*)((nint)strNVR + 184);
+			boxField = (VideoSummary.NvrFixedFrameMeta_tag*)((nint)strNVR + 6);
+			do
+			{
+				*(ushort*)boxField = (ushort)((((int)(*(ushort*)boxField)) << 8 & 65280) | *(byte*)((nint)boxField + 1));
+				*(ushort*)((nint)boxField + 2) = (ushort)((((int)(*(ushort*)((nint)boxField + 2))) << 8 & 65280) | *(byte*)((nint)boxField + 3));
+				*(ushort*)((nint)boxField + 4) = (ushort)((((int)(*(ushort*)((nint)boxField + 4))) << 8 & 65280) | *(byte*)((nint)boxField + 5));
+				*(ushort*)((nint)boxField + 6) = (ushort)((((int)(*(ushort*)((nint)boxField + 6))) << 8 & 65280) | *(byte*)((nint)boxField + 7));
+				value = *(int*)valueField;
+				*(int*)valueField = ((value << 16) | (value & 65280)) << 8 | ((value >> 24) & 255) | ((value >> 8) & 65280);
+				index = index + 1;
+				valueField = (VideoSummary.NvrFixedFrameMeta_tag*)((nint)valueField + 4);
+				boxField = (VideoSummary.NvrFixedFrameMeta_tag*)((nint)boxField + 8);
+			} while ((uint)index < (uint)(*(byte*)((nint)strNVR + 4)));
+		}
+	}
+
+	internal static unsafe void diq(MDFrame* self)
+	{
+		bof((MDDateTime*)self);
+	}
+
+	internal static unsafe VideoSummary.ResultCode dir(MDDataBase* self, std.ls* resultEvents)
+	{
+		diu(self, 5, resultEvents);
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe VideoSummary.ResultCode diu(MDDataBase* self, int filterExp, std.ls* resultEvents)
+	{
+		int begin;
+		int offset;
+		uint index = 0u;
+		begin = *(int*)resultEvents;
+		if (0u < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144))
+		{
+			offset = 0;
+			do
+			{
+				dfm(offset + begin, filterExp);
+				index = index + 1u;
+				offset = offset + 144;
+				begin = *(int*)resultEvents;
+			} while (index < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144));
+		}
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe VideoSummary.ResultCode div(MDDataBase* self, int th, std.ls* resultEvents)
+	{
+		int begin;
+		int offset;
+		uint index = 0u;
+		begin = *(int*)resultEvents;
+		if (0u < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144))
+		{
+			offset = 0;
+			do
+			{
+				dfn(offset + begin, th);
+				index = index + 1u;
+				offset = offset + 144;
+				begin = *(int*)resultEvents;
+			} while (index < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144));
+		}
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe VideoSummary.ResultCode diw(MDDataBase* self, int th, std.ls* resultEvents)
+	{
+		int begin;
+		int offset;
+		uint index = 0u;
+		begin = *(int*)resultEvents;
+		if (0u < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144))
+		{
+			offset = 0;
+			do
+			{
+				dfo(offset + begin, th);
+				index = index + 1u;
+				offset = offset + 144;
+				begin = *(int*)resultEvents;
+			} while (index < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144));
+		}
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe rapidxml.zc* diy(MDDataBase* self, rapidxml.zc* vaNode, rapidxml.zc* prevObj)
+	{
+		if (prevObj == null)
+		{
+			rapidxml.zc* frameNode = cjx(vaNode, MD_FRAME, 0u, true);
+			if (frameNode == null)
+			{
+				return null;
+			}
+			return cjx(frameNode, MD_OBJECT, 0u, true);
+		}
+		return cjy(prevObj, MD_OBJECT, 0u, true);
+	}
+
+	internal static unsafe void dja(rapidxml.adi* self)
+	{
+		if (*(int*)self != 0)
+		{
+			dtx((std._Container_base0*)self);
+			delete(*(int*)self);
+		}
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+	}
+
+	internal static unsafe void dje(MDDataBase* self, bool* apCancelFlag)
+	{
+		*(int*)((nint)self + 65872) = (int)apCancelFlag;
+	}
+
+	internal static unsafe rapidxml.adb* djl(rapidxml.adb* self)
+	{
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 16) = 0;
+		*(int*)((nint)self + 20) = 0;
+		*(int*)((nint)self + 24) = 0;
+		*(int*)((nint)self + 32) = 0;
+		rapidxml.adj* pool = (rapidxml.adj*)((nint)self + 48);
+		sbyte* begin;
+		rapidxml.adj* staticMemory;
+		rapidxml.adj* poolEnd = (rapidxml.adj*)((nint)pool + 65548);
+		*(int*)poolEnd = 0;
+		*(int*)((nint)pool + 65552) = 0;
+		staticMemory = (rapidxml.adj*)((nint)pool + 12);
+		*(int*)pool = (int)staticMemory;
+		begin = (sbyte*)staticMemory;
+		uint padding = (uint)(int)(-((nint)begin & 3) & 3);
+		*(int*)((nint)pool + 4) = (int)((int)padding + (nint)begin);
+		*(int*)((nint)pool + 8) = (int)poolEnd;
+		return self;
+	}
+
+	internal static unsafe void djm(rapidxml.adb* self)
+	{
+		rapidxml.zd* attribute;
+		rapidxml.zc* node = (rapidxml.zc*)(*(int*)((nint)self + 24));
+		while (node != null)
+		{
+			*(int*)((nint)node + 16) = 0;
+			node = (rapidxml.zc*)(*(int*)((nint)node + 44));
+		}
+		*(int*)((nint)self + 24) = 0;
+		attribute = (rapidxml.zd*)(*(int*)((nint)self + 32));
+		while (attribute != null)
+		{
+			*(int*)((nint)attribute + 16) = 0;
+			attribute = (rapidxml.zd*)(*(int*)((nint)attribute + 24));
+		}
+		*(int*)((nint)self + 32) = 0;
+		dkk((rapidxml.adj*)((nint)self + 48));
+	}
+
+	internal static unsafe void djn(rapidxml.adj* self)
+	{
+		dkk(self);
+	}
+
+	internal static unsafe std.adl* djs(std.adk* self, std.adl* result)
+	{
+		*(int*)result = *(int*)((nint)self + 4);
+		return result;
+	}
+
+	internal static unsafe std.adl* djv(std.adl* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal static unsafe std.adm* djw(std.adl* self)
+	{
+		return (std.adm*)(*(int*)self + 12);
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool djy(std.acy* self, std.acy* _Right)
+	{
+		return *(int*)self == *(int*)_Right;
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool djz(std.acy* self, std.acy* _Right)
+	{
+		return *(int*)self != *(int*)_Right;
+	}
+
+	internal static unsafe std.cy* dkb(std.cy* self, long _Off)
+	{
+		*(long*)self = _Off;
+		*(long*)((nint)self + 8) = 0L;
+		*(int*)((nint)self + 16) = 0;
+		return self;
+	}
+
+	internal static unsafe sbyte* dkd(rapidxml.adi* self)
+	{
+		return (sbyte*)(*(int*)self);
+	}
+
+	internal static unsafe void dke(std.adn* self)
+	{
+		if (*(int*)self != 0)
+		{
+			dtx((std._Container_base0*)self);
+			delete(*(int*)self);
+		}
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+	}
+
+	internal static unsafe rapidxml.zc* dkg(rapidxml.zc* self, rapidxml.node_type type)
+	{
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 16) = 0;
+		*(int*)((nint)self + 20) = (int)type;
+		*(int*)((nint)self + 24) = 0;
+		*(int*)((nint)self + 32) = 0;
+		return self;
+	}
+
+	internal static unsafe void dkh(rapidxml.zc* self)
+	{
+		rapidxml.zc* node = (rapidxml.zc*)(*(int*)((nint)self + 24));
+		while (node != null)
+		{
+			*(int*)((nint)node + 16) = 0;
+			node = (rapidxml.zc*)(*(int*)((nint)node + 44));
+		}
+		*(int*)((nint)self + 24) = 0;
+	}
+
+	internal static unsafe void dki(rapidxml.zc* self)
+	{
+		rapidxml.zd* attribute = (rapidxml.zd*)(*(int*)((nint)self + 32));
+		while (attribute != null)
+		{
+			*(int*)((nint)attribute + 16) = 0;
+			attribute = (rapidxml.zd*)(*(int*)((nint)attribute + 24));
+		}
+		*(int*)((nint)self + 32) = 0;
+	}
+
+	internal static unsafe rapidxml.adj* dkj(rapidxml.adj* self)
+	{
+		sbyte* begin;
+		rapidxml.adj* staticMemory;
+		rapidxml.adj* poolEnd = (rapidxml.adj*)((nint)self + 65548);
+		*(int*)poolEnd = 0;
+		*(int*)((nint)self + 65552) = 0;
+		staticMemory = (rapidxml.adj*)((nint)self + 12);
+		*(int*)self = (int)staticMemory;
+		begin = (sbyte*)staticMemory;
+		*(int*)((nint)self + 4) = (int)((-((nint)begin & 3) & 3) + (nint)begin);
+		*(int*)((nint)self + 8) = (int)poolEnd;
+		return self;
+	}
+
+	internal static unsafe std.adl* dkm(std.adk* self, std.adl* result, int* _Keyval)
+	{
+		*(int*)result = (int)dll(self, _Keyval);
+		return result;
+	}
+
+	internal static unsafe void dkn(std.adk* self, std.adr._Node* _Rootnode)
+	{
+		std.adr._Node* node = _Rootnode;
+		while (*(sbyte*)((nint)node + 21) == 0)
+		{
+			dkn(self, (std.adr._Node*)(*(int*)((nint)node + 8)));
+			node = (std.adr._Node*)(*(int*)node);
+			delete((void*)_Rootnode);
+			_Rootnode = node;
+		}
+	}
+
+	internal static unsafe std.adr._Node** dko(std.adk* self)
+	{
+		return (std.adr._Node**)(*(int*)((nint)self + 4));
+	}
+
+	internal static unsafe std.adr._Node** dkp(std.adk* self)
+	{
+		return (std.adr._Node**)(*(int*)((nint)self + 4) + 8);
+	}
+
+	internal static unsafe std.adr._Node** dkq(std.adk* self)
+	{
+		return (std.adr._Node**)(*(int*)((nint)self + 4) + 4);
+	}
+
+	internal static unsafe void dks(std.ads* self)
+	{
+		delete(*(int*)((nint)self + 4));
+	}
+
+	internal static unsafe int* dkt(std.adr._Node* _Pnode)
+	{
+		return (int*)((nint)_Pnode + 12);
+	}
+
+	internal static unsafe std.ado* dku(std.ado* self)
+	{
+		return self;
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool dkv(std.ada* self, int* _Left, int* _Right)
+	{
+		return *_Left < *_Right;
+	}
+
+	internal static unsafe std.adl* djv(std.adl* self, std.adr._Node* _Pnode, std.ads* _Plist)
+	{
+		*(int*)self = (int)_Pnode;
+		return self;
+	}
+
+	internal static unsafe std.adm* dkw(std.adl* self)
+	{
+		return (std.adm*)(*(int*)self + 12);
+	}
+
+	internal static unsafe std.adl* djx(std.adl* self)
+	{
+		dmj((std.adt*)self);
+		return self;
+	}
+
+	internal static unsafe std.acy* dkx(std.acy* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal static unsafe std.adr._Node* dky(std.adt* self)
+	{
+		return (std.adr._Node*)(*(int*)self);
+	}
+
+	internal static unsafe std.adm* dkz(std.adm* self, int* _Val1, int* _Val2)
+	{
+		*(int*)self = *_Val1;
+		*(int*)((nint)self + 4) = *_Val2;
+		return self;
+	}
+
+	internal static unsafe std.adn* dla(std.adn* self)
+	{
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+		return self;
+	}
+
+	internal static unsafe sbyte* dlc(std.adn* self, uint _Pos)
+	{
+		return (sbyte*)(*(int*)self + (int)_Pos);
+	}
+
+	internal static unsafe sbyte* dld(std.adn* self)
+	{
+		return (sbyte*)(*(int*)self);
+	}
+
+	internal static unsafe void dle(std.adn* self)
+	{
+		if (*(int*)self != 0)
+		{
+			dtx((std._Container_base0*)self);
+			delete(*(int*)self);
+		}
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 8) = 0;
+	}
+
+	internal static unsafe void dlf(std.adu* self)
+	{
+	}
+
+	internal static unsafe rapidxml.ze* dlh(rapidxml.ze* self)
+	{
+		*(int*)self = 0;
+		*(int*)((nint)self + 4) = 0;
+		*(int*)((nint)self + 16) = 0;
+		return self;
+	}
+
+	internal static unsafe void dli(rapidxml.adj* self)
+	{
+		sbyte* begin;
+		rapidxml.adj* staticMemory = (rapidxml.adj*)((nint)self + 12);
+		*(int*)self = (int)staticMemory;
+		begin = (sbyte*)staticMemory;
+		*(int*)((nint)self + 4) = (int)((-((nint)begin & 3) & 3) + (nint)begin);
+		*(int*)((nint)self + 8) = (int)((nint)self + 65548);
+	}
+
+	internal static unsafe sbyte* dlj(rapidxml.adj* self, sbyte* ptr)
+	{
+		return (sbyte*)((-((nint)ptr & 3) & 3) + (nint)ptr);
+	}
+
+	internal static unsafe sbyte* dln(std.adr._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 21);
+	}
+
+	internal static unsafe std.adr._Node** dlo(std.adr._Node* _Pnode)
+	{
+		return (std.adr._Node**)_Pnode;
+	}
+
+	internal static unsafe std.adr._Node** dlp(std.adr._Node* _Pnode)
+	{
+		return (std.adr._Node**)((nint)_Pnode + 4);
+	}
+
+	internal static unsafe std.adr._Node** dlq(std.adr._Node* _Pnode)
+	{
+		return (std.adr._Node**)((nint)_Pnode + 8);
+	}
+
+	internal static unsafe std.adm* dlr(std.adr._Node* _Pnode)
+	{
+		return (std.adm*)((nint)_Pnode + 12);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal static unsafe std.ado* dku(std.ado* self, std.ado* other)
+	{
+		return self;
+	}
+
+	internal static unsafe void dls(std.adv* self, std.adr._Node* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal static unsafe std.acy* dkx(std.acy* self, std.adr._Node* _Pnode, std.ads* _Plist)
+	{
+		*(int*)self = (int)_Pnode;
+		return self;
+	}
+
+	internal static unsafe std.adm* dlt(std.acy* self)
+	{
+		return (std.adm*)(*(int*)self + 12);
+	}
+
+	internal static unsafe std.acy* dlu(std.acy* self)
+	{
+		dmj((std.adt*)self);
+		return self;
+	}
+
+	internal static unsafe std.adt* dlv(std.adt* self)
+	{
+		*(int*)self = 0;
+		return self;
+	}
+
+	internal static unsafe std.adw* dlw(std.adw* self, int* _Val1, int* _Val2)
+	{
+		*(int*)self = *_Val1;
+		*(int*)((nint)self + 4) = *_Val2;
+		return self;
+	}
+
+	internal static unsafe std.adx* dlx(std.adn* self, std.adx* result)
+	{
+		*(int*)result = *(int*)self;
+		return result;
+	}
+
+	internal static unsafe std.adx* dly(std.adn* self, std.adx* result)
+	{
+		*(int*)result = *(int*)((nint)self + 4);
+		return result;
+	}
+
+	internal static unsafe uint dlz(std.adn* self)
+	{
+		return (uint)(*(int*)((nint)self + 4) - *(int*)self);
+	}
+
+	internal static unsafe void dmb(std.adn* self, sbyte* _First, sbyte* _Last)
+	{
+	}
+}

@@ -1,0 +1,1206 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+
+internal unsafe partial class Module1
+{
+
+    internal static void dbw(std.mf* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+    {
+        MDObjectFrame* target;
+        bool constructed;
+
+        target = _Ptr;
+        constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                cjs(_Ptr, _Val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, (void*)_Ptr);
+        }
+
+    }
+
+    internal static MotionRect* bkh(MotionRect *self)
+    {
+        *(int*)((byte*)self + 16) = 0;
+        *(int*)((byte*)self + 12) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)self = 0;
+        return self;
+    }
+
+    internal static void dbx(MotionRect* self, int l, int r, int t, int b)
+    {
+        *(int*)self = l;
+        *(int*)((byte*)self + 4) = r;
+        *(int*)((byte*)self + 8) = t;
+        *(int*)((byte*)self + 12) = b;
+        *(int*)((byte*)self + 16) = (r - l) * (b - t);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dby(MotionRect* self, MotionRect* r2)
+    {
+        int intersects;
+
+        if (*(int*)self < *(int*)((byte*)r2 + 4) && *(int*)r2 < *(int*)((byte*)self + 4) && *(int*)((byte*)self + 8) < *(int*)((byte*)r2 + 12) && *(int*)((byte*)r2 + 8) < *(int*)((byte*)self + 12))
+        {
+            intersects = 1;
+        }
+        else
+        {
+            intersects = 0;
+        }
+        return (byte)intersects != 0;
+    }
+
+    internal static void dbz(MotionRect* self, MotionRect* r2)
+    {
+        int bottom;
+        int otherLeft;
+        int top;
+        int right;
+        int left;
+
+        bottom = *(int*)((byte*)self + 12);
+        top = *(int*)((byte*)self + 8);
+        right = *(int*)((byte*)self + 4);
+        left = *(int*)self;
+        if (left + right + top + bottom == 0)
+        {
+            *(int*)self = *(int*)r2;
+            *(int*)((byte*)self + 4) = *(int*)((byte*)r2 + 4);
+            *(int*)((byte*)self + 8) = *(int*)((byte*)r2 + 8);
+            *(int*)((byte*)self + 12) = *(int*)((byte*)r2 + 12);
+        }
+        else
+        {
+            otherLeft = *(int*)r2;
+            if (*(int*)((byte*)r2 + 12) + *(int*)((byte*)r2 + 4) + otherLeft + *(int*)((byte*)r2 + 8) != 0)
+            {
+                int newTop = 0;
+                int otherTop = 0;
+                int newRight = 0;
+                int otherRight = 0;
+                int newBottom = 0;
+                int newLeft = 0;
+                int otherBottom = 0;
+                if (left < otherLeft)
+                {
+                    newLeft = left;
+                }
+                else
+                {
+                    newLeft = otherLeft;
+                }
+                *(int*)self = newLeft;
+                otherRight = *(int*)((byte*)r2 + 4);
+                if (right > otherRight)
+                {
+                    newRight = right;
+                }
+                else
+                {
+                    newRight = otherRight;
+                }
+                *(int*)((byte*)self + 4) = newRight;
+                otherTop = *(int*)((byte*)r2 + 8);
+                if (top < otherTop)
+                {
+                    newTop = top;
+                }
+                else
+                {
+                    newTop = otherTop;
+                }
+                *(int*)((byte*)self + 8) = newTop;
+                otherBottom = *(int*)((byte*)r2 + 12);
+                if (bottom > otherBottom)
+                {
+                    newBottom = bottom;
+                }
+                else
+                {
+                    newBottom = otherBottom;
+                }
+                *(int*)((byte*)self + 12) = newBottom;
+            }
+        }
+        *(int*)((byte*)self + 16) = (*(int*)((byte*)self + 12) - *(int*)((byte*)self + 8)) * (*(int*)((byte*)self + 4) - *(int*)self);
+    }
+
+    internal static int dca(MotionRect* self)
+    {
+        return *(int*)((byte*)self + 16);
+    }
+
+    internal static int dcf(CMotionOverlap* self, int layer, int numGroup)
+    {
+        MDObject* groupObject;
+        int startFrame;
+
+        if (numGroup <= 3)
+        {
+            groupObject = brw(*(int*)((byte*)self + 60), layer, 0);
+        }
+        else
+        {
+            groupObject = brw(*(int*)((byte*)self + 60), layer, numGroup - 3);
+        }
+        startFrame = *(int*)((byte*)groupObject + 24);
+        return startFrame;
+    }
+
+    internal static int dcg(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
+    {
+        int* cell;
+        int columnsLeft;
+        int rowsLeft;
+        int rowOffset;
+        int overlaps;
+
+        overlaps = 0;
+        int left = *(int*)rect;
+        int right = *(int*)((byte*)rect + 4);
+        int top = *(int*)((byte*)rect + 8);
+        int bottom = *(int*)((byte*)rect + 12);
+        rowOffset = *(int*)((byte*)self + 44) * top;
+        if (top < bottom)
+        {
+            rowsLeft = bottom - top;
+            do
+            {
+                if (left < right)
+                {
+                    cell = (int*)((rowOffset + left) * 4 + (byte*)buf);
+                    columnsLeft = right - left;
+                    do
+                    {
+                        if (*cell == 0)
+                        {
+                            *cell = id;
+                        }
+                        else
+                        {
+                            *cell = -1;
+                            overlaps = overlaps + 1;
+                        }
+                        cell = (int*)((byte*)cell + 4);
+                        columnsLeft = columnsLeft - 1;
+                    }
+                    while ((uint)columnsLeft > 0u);
+                }
+                rowOffset = *(int*)((byte*)self + 44) + rowOffset;
+                rowsLeft = rowsLeft - 1;
+            }
+            while ((uint)rowsLeft > 0u);
+        }
+        return overlaps;
+    }
+
+    internal static int dch(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
+    {
+        int rowStart;
+        int index;
+        int rowsLeft;
+        int overlaps;
+        int rowEnd;
+        int stride;
+        int top;
+        int bottom;
+
+        overlaps = 0;
+        int left = *(int*)rect;
+        top = *(int*)((byte*)rect + 8);
+        bottom = *(int*)((byte*)rect + 12);
+        stride = *(int*)((byte*)self + 44);
+        rowStart = stride * top + left;
+        int width = *(int*)((byte*)rect + 4) - left;
+        if (top < bottom)
+        {
+            rowsLeft = bottom - top;
+            do
+            {
+                rowEnd = width + rowStart;
+                index = rowStart;
+                if (rowStart < rowEnd)
+                {
+                    do
+                    {
+                        if (*(int*)((byte*)buf + index * 4) == -1)
+                        {
+                            overlaps = overlaps + 1;
+                        }
+                        index = index + 1;
+                    }
+                    while (index < rowEnd);
+                }
+                rowStart = stride + rowStart;
+                rowsLeft = rowsLeft - 1;
+            }
+            while ((uint)rowsLeft > 0u);
+        }
+        return overlaps;
+    }
+
+    internal static int dci(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.abr* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    {
+        int endFrame = 0;
+        std.abr* boxes = null;
+        int lastEnd = 0;
+        MDObject* lastObject = brw(*(int*)((byte*)self + 60), layer, numInGroup - 1);
+        lastEnd = *(int*)((byte*)lastObject + 28);
+        *(int*)((byte*)newEvent + 24) = lastEnd;
+        boxes = (std.abr*)(newEventNum * 16 + (byte*)commonBoundBoxList);
+        endFrame = lastEnd + (*(int*)((byte*)boxes + 4) - *(int*)boxes) / 20;
+        *(int*)((byte*)newEvent + 28) = endFrame;
+        return endFrame;
+    }
+
+    internal static int dcj(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.abr* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    {
+        std.abr* newBoxes = null;
+        int eventsInFrame = 0;
+        uint offset = 0;
+        std.abr* boxes = null;
+        int memberLength = 0;
+        int member = 0;
+        bool full = false;
+        int frame = startFrame;
+        newBoxes = (std.abr*)((byte*)commonBoundBoxList + newEventNum * 16);
+        if (0u < (uint)((*(int*)((byte*)newBoxes + 4) - *(int*)newBoxes) / 20))
+        {
+            for (; ; )
+            {
+                if (*(byte*)((byte*)self + 40) != 0)
+                {
+                    return 0;
+                }
+                eventsInFrame = 1;
+                full = false;
+                int finished = 0;
+                member = 0;
+                if (0 < numInGroup)
+                {
+                    boxes = commonBoundBoxList;
+                    do
+                    {
+                        MDObject* groupObject = brw(*(int*)((byte*)self + 60), layer, member);
+                        uint memberOffset = (uint)(frame - *(int*)((byte*)groupObject + 24));
+                        memberLength = (*(int*)((byte*)boxes + 4) - *(int*)boxes) / 20;
+                        if (memberOffset >= (uint)memberLength)
+                        {
+                            finished = finished + 1;
+                            if (memberOffset == (uint)memberLength)
+                            {
+                                bool tooManyAtEnd = false;
+                                eventsInFrame = eventsInFrame + 1;
+                                if (eventsInFrame > *(int*)((byte*)self + 52))
+                                {
+                                    tooManyAtEnd = true;
+                                }
+                                full = tooManyAtEnd;
+                                if (tooManyAtEnd)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            bool tooMany = false;
+                            eventsInFrame = eventsInFrame + 1;
+                            if (eventsInFrame > *(int*)((byte*)self + 52))
+                            {
+                                tooMany = true;
+                            }
+                            full = tooMany;
+                            if (tooMany)
+                            {
+                                break;
+                            }
+                        }
+                        member = member + 1;
+                        boxes = (std.abr*)((byte*)boxes + 16);
+                    }
+                    while (member < numInGroup);
+                }
+                if (finished == numInGroup)
+                {
+                    break;
+                }
+                if (full)
+                {
+                    startFrame = startFrame + 1;
+                    frame = startFrame;
+                    offset = 0u;
+                }
+                else
+                {
+                    offset = offset + 1u;
+                    frame = frame + 1;
+                }
+                if (offset >= (uint)((*(int*)((byte*)newBoxes + 4) - *(int*)newBoxes) / 20))
+                {
+                    break;
+                }
+            }
+            if (full)
+            {
+                offset = (uint)((*(int*)((byte*)newBoxes + 4) - *(int*)newBoxes) / 20 + startFrame);
+            }
+        }
+        *(int*)((byte*)newEvent + 24) = startFrame;
+        *(int*)((byte*)newEvent + 28) = (*(int*)((byte*)newBoxes + 4) - *(int*)newBoxes) / 20 + startFrame;
+        return (int)offset;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dck(CMotionOverlap* self, int* numEventsInFrame)
+    {
+        bool tooMany = false;
+        *numEventsInFrame = *numEventsInFrame + 1;
+        if (*numEventsInFrame > *(int*)((byte*)self + 52))
+        {
+            tooMany = true;
+        }
+        return tooMany;
+    }
+
+    internal static void dco(CMotionOverlap* self, float percent)
+    {
+        *(float*)((byte*)self + 56) = percent;
+        if (percent < 0.20000000298023224)
+        {
+            *(float*)((byte*)self + 56) = 0.2f;
+        }
+    }
+
+    internal static void dcp(CMotionOverlap* self, int newValue)
+    {
+        *(int*)((byte*)self + 52) = newValue;
+        if (newValue > 16)
+        {
+            *(int*)((byte*)self + 52) = 16;
+        }
+        if (*(int*)((byte*)self + 52) > 100)
+        {
+            *(int*)((byte*)self + 52) = 100;
+        }
+    }
+
+    internal static VideoSummary.ResultCode dcq(CMotionOverlap* self, DataManager* dataManager)
+    {
+        VideoSummary.ResultCode result;
+        uint byteCount;
+        int cellCount;
+
+        result = default(VideoSummary.ResultCode);
+        *(int*)((byte*)self + 60) = (int)dataManager;
+        dtp((void*)(*(int*)((byte*)self + 68)));
+        *(int*)((byte*)self + 68) = 0;
+        cellCount = *(int*)((byte*)self + 48) * *(int*)((byte*)self + 44);
+        *(int*)((byte*)self + 72) = cellCount;
+        if (*(int*)((byte*)self + 60) != 0)
+        {
+            if ((uint)cellCount <= 1073741823u)
+            {
+                byteCount = (uint)(cellCount << 2);
+            }
+            else
+            {
+                byteCount = 4294967295u;
+            }
+            *(int*)((byte*)self + 68) = (int)dtw(byteCount);
+        }
+        else
+        {
+            result = VideoSummary.ResultCode.NullDataManager;
+        }
+        return result;
+    }
+
+    internal static std.abr* dcv(std.abr* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static void dcw(std.abr* self)
+    {
+        if (*(int*)self != 0)
+        {
+            dtx((std._Container_base0*)self);
+            delete((void*)(*(int*)self));
+        }
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static uint dcx(std.abr* self)
+    {
+        uint count;
+
+        count = (uint)(((*(int*)((byte*)self + 4) - *(int*)self) / 20));
+        return count;
+    }
+
+    internal static MotionRect* dcy(std.abr* self, uint _Pos)
+    {
+        return (MotionRect*)((int)(_Pos * 20u) + *(int*)self);
+    }
+
+    internal static void dcz(std.abr* self, MotionRect* _Val)
+    {
+        void* slot;
+        MotionRect* target;
+        MotionRect* source;
+        uint end = (uint)(*(int*)((byte*)self + 4));
+        int inside;
+        if (!((uint)_Val >= end) && !((uint)(*(int*)self) > (uint)_Val))
+        {
+            inside = 1;
+        }
+        else
+        {
+            inside = 0;
+        }
+        MotionRect* slotRect;
+        if (inside != 0)
+        {
+            int index = ((int)_Val - *(int*)self) / 20;
+            if ((int)end == *(int*)((byte*)self + 8))
+            {
+                ddf(self, 1u);
+            }
+            source = (MotionRect*)(index * 20 + *(int*)self);
+            target = (MotionRect*)(*(int*)((byte*)self + 4));
+            MotionRect* placed = target;
+            bool constructed = false;
+            try
+            {
+                if (target != null)
+                {
+                    *(int*)target = *(int*)source;
+                    *(int*)((byte*)target + 4) = *(int*)((byte*)source + 4);
+                    *(int*)((byte*)target + 8) = *(int*)((byte*)source + 8);
+                    *(int*)((byte*)target + 12) = *(int*)((byte*)source + 12);
+                    *(int*)((byte*)target + 16) = *(int*)((byte*)source + 16);
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                    delete((void*)placed, (void*)target);
+            }
+            *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + 20;
+        }
+        else
+        {
+            if ((int)end == *(int*)((byte*)self + 8))
+            {
+                ddf(self, 1u);
+            }
+            slot = (void*)(*(int*)((byte*)self + 4));
+            slotRect = (MotionRect*)slot;
+            bool copied = false;
+            try
+            {
+                if (slot != null)
+                {
+                    *(int*)slot = *(int*)_Val;
+                    *(int*)((byte*)slot + 4) = *(int*)((byte*)_Val + 4);
+                    *(int*)((byte*)slot + 8) = *(int*)((byte*)_Val + 8);
+                    *(int*)((byte*)slot + 12) = *(int*)((byte*)_Val + 12);
+                    *(int*)((byte*)slot + 16) = *(int*)((byte*)_Val + 16);
+                }
+                copied = true;
+            }
+            finally
+            {
+                if (!copied)
+                    delete((void*)slotRect, slot);
+            }
+            *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + 20;
+        }
+    }
+
+    internal static std.abv* ddb(std.abr* self, std.abv* result)
+    {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static std.abv* ddc(std.abr* self, std.abv* result)
+    {
+        *(int*)result = *(int*)((byte*)self + 4);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dde(std.abr* self, MotionRect* _Ptr)
+    {
+        int inside;
+        if (!((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr))
+        {
+            inside = 1;
+        }
+        else
+        {
+            inside = 0;
+        }
+        return (byte)inside != 0;
+    }
+
+    internal static void ddg(std.abr* self)
+    {
+        if (*(int*)self != 0)
+        {
+            dtx((std._Container_base0*)self);
+            delete((void*)(*(int*)self));
+        }
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static void ddh(std.abr* self, MotionRect* first, MotionRect* last)
+    {
+    }
+
+    internal static std.abw* ddi(std.abw* self, std.abt* _Al)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static void ddj(std.abw* self)
+    {
+    }
+
+    internal static std.abt* ddk(std.abt* self)
+    {
+        return self;
+    }
+
+    [SpecialName]
+    internal static std.abt* ddk(std.abt* self, std.abt* other)
+    {
+        return self;
+    }
+
+    internal static uint ddm(std.abr* self)
+    {
+        uint capacity;
+        capacity = (uint)(((*(int*)((byte*)self + 8) - *(int*)self) / 20));
+        return capacity;
+    }
+
+    internal static uint ddo(std.abr* self)
+    {
+        return 214748364u;
+    }
+
+    internal static void ddp(std.abr* self, MotionRect* _First, MotionRect* _Last)
+    {
+    }
+
+    internal static uint ddq(std.abr* self, uint _Count)
+    {
+        uint grown = 0;
+        uint half;
+        uint capacity;
+
+        capacity = (uint)((*(int*)((byte*)self + 8) - *(int*)self) / 20);
+        half = capacity >> 1;
+        if (214748364u - half < capacity)
+        {
+            grown = 0u;
+        }
+        else
+        {
+            grown = half + capacity;
+        }
+        uint result = grown;
+        if (grown < _Count)
+        {
+            result = _Count;
+        }
+        return result;
+    }
+
+    internal static void dds(std.abt* self, MotionRect* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static std.abv* ddt(std.abv* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ddu(std.abq* self, std.abq* _Right)
+    {
+        bool equal = *(int*)self == *(int*)_Right;
+        return !equal;
+    }
+
+    internal static MotionRect* ddv(std.abt* self, uint _Count)
+    {
+        return deg(_Count, 0);
+    }
+
+    internal static uint ddw(std.abt* self)
+    {
+        return 214748364u;
+    }
+
+    internal static std.abq* ddx(std.abq* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ddy(std.abq* self, std.abq* _Right)
+    {
+        return *(int*)self == *(int*)_Right;
+    }
+
+    internal static void ddz(std.abq* self, std.abq* other)
+    {
+    }
+
+    internal static MotionRect* dea(MotionRect* _Val)
+    {
+        return _Val;
+    }
+
+    internal static void deb(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    {
+        MotionRect* target;
+        bool constructed;
+
+        target = _Pdest;
+        constructed = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                *(int*)_Pdest = *(int*)_Src;
+                *(int*)((byte*)_Pdest + 4) = *(int*)((byte*)_Src + 4);
+                *(int*)((byte*)_Pdest + 8) = *(int*)((byte*)_Src + 8);
+                *(int*)((byte*)_Pdest + 12) = *(int*)((byte*)_Src + 12);
+                *(int*)((byte*)_Pdest + 16) = *(int*)((byte*)_Src + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, (void*)_Pdest);
+        }
+
+    }
+
+    internal static void dec(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    {
+        MotionRect* target;
+        void* place = _Pdest;
+        target = _Pdest;
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                *(int*)_Pdest = *(int*)_Src;
+                *(int*)((byte*)_Pdest + 4) = *(int*)((byte*)_Src + 4);
+                *(int*)((byte*)_Pdest + 8) = *(int*)((byte*)_Src + 8);
+                *(int*)((byte*)_Pdest + 12) = *(int*)((byte*)_Src + 12);
+                *(int*)((byte*)_Pdest + 16) = *(int*)((byte*)_Src + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, place);
+        }
+
+    }
+
+    internal static MotionRect* dee(std.abr* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
+    {
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+        MotionRect* result = deq(_First, _Last, _Ptr, (std.abt*)((byte*)self + 12), 0, tag);
+        return result;
+    }
+
+    internal static void def(MotionRect* _First, MotionRect* _Last, std.abt* _Al)
+    {
+    }
+
+    internal static void deh(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    {
+        MotionRect* target;
+        void* place = _Ptr;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                *(int*)((byte*)_Ptr + 4) = *(int*)((byte*)_Val + 4);
+                *(int*)((byte*)_Ptr + 8) = *(int*)((byte*)_Val + 8);
+                *(int*)((byte*)_Ptr + 12) = *(int*)((byte*)_Val + 12);
+                *(int*)((byte*)_Ptr + 16) = *(int*)((byte*)_Val + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, place);
+        }
+
+    }
+
+    internal static MotionRect* dei(MotionRect* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static void dej(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    {
+        MotionRect* target;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                *(int*)((byte*)_Ptr + 4) = *(int*)((byte*)_Val + 4);
+                *(int*)((byte*)_Ptr + 8) = *(int*)((byte*)_Val + 8);
+                *(int*)((byte*)_Ptr + 12) = *(int*)((byte*)_Val + 12);
+                *(int*)((byte*)_Ptr + 16) = *(int*)((byte*)_Val + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, (void*)_Ptr);
+        }
+
+    }
+
+    internal static MotionRect* dek(MotionRect* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static std._Nonscalar_ptr_iterator_tag del(MotionRect* first, MotionRect* last)
+    {
+        return default(std._Nonscalar_ptr_iterator_tag);
+    }
+
+    internal static MotionRect* dem(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.abt* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+        MotionRect* result = deq(_First, _Last, _Dest, _Al, 0, tag);
+        return result;
+    }
+
+    internal static void def(MotionRect* _First, MotionRect* _Last, std.abt* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    internal static void den(MotionRect* _Ptr, MotionRect* _Val)
+    {
+        MotionRect* target;
+        void* place = _Ptr;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                *(int*)((byte*)_Ptr + 4) = *(int*)((byte*)_Val + 4);
+                *(int*)((byte*)_Ptr + 8) = *(int*)((byte*)_Val + 8);
+                *(int*)((byte*)_Ptr + 12) = *(int*)((byte*)_Val + 12);
+                *(int*)((byte*)_Ptr + 16) = *(int*)((byte*)_Val + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, place);
+        }
+
+    }
+
+    internal static MotionRect* deo(MotionRect* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static MotionRect* dep(MotionRect* self)
+    {
+        return null;
+    }
+
+    internal static void der(std.abt* _Alval, MotionRect* _Pdest)
+    {
+    }
+
+    internal static void des(std.abt* self, MotionRect* _Ptr)
+    {
+    }
+
+    internal static void det(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    {
+        MotionRect* target;
+        target = _Pdest;
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                *(int*)_Pdest = *(int*)_Src;
+                *(int*)((byte*)_Pdest + 4) = *(int*)((byte*)_Src + 4);
+                *(int*)((byte*)_Pdest + 8) = *(int*)((byte*)_Src + 8);
+                *(int*)((byte*)_Pdest + 12) = *(int*)((byte*)_Src + 12);
+                *(int*)((byte*)_Pdest + 16) = *(int*)((byte*)_Src + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, (void*)_Pdest);
+        }
+
+    }
+
+    internal static void deu(MotionRect* _Ptr)
+    {
+
+    }
+
+    internal static void dzm(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    {
+        MotionRect* target;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                *(int*)((byte*)_Ptr + 4) = *(int*)((byte*)_Val + 4);
+                *(int*)((byte*)_Ptr + 8) = *(int*)((byte*)_Val + 8);
+                *(int*)((byte*)_Ptr + 12) = *(int*)((byte*)_Val + 12);
+                *(int*)((byte*)_Ptr + 16) = *(int*)((byte*)_Val + 16);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete((void*)target, (void*)_Ptr);
+        }
+
+    }
+
+    internal static MotionRect* dev(MotionRect* _Arg)
+    {
+        return _Arg;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dew(MDInterval* self, MDInterval* r)
+    {
+        return *(long*)self == *(long*)r;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dex(MDInterval* self, MDInterval* r)
+    {
+        return *(long*)self > *(long*)r;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dey(MDInterval* self, MDInterval* r)
+    {
+        return *(long*)self <= *(long*)r;
+    }
+
+    internal static _groupEvent* blr(_groupEvent* self)
+    {
+        bnw((MDInterval*)((byte*)self + 8));
+        bnw((MDInterval*)((byte*)self + 16));
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        return self;
+    }
+
+    internal static int dez(MDObject* self)
+    {
+        return (*(int*)((byte*)self + 104 + 4) - *(int*)((byte*)self + 104)) / 48;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dfb(MDObject* self, MDObjectFrame* frame)
+    {
+        int index;
+        float height;
+        float width;
+        bool isNew = true;
+
+        if (0 == *(int*)((byte*)self + 80))
+        {
+            bos((MDDateTime*)((byte*)self + 64), (MDDateTime*)frame);
+        }
+        index = 0;
+        if (0 < (*(int*)((byte*)self + 104 + 4) - *(int*)((byte*)self + 104)) / 48)
+        {
+            int offset = 0;
+            do
+            {
+                if (bou((MDDateTime*)(offset + *(int*)((byte*)self + 104)), (MDDateTime*)frame))
+                {
+                    isNew = false;
+                }
+                index = index + 1;
+                offset = offset + 48;
+            }
+            while (index < (*(int*)((byte*)self + 104 + 4) - *(int*)((byte*)self + 104)) / 48);
+            if (!isNew)
+            {
+                return false;
+            }
+        }
+        dfz((std.lo*)((byte*)self + 104), frame);
+        *(int*)((byte*)self + 80) = *(int*)((byte*)self + 80) + 1;
+        width = (float)((double)(*(float*)((byte*)frame + 16 + 4)) - (double)(*(float*)((byte*)frame + 16)));
+        if ((double)width > (double)(*(float*)((byte*)self + 84)))
+        {
+            *(float*)((byte*)self + 84) = width;
+        }
+        height = (float)((double)(*(float*)((byte*)frame + 16 + 12)) - (double)(*(float*)((byte*)frame + 16 + 8)));
+        if ((double)height > (double)(*(float*)((byte*)self + 88)))
+        {
+            *(float*)((byte*)self + 88) = height;
+        }
+        bos((MDDateTime*)((byte*)self + 72), (MDDateTime*)frame);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dfi(e.ace* comparer, MDObjectFrame* left, MDObjectFrame* right)
+    {
+        return bov((MDDateTime*)left, (MDDateTime*)right);
+    }
+
+    internal static MDObjectFrame* dfl(MDObject* self, MDDateTime* dt, int* index)
+    {
+        int current = 0;
+        MDObjectFrame* found = null;
+        int offset = 0;
+        int count = 0;
+
+        count = (*(int*)((byte*)self + 120 + 4) - *(int*)((byte*)self + 120)) / 48;
+        if (count <= 0)
+        {
+            return null;
+        }
+        current = count - 1;
+        if (current >= 0)
+        {
+            offset = current * 48;
+            do
+            {
+                if (bow((MDDateTime*)(offset + *(int*)((byte*)self + 120)), dt))
+                {
+                    found = (MDObjectFrame*)(current * 48 + *(int*)((byte*)self + 120));
+                    *index = current;
+                    if (found != null)
+                    {
+                        return found;
+                    }
+                    break;
+                }
+                current = current - 1;
+                offset = offset - 48;
+            }
+            while (current >= 0);
+        }
+        found = (MDObjectFrame*)(*(int*)((byte*)self + 120));
+        *index = 0;
+        return found;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dfr(MDObject* self, rapidxml.zc* @object, std.lo* frames)
+    {
+        int offset;
+        rapidxml.zc* node = null;
+        MDObjectFrame* frame = null;
+        int parsed = 0;
+        int count = 0;
+
+        *(int*)((byte*)self + 52) = MDIntValue(@object, MD_AT_OBJECT_ID);
+        count = MDIntValue(@object, MD_AT_COUNT);
+        parsed = 0;
+        if (count > 0)
+        {
+            dfy(frames, (uint)count);
+            *(float*)((byte*)self + 84) = MDFloatValue(@object, MD_AT_MAX_WIDTH);
+            *(float*)((byte*)self + 88) = MDFloatValue(@object, MD_AT_MAX_HEIGHT);
+            node = cjx(@object, MD_FRAME, 0u, true);
+            if (node != null)
+            {
+                offset = 0;
+                do
+                {
+                    if (parsed >= count)
+                    {
+                        return false;
+                    }
+                    frame = (MDObjectFrame*)(offset + *(int*)frames);
+                    if (!cju(frame, node))
+                    {
+                        return false;
+                    }
+                    node = (rapidxml.zc*)(*(int*)((byte*)node + 44));
+                    parsed = parsed + 1;
+                    offset = offset + 48;
+                }
+                while (node != null);
+            }
+        }
+        return parsed == count;
+    }
+
+    internal static void dft(MDObject* self, int* w, int* h, int wImg, int hImg)
+    {
+        int lowerHeight = 0;
+        int roundedHeight = 0;
+        int roundedWidth = 0;
+        int lowerWidth = 0;
+        int heightRemainder = 0;
+        int widthRemainder = 0;
+        int width = 0;
+        int height = 0;
+
+        width = *w;
+        widthRemainder = width % 8;
+        if (widthRemainder != 0)
+        {
+            lowerWidth = width - widthRemainder;
+            roundedWidth = lowerWidth + 8;
+            if (roundedWidth > wImg)
+            {
+                *w = lowerWidth;
+            }
+            else
+            {
+                *w = roundedWidth;
+            }
+        }
+        height = *h;
+        heightRemainder = height % 8;
+        if (heightRemainder != 0)
+        {
+            lowerHeight = height - heightRemainder;
+            roundedHeight = lowerHeight + 8;
+            if (roundedHeight > hImg)
+            {
+                *h = lowerHeight;
+            }
+            else
+            {
+                *h = roundedHeight;
+            }
+        }
+    }
+
+    internal static void dfv(MDObject* self, int widthOut, int heightOut)
+    {
+        int lowerHeight = 0;
+        int roundedHeight = 0;
+        int heightRemainder = 0;
+        int roundedWidth = 0;
+        int lowerWidth = 0;
+        int height = 0;
+        int widthRemainder = 0;
+        int width = 0;
+
+        *(int*)((byte*)self + 92) = (int)((double)(*(float*)((byte*)self + 84)) * (double)(float)widthOut);
+        *(int*)((byte*)self + 96) = (int)((double)(*(float*)((byte*)self + 88)) * (double)(float)heightOut);
+        width = *(int*)((byte*)self + 92);
+        widthRemainder = width % 8;
+        if (widthRemainder != 0)
+        {
+            lowerWidth = width - widthRemainder;
+            roundedWidth = lowerWidth + 8;
+            if (roundedWidth > widthOut)
+            {
+                *(int*)((byte*)self + 92) = lowerWidth;
+            }
+            else
+            {
+                *(int*)((byte*)self + 92) = roundedWidth;
+            }
+        }
+        height = *(int*)((byte*)self + 96);
+        heightRemainder = height % 8;
+        if (heightRemainder != 0)
+        {
+            lowerHeight = height - heightRemainder;
+            roundedHeight = lowerHeight + 8;
+            if (roundedHeight > heightOut)
+            {
+                *(int*)((byte*)self + 96) = lowerHeight;
+            }
+            else
+            {
+                *(int*)((byte*)self + 96) = roundedHeight;
+            }
+        }
+    }
+
+    internal static void dfw(MDObject* self, float* maxWidth, float* maxHeight, float horizSide, float vertSide)
+    {
+        if ((double)(*maxWidth) < (double)horizSide)
+        {
+            *maxWidth = horizSide;
+        }
+        if ((double)(*maxHeight) < (double)vertSide)
+        {
+            *maxHeight = vertSide;
+        }
+    }
+
+}
