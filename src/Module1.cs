@@ -73,6 +73,17 @@ internal partial class Module1
 		return num != num2;
 	}
 
+	internal unsafe static void coo(std.aaa* a)
+	{
+		std.aba._Node* head = (std.aba._Node*)(*(int*)((byte*)a + 4));
+		Module1.cub(a, (std.aba._Node*)(*(int*)Module1.cue(a)));
+		*(int*)Module1.cue(a) = (int)head;
+		*(int*)head = (int)head;
+		*(int*)Module1.cud(a) = (int)head;
+		*(int*)((byte*)a + 8) = 0;
+		Module1.delete(head);
+	}
+
 	internal unsafe static void cub(std.aaa* a, std.aba._Node* _Rootnode)
 	{
 		std.aba._Node* ptr = _Rootnode;
@@ -83,7 +94,7 @@ internal partial class Module1
 				Module1.cub(a, (std.aba._Node*)(*(int*)((byte*)ptr + 8)));
 				ptr = (std.aba._Node*)(*(int*)ptr);
 				std.abb* ptr2 = (std.abb*)((byte*)_Rootnode + 16);
-				Module1.bof((MDDateTime*)ptr2);
+				Module1.DestroyDateTime((MDDateTime*)ptr2);
 				Module1.delete(_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -145,6 +156,32 @@ internal partial class Module1
 	internal unsafe static std.aba._Node* cup(std.abd* a)
 	{
 		return (std.aba._Node*)(*(int*)a);
+	}
+
+	internal unsafe static void cur(std.abd* a)
+	{
+		std.aba._Node* ptr = Module1.cup(a);
+		if (*(sbyte*)((byte*)ptr + 33) != 0)
+		{
+			return;
+		}
+		std.aba._Node* ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 8));
+		if (*(sbyte*)((byte*)ptr2 + 33) == 0)
+		{
+			while (*(sbyte*)(*(int*)ptr2 + 33) == 0)
+			{
+				ptr2 = (std.aba._Node*)(*(int*)ptr2);
+			}
+			*(int*)a = (int)ptr2;
+			return;
+		}
+		ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 4));
+		while (*(sbyte*)((byte*)ptr2 + 33) == 0 && (int)ptr == *(int*)((byte*)ptr2 + 8))
+		{
+			ptr = ptr2;
+			ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 4));
+		}
+		*(int*)a = (int)ptr2;
 	}
 
 	internal unsafe static std.abd* cuq(std.abd* a, std.aba._Node* _Pnode, std.aau* _Plist)
@@ -323,7 +360,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.boe(_Pdest, _Src);
+				Module1.ConstructDateTime(_Pdest, _Src);
 				flag = true;
 			}
 		}
@@ -349,7 +386,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.boe(_Pdest, _Src);
+				Module1.ConstructDateTime(_Pdest, _Src);
 				flag = true;
 			}
 		}
@@ -381,7 +418,7 @@ internal partial class Module1
 		{
 			do
 			{
-				Module1.cjv(ptr2, ptr);
+				Module1.CopyObjectFrame(ptr2, ptr);
 				ptr2 = (MDObjectFrame*)((byte*)ptr2 + 48);
 				ptr = (MDObjectFrame*)((byte*)ptr + 48);
 			}
@@ -487,7 +524,7 @@ internal partial class Module1
 		{
 			do
 			{
-				Module1.bof(ptr);
+				Module1.DestroyDateTime(ptr);
 				ptr = (MDDateTime*)((byte*)ptr + 8);
 			}
 			while (ptr != _Last);
@@ -509,7 +546,7 @@ internal partial class Module1
 
 	internal unsafe static void cwc(std.aar* _Alval, std.abb* _Pdest)
 	{
-		Module1.bof((MDDateTime*)_Pdest);
+		Module1.DestroyDateTime((MDDateTime*)_Pdest);
 	}
 
 	internal unsafe static std.aaz* cwd(std.aaz* a, std.aar* b)
@@ -596,7 +633,7 @@ internal partial class Module1
 
 	internal unsafe static void cwi(std.aar* a, std.abb* _Ptr)
 	{
-		Module1.bof((MDDateTime*)_Ptr);
+		Module1.DestroyDateTime((MDDateTime*)_Ptr);
 	}
 
 	internal unsafe static int cwj(std.zq* a, std.zv* _Right)
@@ -626,7 +663,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.boe(_Ptr, _Val);
+				Module1.ConstructDateTime(_Ptr, _Val);
 				flag = true;
 			}
 		}
@@ -769,6 +806,15 @@ internal partial class Module1
 		return result;
 	}
 
+	internal unsafe static void cxd(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.aaj* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	{
+		for (; _Count != 0u; _Count--)
+		{
+			Module1.czp(_Al, _First, _Pval);
+			_First = (VideoSummary.tagMDFileInfo*)((byte*)_First + 32);
+		}
+	}
+
 	internal unsafe static MDDateTime* cxe(MDDateTime* _Arg)
 	{
 		return _Arg;
@@ -786,7 +832,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.boe(_Ptr, _Val);
+				Module1.ConstructDateTime(_Ptr, _Val);
 				flag = true;
 			}
 		}
@@ -816,7 +862,7 @@ internal partial class Module1
 		{
 			do
 			{
-				Module1.cjv(_Dest, _First);
+				Module1.CopyObjectFrame(_Dest, _First);
 				_Dest = (MDObjectFrame*)((byte*)_Dest + 48);
 				_First = (MDObjectFrame*)((byte*)_First + 48);
 			}
@@ -837,13 +883,13 @@ internal partial class Module1
 				Module1.chh((std.ln*)((byte*)ptr - 28), (std.ln*)((byte*)ptr2 - 28));
 				*(int*)((byte*)ptr - 8) = *(int*)((byte*)ptr2 - 8);
 				*(int*)((byte*)ptr - 4) = *(int*)((byte*)ptr2 - 4);
-				Module1.bnx((MDInterval*)ptr, (MDInterval*)ptr2);
-				Module1.bnx((MDInterval*)((byte*)ptr + 8), (MDInterval*)((byte*)ptr2 + 8));
+				Module1.ConstructInterval((MDInterval*)ptr, (MDInterval*)ptr2);
+				Module1.ConstructInterval((MDInterval*)((byte*)ptr + 8), (MDInterval*)((byte*)ptr2 + 8));
 				*(int*)((byte*)ptr + 16) = *(int*)((byte*)ptr2 + 16);
 				*(int*)((byte*)ptr + 20) = *(int*)((byte*)ptr2 + 20);
 				*((byte*)ptr + 24) = *((byte*)ptr2 + 24);
-				Module1.bos((MDDateTime*)((byte*)ptr + 32), (MDDateTime*)((byte*)ptr2 + 32));
-				Module1.bos((MDDateTime*)((byte*)ptr + 40), (MDDateTime*)((byte*)ptr2 + 40));
+				Module1.AssignDateTime((MDDateTime*)((byte*)ptr + 32), (MDDateTime*)((byte*)ptr2 + 32));
+				Module1.AssignDateTime((MDDateTime*)((byte*)ptr + 40), (MDDateTime*)((byte*)ptr2 + 40));
 				*(int*)((byte*)ptr + 48) = *(int*)((byte*)ptr2 + 48);
 				*(float*)((byte*)ptr + 52) = *(float*)((byte*)ptr2 + 52);
 				*(float*)((byte*)ptr + 56) = *(float*)((byte*)ptr2 + 56);
@@ -902,8 +948,8 @@ internal partial class Module1
 			do
 			{
 				*(byte*)_Dest = *((byte*)ptr - 16);
-				Module1.bos((MDDateTime*)((byte*)_Dest + 8), (MDDateTime*)((byte*)ptr - 8));
-				Module1.bos((MDDateTime*)((byte*)_Dest + 16), (MDDateTime*)ptr);
+				Module1.AssignDateTime((MDDateTime*)((byte*)_Dest + 8), (MDDateTime*)((byte*)ptr - 8));
+				Module1.AssignDateTime((MDDateTime*)((byte*)_Dest + 16), (MDDateTime*)ptr);
 				*(int*)((byte*)_Dest + 24) = *(int*)((byte*)ptr + 8);
 				_Dest = (VideoSummary.tagMDFileInfo*)((byte*)_Dest + 32);
 				ptr = (VideoSummary.tagMDFileInfo*)((byte*)ptr + 32);
@@ -1000,7 +1046,7 @@ internal partial class Module1
 		{
 			do
 			{
-				Module1.bof(_First);
+				Module1.DestroyDateTime(_First);
 				_First = (MDDateTime*)((byte*)_First + 8);
 			}
 			while (_First != _Last);
@@ -1066,7 +1112,7 @@ internal partial class Module1
 
 	internal unsafe static void cxt(std.abb* _Ptr)
 	{
-		Module1.bof((MDDateTime*)_Ptr);
+		Module1.DestroyDateTime((MDDateTime*)_Ptr);
 	}
 
 	internal unsafe static void cxu(MDDateTime* _Ptr, MDDateTime* _Val)
@@ -1082,7 +1128,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.boe(_Ptr, _Val);
+				Module1.ConstructDateTime(_Ptr, _Val);
 				flag = true;
 			}
 		}
@@ -1103,13 +1149,13 @@ internal partial class Module1
 		_groupEvent* ptr2 = (_groupEvent*)((byte*)b + 24);
 		*(int*)ptr = *(int*)ptr2;
 		*(int*)((byte*)ptr + 4) = *(int*)((byte*)ptr2 + 4);
-		Module1.bnx((MDInterval*)((byte*)ptr + 8), (MDInterval*)((byte*)ptr2 + 8));
-		Module1.bnx((MDInterval*)((byte*)ptr + 16), (MDInterval*)((byte*)ptr2 + 16));
+		Module1.ConstructInterval((MDInterval*)((byte*)ptr + 8), (MDInterval*)((byte*)ptr2 + 8));
+		Module1.ConstructInterval((MDInterval*)((byte*)ptr + 16), (MDInterval*)((byte*)ptr2 + 16));
 		*(int*)((byte*)a + 48) = *(int*)((byte*)b + 48);
 		*(int*)((byte*)a + 52) = *(int*)((byte*)b + 52);
 		*((byte*)a + 56) = *((byte*)b + 56);
-		Module1.bos((MDDateTime*)((byte*)a + 64), (MDDateTime*)((byte*)b + 64));
-		Module1.bos((MDDateTime*)((byte*)a + 72), (MDDateTime*)((byte*)b + 72));
+		Module1.AssignDateTime((MDDateTime*)((byte*)a + 64), (MDDateTime*)((byte*)b + 64));
+		Module1.AssignDateTime((MDDateTime*)((byte*)a + 72), (MDDateTime*)((byte*)b + 72));
 		*(int*)((byte*)a + 80) = *(int*)((byte*)b + 80);
 		*(float*)((byte*)a + 84) = *(float*)((byte*)b + 84);
 		*(float*)((byte*)a + 88) = *(float*)((byte*)b + 88);
@@ -1123,18 +1169,39 @@ internal partial class Module1
 		return a;
 	}
 
+	internal unsafe static MDObject* blq(MDObject* a, MDObject* b)
+	{
+		*(int*)((byte*)a + 4) = 0;
+		*(int*)((byte*)a + 8) = 0;
+		*(int*)((byte*)a + 12) = 0;
+		*(int*)((byte*)a + 104) = 0;
+		*(int*)((byte*)a + 108) = 0;
+		*(int*)((byte*)a + 112) = 0;
+		*(int*)((byte*)a + 120) = 0;
+		*(int*)((byte*)a + 124) = 0;
+		*(int*)((byte*)a + 128) = 0;
+		return Module1.cxw(a, b);
+	}
+
+	internal unsafe static void brl(MDObject* a)
+	{
+		Module1.TidyFrameVector((std.lo*)((byte*)a + 120));
+		Module1.TidyFrameVector((std.lo*)((byte*)a + 104));
+		Module1.TidyIntVector((std.ln*)((byte*)a + 4));
+	}
+
 	internal unsafe static VideoSummary.tagMDFileInfo* cxx(VideoSummary.tagMDFileInfo* a, VideoSummary.tagMDFileInfo* b)
 	{
 		*(byte*)a = *(byte*)b;
-		Module1.bos((MDDateTime*)((byte*)a + 8), (MDDateTime*)((byte*)b + 8));
-		Module1.bos((MDDateTime*)((byte*)a + 16), (MDDateTime*)((byte*)b + 16));
+		Module1.AssignDateTime((MDDateTime*)((byte*)a + 8), (MDDateTime*)((byte*)b + 8));
+		Module1.AssignDateTime((MDDateTime*)((byte*)a + 16), (MDDateTime*)((byte*)b + 16));
 		*(int*)((byte*)a + 24) = *(int*)((byte*)b + 24);
 		return a;
 	}
 
 	internal unsafe static void* cxy(std.abb* a, uint b)
 	{
-		Module1.bof((MDDateTime*)a);
+		Module1.DestroyDateTime((MDDateTime*)a);
 		if ((b & 1u) != 0u)
 		{
 			Module1.delete(a);
@@ -1146,19 +1213,170 @@ internal partial class Module1
 	{
 		*(int*)a = *(int*)b;
 		*(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
-		Module1.bnx((MDInterval*)((byte*)a + 8), (MDInterval*)((byte*)b + 8));
-		Module1.bnx((MDInterval*)((byte*)a + 16), (MDInterval*)((byte*)b + 16));
+		Module1.ConstructInterval((MDInterval*)((byte*)a + 8), (MDInterval*)((byte*)b + 8));
+		Module1.ConstructInterval((MDInterval*)((byte*)a + 16), (MDInterval*)((byte*)b + 16));
 		return a;
 	}
 
 	internal unsafe static void cya(std.abb* a)
 	{
-		Module1.bof((MDDateTime*)a);
+		Module1.DestroyDateTime((MDDateTime*)a);
 	}
 
 	internal unsafe static void cyb(std.abe* a)
 	{
-		Module1.bof((MDDateTime*)a);
+		Module1.DestroyDateTime((MDDateTime*)a);
+	}
+
+	internal unsafe static std.ln* chh(std.ln* a, std.ln* _Right)
+	{
+		if (a != _Right)
+		{
+			Module1.dtx((std._Container_base0*)a);
+			uint num = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right >> 2);
+			if (num == 0u)
+			{
+				*(int*)((byte*)a + 4) = *(int*)a;
+			}
+			else if (num <= (uint)(*(int*)((byte*)a + 8) - *(int*)a >> 2))
+			{
+				*(int*)((byte*)a + 4) = (int)Module1.cvq(a, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), (int*)(*(int*)a));
+			}
+			else
+			{
+				if (*(int*)a != 0)
+				{
+					Module1.delete((void*)(*(int*)a));
+				}
+				int* ptr = Module1.bmp(num, 0u);
+				*(int*)a = (int)ptr;
+				*(int*)((byte*)a + 8) = (int)ptr + (int)(num * 4u);
+				*(int*)((byte*)a + 4) = (int)Module1.cvq(a, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), ptr);
+			}
+		}
+		return a;
+	}
+
+	internal unsafe static std.lo* cyc(std.lo* a, std.lo* _Right)
+	{
+		if (a != _Right)
+		{
+			Module1.dtx((std._Container_base0*)a);
+			std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
+			MDObjectFrame* ptr = (MDObjectFrame*)(*(int*)_Right);
+			MDObjectFrame* ptr2 = (MDObjectFrame*)(*(int*)((byte*)_Right + 4));
+			int num = (int)((byte*)ptr2 - (byte*)ptr) / 48;
+			int num2 = (*(int*)((byte*)a + 4) - *(int*)a) / 48;
+			if (num == 0)
+			{
+				Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+				*(int*)((byte*)a + 4) = *(int*)a;
+			}
+			else if (num <= num2)
+			{
+				MDObjectFrame* ptr3 = Module1.cvk(ptr, ptr2, (MDObjectFrame*)(*(int*)a));
+				Module1.blp(ptr3, (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+				*(int*)((byte*)a + 4) = *(int*)a + num * 48;
+			}
+			else if (num <= (*(int*)((byte*)a + 8) - *(int*)a) / 48)
+			{
+				MDObjectFrame* ptr3 = (MDObjectFrame*)((byte*)ptr + num2 * 48);
+				Module1.cvk(ptr, ptr3, (MDObjectFrame*)(*(int*)a));
+				*(int*)((byte*)a + 4) = (int)Module1.czk(a, ptr3, ptr2, (MDObjectFrame*)(*(int*)((byte*)a + 4)));
+			}
+			else
+			{
+				if (*(int*)a != 0)
+				{
+					Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+					Module1.delete((void*)(*(int*)a));
+				}
+				MDObjectFrame* ptr3 = Module1.bmq((uint)num, 0u);
+				*(int*)a = (int)ptr3;
+				*(int*)((byte*)a + 8) = (int)ptr3 + num * 48;
+				*(int*)((byte*)a + 4) = (int)Module1.czk(a, ptr, ptr2, ptr3);
+			}
+		}
+		return a;
+	}
+
+	internal unsafe static std.ls* cnz(std.ls* a, std.ls* _Right)
+	{
+		*(int*)a = 0;
+		*(int*)((byte*)a + 4) = 0;
+		*(int*)((byte*)a + 8) = 0;
+		uint num = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right) / 144u;
+		if (num != 0u)
+		{
+			MDObject* ptr = (MDObject*)Module1.@new(num * 144u);
+			*(int*)a = (int)ptr;
+			*(int*)((byte*)a + 4) = (int)ptr;
+			*(int*)((byte*)a + 8) = (int)ptr + (int)(num * 144u);
+			std.zt zt = default(std.zt);
+			std.zt zt2 = default(std.zt);
+			Module1.cob(_Right, &zt);
+			Module1.coc(_Right, &zt2);
+			*(int*)((byte*)a + 4) = (int)Module1.czl(a, zt, zt2, ptr);
+		}
+		return a;
+	}
+
+	internal unsafe static void cpk(std.ls* a)
+	{
+		if (*(int*)a != 0)
+		{
+			Module1.dtx((std._Container_base0*)a);
+			MDObject* ptr = (MDObject*)(*(int*)a);
+			MDObject* ptr2 = (MDObject*)(*(int*)((byte*)a + 4));
+			if (ptr != ptr2)
+			{
+				do
+				{
+					Module1.brl(ptr);
+					ptr = (MDObject*)((byte*)ptr + 144);
+				}
+				while (ptr != ptr2);
+			}
+			Module1.delete((void*)(*(int*)a));
+		}
+		*(int*)a = 0;
+		*(int*)((byte*)a + 4) = 0;
+		*(int*)((byte*)a + 8) = 0;
+	}
+
+	internal unsafe static MDDateTime* cwg(uint _Count, uint a)
+	{
+		return (MDDateTime*)Module1.@new(_Count * 8u);
+	}
+
+	internal unsafe static std.ls* czd(std.ls* _First, std.ls* _Last, std.ls* _Dest, std.aad* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				Module1.dzj(_Al, _Dest, _First);
+				_Dest = (std.ls*)((byte*)_Dest + 16);
+				_First = (std.ls*)((byte*)_First + 16);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static MDDateTime* czh(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.aal* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				Module1.dzk(_Al, _Dest, _First);
+				_Dest = (MDDateTime*)((byte*)_Dest + 8);
+				_First = (MDDateTime*)((byte*)_First + 8);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
 	}
 
 	internal unsafe static std.ls* cyd(std.ls* a, std.ls* _Right)
@@ -1185,5 +1403,15 @@ internal partial class Module1
 	internal unsafe static MDObject* cyf(std.zs* a)
 	{
 		return (MDObject*)(*(int*)a);
+	}
+
+	internal unsafe static VideoSummary.tagMDFileInfo* czf(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.aaj* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	{
+		for (; _First != _Last; _First = (VideoSummary.tagMDFileInfo*)((byte*)_First + 32))
+		{
+			Module1.czp(_Al, _Dest, _First);
+			_Dest = (VideoSummary.tagMDFileInfo*)((byte*)_Dest + 32);
+		}
+		return _Dest;
 	}
 }

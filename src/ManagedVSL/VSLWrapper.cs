@@ -16,7 +16,7 @@ internal unsafe partial class Module1
         {
             if (_Ptr != null)
             {
-                cjs(_Ptr, _Val);
+                CopyObjectFrame(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -143,6 +143,13 @@ internal unsafe partial class Module1
         return *(int*)((byte*)self + 16);
     }
 
+    internal static void dcc(CMotionOverlap* self)
+    {
+        dtp((void*)(*(int*)((byte*)self + 68)));
+        *(int*)((byte*)self + 68) = 0;
+        dcw((std.abr*)self);
+    }
+
     internal static int dcf(CMotionOverlap* self, int layer, int numGroup)
     {
         MDObject* groupObject;
@@ -150,11 +157,11 @@ internal unsafe partial class Module1
 
         if (numGroup <= 3)
         {
-            groupObject = brw(*(int*)((byte*)self + 60), layer, 0);
+            groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, 0);
         }
         else
         {
-            groupObject = brw(*(int*)((byte*)self + 60), layer, numGroup - 3);
+            groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, numGroup - 3);
         }
         startFrame = *(int*)((byte*)groupObject + 24);
         return startFrame;
@@ -257,7 +264,7 @@ internal unsafe partial class Module1
         int endFrame = 0;
         std.abr* boxes = null;
         int lastEnd = 0;
-        MDObject* lastObject = brw(*(int*)((byte*)self + 60), layer, numInGroup - 1);
+        MDObject* lastObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, numInGroup - 1);
         lastEnd = *(int*)((byte*)lastObject + 28);
         *(int*)((byte*)newEvent + 24) = lastEnd;
         boxes = (std.abr*)(newEventNum * 16 + (byte*)commonBoundBoxList);
@@ -294,7 +301,7 @@ internal unsafe partial class Module1
                     boxes = commonBoundBoxList;
                     do
                     {
-                        MDObject* groupObject = brw(*(int*)((byte*)self + 60), layer, member);
+                        MDObject* groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, member);
                         uint memberOffset = (uint)(frame - *(int*)((byte*)groupObject + 24));
                         memberLength = (*(int*)((byte*)boxes + 4) - *(int*)boxes) / 20;
                         if (memberOffset >= (uint)memberLength)
@@ -427,6 +434,28 @@ internal unsafe partial class Module1
             result = VideoSummary.ResultCode.NullDataManager;
         }
         return result;
+    }
+
+    internal static void dcu(CMotionOverlap* self, int n)
+    {
+        uint size;
+        MotionRect* memory;
+
+        if (ddm((std.abr*)self) < (uint)n)
+        {
+            memory = ddv((std.abt*)((byte*)self + 12), (uint)n);
+            dee((std.abr*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
+            size = dcx((std.abr*)self);
+            if (*(int*)self != 0)
+            {
+                ddh((std.abr*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
+                dds((std.abt*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm((std.abr*)self));
+            }
+            dtx((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)((byte*)memory + n * 20);
+            *(int*)((byte*)self + 4) = (int)((byte*)memory + (int)(size * 20u));
+            *(int*)self = (int)memory;
+        }
     }
 
     internal static std.abr* dcv(std.abr* self)
@@ -563,6 +592,30 @@ internal unsafe partial class Module1
             inside = 0;
         }
         return (byte)inside != 0;
+    }
+
+    internal static void ddf(std.abr* self, uint _Count)
+    {
+        uint size;
+        uint capacity;
+        MotionRect* memory;
+
+        size = dcx(self);
+        if (ddm(self) < size + _Count)
+        {
+            capacity = ddq(self, size + _Count);
+            memory = ddv((std.abt*)((byte*)self + 12), capacity);
+            dee(self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
+            if (*(int*)self != 0)
+            {
+                ddh(self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
+                dds((std.abt*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm(self));
+            }
+            dtx((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)((byte*)memory + (int)(capacity * 20u));
+            *(int*)((byte*)self + 4) = (int)((byte*)memory + (int)(size * 20u));
+            *(int*)self = (int)memory;
+        }
     }
 
     internal static void ddg(std.abr* self)
@@ -757,6 +810,16 @@ internal unsafe partial class Module1
     {
     }
 
+    internal static MotionRect* deg(uint _Count, int __unnamed001)
+    {
+        void* memory = null;
+        if (_Count != 0u)
+        {
+            memory = @new(_Count * 20u);
+        }
+        return (MotionRect*)memory;
+    }
+
     internal static void deh(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
@@ -870,6 +933,23 @@ internal unsafe partial class Module1
         return null;
     }
 
+    internal static MotionRect* deq(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.abt* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+    {
+        MotionRect* source = _First;
+        MotionRect* target = _Dest;
+        if (_First != _Last)
+        {
+            do
+            {
+                dec(_Al, target, source);
+                target = (MotionRect*)((byte*)target + 20);
+                source = (MotionRect*)((byte*)source + 20);
+            }
+            while (source != _Last);
+        }
+        return target;
+    }
+
     internal static void der(std.abt* _Alval, MotionRect* _Pdest)
     {
     }
@@ -958,8 +1038,8 @@ internal unsafe partial class Module1
 
     internal static _groupEvent* blr(_groupEvent* self)
     {
-        bnw((MDInterval*)((byte*)self + 8));
-        bnw((MDInterval*)((byte*)self + 16));
+        ConstructInterval((MDInterval*)((byte*)self + 8));
+        ConstructInterval((MDInterval*)((byte*)self + 16));
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         return self;
@@ -980,7 +1060,7 @@ internal unsafe partial class Module1
 
         if (0 == *(int*)((byte*)self + 80))
         {
-            bos((MDDateTime*)((byte*)self + 64), (MDDateTime*)frame);
+            AssignDateTime((MDDateTime*)((byte*)self + 64), (MDDateTime*)frame);
         }
         index = 0;
         if (0 < (*(int*)((byte*)self + 104 + 4) - *(int*)((byte*)self + 104)) / 48)
@@ -988,7 +1068,7 @@ internal unsafe partial class Module1
             int offset = 0;
             do
             {
-                if (bou((MDDateTime*)(offset + *(int*)((byte*)self + 104)), (MDDateTime*)frame))
+                if (DateTimeEqual((MDDateTime*)(offset + *(int*)((byte*)self + 104)), (MDDateTime*)frame))
                 {
                     isNew = false;
                 }
@@ -1013,14 +1093,14 @@ internal unsafe partial class Module1
         {
             *(float*)((byte*)self + 88) = height;
         }
-        bos((MDDateTime*)((byte*)self + 72), (MDDateTime*)frame);
+        AssignDateTime((MDDateTime*)((byte*)self + 72), (MDDateTime*)frame);
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool dfi(e.ace* comparer, MDObjectFrame* left, MDObjectFrame* right)
     {
-        return bov((MDDateTime*)left, (MDDateTime*)right);
+        return DateTimeLess((MDDateTime*)left, (MDDateTime*)right);
     }
 
     internal static MDObjectFrame* dfl(MDObject* self, MDDateTime* dt, int* index)
@@ -1041,7 +1121,7 @@ internal unsafe partial class Module1
             offset = current * 48;
             do
             {
-                if (bow((MDDateTime*)(offset + *(int*)((byte*)self + 120)), dt))
+                if (DateTimeLessOrEqual((MDDateTime*)(offset + *(int*)((byte*)self + 120)), dt))
                 {
                     found = (MDObjectFrame*)(current * 48 + *(int*)((byte*)self + 120));
                     *index = current;
@@ -1059,6 +1139,29 @@ internal unsafe partial class Module1
         found = (MDObjectFrame*)(*(int*)((byte*)self + 120));
         *index = 0;
         return found;
+    }
+
+    internal static void dfm(MDObject* self, int classMask)
+    {
+        bool noMatch = true;
+        for (int index = 0; index < dez(self); index++)
+        {
+            if ((*(int*)(index * 48 + *(int*)((byte*)self + 104) + 36) & classMask) != 0)
+            {
+                noMatch = false;
+            }
+        }
+        SetFilteredFlag(self, noMatch);
+    }
+
+    internal static void dfn(MDObject* self, int th)
+    {
+        SetFilteredFlag(self, *(int*)((byte*)self + 92) < th || *(int*)((byte*)self + 96) < th);
+    }
+
+    internal static void dfo(MDObject* self, int th)
+    {
+        SetFilteredFlag(self, dez(self) < th);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1200,6 +1303,24 @@ internal unsafe partial class Module1
         if ((double)(*maxHeight) < (double)vertSide)
         {
             *maxHeight = vertSide;
+        }
+    }
+
+    internal static void dfy(std.lo* self, uint _Newsize)
+    {
+        uint size = (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 48);
+        if (_Newsize < size)
+        {
+            MDObjectFrame* first = (MDObjectFrame*)((int)(_Newsize * 48u) + *(int*)self);
+            DestroyFrameRange(self, first, (MDObjectFrame*)(*(int*)((byte*)self + 4)));
+            *(int*)((byte*)self + 4) = (int)first;
+        }
+        else if (size < _Newsize)
+        {
+            dgb(self, _Newsize - size);
+            MDObjectFrame value = default;
+            dgj((MDObjectFrame*)(*(int*)((byte*)self + 4)), _Newsize - size, &value, (std.mf*)((byte*)self + 12));
+            *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)((_Newsize - size) * 48u);
         }
     }
 

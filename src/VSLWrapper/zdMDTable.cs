@@ -18,6 +18,87 @@ internal static unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void dxg(_Container_base0* p0, _Container_base0* p1);
 
+	[DllImport("msvcr100.dll", EntryPoint = "new", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void* @new(uint p0);
+
+	[DllImport("msvcr100.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void* dtw(uint p0);
+
+	[DllImport("msvcr100.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void dtp(void* p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern tm* _gmtime64(long* p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int _gmtime64_s(tm* p0, long* p1);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern tm* _localtime64(long* p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern long _mkgmtime64(tm* p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern long _time64(long* p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int wcscpy_s(char* p0, uint p1, char* p2);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _lock_file(uint p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _unlock_file(uint p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int ungetc(int p0, _iobuf* p1);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int setvbuf(uint p0, sbyte* p1, int p2, uint p3);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern int fclose(uint p0);
+
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void dtv(exception* p0);
+
+	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void __ExceptionPtrCopy(void* p0, void* p1);
+
+	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern ce* cef(locale* p0);
+
+	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern bool duf(codecvt_base* p0);
+
+	internal static int aya;
+
+	internal static DataManager* ays;
+
+	internal static int g_nMaxWorkingSetMem;
+
+	internal static int g_nMaxVirtualMem;
+
 	internal static uint cyg(lo* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
 
 	internal static void cyh(ls* a, ls* _Right)
@@ -78,7 +159,7 @@ internal static unsafe partial class Module1
 			l = (VideoSummary.tagMDFileInfo*)((long)p + 8L);
 			while (true)
 			{
-				if (!bov((MDDateTime*)((long)l - 32L), (MDDateTime*)l) && !bov((MDDateTime*)l, (MDDateTime*)((long)l - 32L)))
+				if (!DateTimeLess((MDDateTime*)((long)l - 32L), (MDDateTime*)l) && !DateTimeLess((MDDateTime*)l, (MDDateTime*)((long)l - 32L)))
 				{
 					b = (VideoSummary.tagMDFileInfo*)((long)b - 32L);
 					l = (VideoSummary.tagMDFileInfo*)((long)l - 32L);
@@ -97,7 +178,7 @@ internal static unsafe partial class Module1
 			VideoSummary.tagMDFileInfo* t = (VideoSummary.tagMDFileInfo*)((long)f + 8L);
 			while (true)
 			{
-				if (!bov((MDDateTime*)t, (MDDateTime*)((long)b + 8L)) && !bov((MDDateTime*)((long)b + 8L), (MDDateTime*)t))
+				if (!DateTimeLess((MDDateTime*)t, (MDDateTime*)((long)b + 8L)) && !DateTimeLess((MDDateTime*)((long)b + 8L), (MDDateTime*)t))
 				{
 					f = (VideoSummary.tagMDFileInfo*)((long)f + 32L);
 					t = (VideoSummary.tagMDFileInfo*)((long)t + 32L);
@@ -118,9 +199,9 @@ internal static unsafe partial class Module1
 			{
 				while (true)
 				{
-					if (!bov((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)h + 8L)))
+					if (!DateTimeLess((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)h + 8L)))
 					{
-						if (bov((MDDateTime*)((long)h + 8L), (MDDateTime*)((long)b + 8L)))
+						if (DateTimeLess((MDDateTime*)((long)h + 8L), (MDDateTime*)((long)b + 8L)))
 						{
 							break;
 						}
@@ -141,9 +222,9 @@ internal static unsafe partial class Module1
 				j = (VideoSummary.tagMDFileInfo*)((long)i - 24L);
 				while (true)
 				{
-					if (!bov((MDDateTime*)j, (MDDateTime*)r))
+					if (!DateTimeLess((MDDateTime*)j, (MDDateTime*)r))
 					{
-						if (bov((MDDateTime*)r, (MDDateTime*)j))
+						if (DateTimeLess((MDDateTime*)r, (MDDateTime*)j))
 						{
 							break;
 						}
@@ -274,7 +355,7 @@ internal static unsafe partial class Module1
 
 	internal static void czi(aal* _Alval, MDDateTime* _Pdest)
 	{
-		bof(_Pdest);
+		DestroyDateTime(_Pdest);
 	}
 
 	internal static MDObjectFrame* czj(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
@@ -283,7 +364,7 @@ internal static unsafe partial class Module1
 		MDObjectFrame* b = _Dest;
 		for (a = _First; a != _Last; a = (MDObjectFrame*)((long)a + 48L))
 		{
-			cjv(b, a);
+			CopyObjectFrame(b, a);
 			b = (MDObjectFrame*)((long)b + 48L);
 		}
 		return b;
@@ -311,9 +392,30 @@ internal static unsafe partial class Module1
 		cpk(_Ptr);
 	}
 
+	internal static void czp(aaj* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
+	{
+		VideoSummary.tagMDFileInfo* a = _Pdest;
+		bool b = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				cxx(_Pdest, _Src);
+			}
+			b = true;
+		}
+		finally
+		{
+			if (!b)
+			{
+				delete(a, _Pdest);
+			}
+		}
+	}
+
 	internal static void czr(aal* a, MDDateTime* _Ptr)
 	{
-		bof(_Ptr);
+		DestroyDateTime(_Ptr);
 	}
 
 	internal static void czs(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
@@ -356,6 +458,47 @@ internal static unsafe partial class Module1
 
 	internal static int* czw(VideoSummary.tagMDFileInfo* a) => null;
 
+	internal static void czx(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int _Ideal, int _4)
+	{
+		abf a;
+		VideoSummary.tagMDFileInfo b;
+		VideoSummary.tagMDFileInfo* f;
+		VideoSummary.tagMDFileInfo* h;
+		int i;
+		while (32 < (i = (int)((long)_Last - (long)_First >> 5)) && 0 < _Ideal)
+		{
+			cym(&a, _First, _Last, _Pred);
+			f = (VideoSummary.tagMDFileInfo*)(*(int*)&a);
+			h = (VideoSummary.tagMDFileInfo*)(*(int*)((long)&a + 4L));
+			_Ideal /= 2;
+			_Ideal += _Ideal / 2;
+			if ((long)f - (long)_First < (long)_Last - (long)h)
+			{
+				czx(_First, f, _Pred, _Ideal, 0);
+				_First = h;
+			}
+			else
+			{
+				czx(h, _Last, _Pred, _Ideal, 0);
+				_Last = f;
+			}
+		}
+		if (32 < i)
+		{
+			for (int l = i / 2; 0 < l; )
+			{
+				l--;
+				cxx(&b, (VideoSummary.tagMDFileInfo*)((long)_First + (l << 5)));
+				daz(_First, l, i, &b, _Pred);
+			}
+			czy(_First, _Last, _Pred);
+		}
+		else if (1 < i)
+		{
+			czz(_First, _Last, _Pred, 0);
+		}
+	}
+
 	internal static void czy(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
 	{
 		int a;
@@ -371,6 +514,36 @@ internal static unsafe partial class Module1
 				a -= 32;
 			}
 			while (32 < (a & -32));
+		}
+	}
+
+	internal static void czz(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int _3)
+	{
+		VideoSummary.tagMDFileInfo a;
+		VideoSummary.tagMDFileInfo* b;
+		VideoSummary.tagMDFileInfo* f;
+		VideoSummary.tagMDFileInfo* h;
+		if (_First != _Last)
+		{
+			for (b = (VideoSummary.tagMDFileInfo*)((long)_First + 32L); b != _Last; b = (VideoSummary.tagMDFileInfo*)((long)b + 32L))
+			{
+				cxx(&a, b);
+				if (DateTimeLess((MDDateTime*)((long)&a + 8L), (MDDateTime*)((long)_First + 8L)))
+				{
+					dbb(_First, b, (VideoSummary.tagMDFileInfo*)((long)b + 32L));
+					cxx(_First, &a);
+				}
+				else
+				{
+					f = b;
+					for (h = (VideoSummary.tagMDFileInfo*)((long)b - 32L); DateTimeLess((MDDateTime*)((long)&a + 8L), (MDDateTime*)((long)h + 8L)); h = (VideoSummary.tagMDFileInfo*)((long)h - 32L))
+					{
+						cxx(f, h);
+						f = h;
+					}
+					cxx(f, &a);
+				}
+			}
 		}
 	}
 
@@ -409,6 +582,72 @@ internal static unsafe partial class Module1
 
 	internal static int* dae(MDObject* a) => null;
 
+	internal static void daf(MDObject* _First, MDObject* _Last, zr _Pred, int _Ideal, int _4)
+	{
+		MDObject a;
+		int b = (int)(((long)_Last - (long)_First) / 144L);
+		if (32 < b)
+		{
+			for (int f = b / 2; 0 < f; )
+			{
+				f--;
+				blq(&a, (MDObject*)((long)_First + f * 144));
+				dbh(_First, f, b, &a, _Pred);
+				brl(&a);
+			}
+			dag(_First, _Last, _Pred);
+		}
+		else if (1 < b)
+		{
+			dah(_First, _Last, _Pred, 0);
+		}
+	}
+
+	internal static void dag(MDObject* _First, MDObject* _Last, zr _Pred)
+	{
+		MDObject a;
+		MDObject* b;
+		while (1L < ((long)_Last - (long)_First) / 144L)
+		{
+			b = (MDObject*)((long)_Last - 144L);
+			blq(&a, b);
+			dbu(_First, b, b, &a, _Pred, (int*)(long)0);
+			brl(&a);
+			_Last = b;
+		}
+	}
+
+	internal static void dah(MDObject* _First, MDObject* _Last, zr _Pred, int _3)
+	{
+		MDObject a;
+		MDObject* b;
+		MDObject* f;
+		MDObject* h;
+		if (_First != _Last)
+		{
+			for (b = (MDObject*)((long)_First + 144L); b != _Last; b = (MDObject*)((long)b + 144L))
+			{
+				blq(&a, b);
+				if (DateTimeLess((MDDateTime*)dzn(&a, 0), (MDDateTime*)dzn(_First, 0)))
+				{
+					dbj(_First, b, (MDObject*)((long)b + 144L));
+					cxw(_First, &a);
+				}
+				else
+				{
+					f = b;
+					for (h = (MDObject*)((long)b - 144L); DateTimeLess((MDDateTime*)dzn(&a, 0), (MDDateTime*)dzn(h, 0)); h = (MDObject*)((long)h - 144L))
+					{
+						cxw(f, h);
+						f = h;
+					}
+					cxw(f, &a);
+				}
+				brl(&a);
+			}
+		}
+	}
+
 	internal static VideoSummary.tagMDFileInfo* dai(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
 	internal static void daj(aad* _Alval, ls* _Pdest, ls* _Src)
@@ -440,7 +679,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				boe(_Pdest, _Src);
+				ConstructDateTime(_Pdest, _Src);
 			}
 			b = true;
 		}
@@ -459,7 +698,7 @@ internal static unsafe partial class Module1
 		{
 			do
 			{
-				cjv(_Dest, _First);
+				CopyObjectFrame(_Dest, _First);
 				_Dest = (MDObjectFrame*)((long)_Dest + 48L);
 				_First = (MDObjectFrame*)((long)_First + 48L);
 			}
@@ -492,7 +731,7 @@ internal static unsafe partial class Module1
 
 	internal static void daq(MDDateTime* _Ptr)
 	{
-		bof(_Ptr);
+		DestroyDateTime(_Ptr);
 	}
 
 	internal static void* dar(ls* a, uint b)
@@ -507,7 +746,7 @@ internal static unsafe partial class Module1
 
 	internal static void* dat(MDDateTime* a, uint b)
 	{
-		bof(a);
+		DestroyDateTime(a);
 		if ((b & 1) != 0)
 		{
 			delete(a);
@@ -544,7 +783,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				boe(_Ptr, _Val);
+				ConstructDateTime(_Ptr, _Val);
 			}
 			f = true;
 		}
@@ -579,18 +818,26 @@ internal static unsafe partial class Module1
 	internal static void dau(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
 	{
 		VideoSummary.tagMDFileInfo* a = (VideoSummary.tagMDFileInfo*)((long)_Mid + 8L);
-		if (bov((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
+		if (DateTimeLess((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
 		{
 			dav(_Mid, _First);
 		}
-		if (bov((MDDateTime*)((long)_Last + 8L), (MDDateTime*)a))
+		if (DateTimeLess((MDDateTime*)((long)_Last + 8L), (MDDateTime*)a))
 		{
 			dav(_Last, _Mid);
 		}
-		if (bov((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
+		if (DateTimeLess((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
 		{
 			dav(_Mid, _First);
 		}
+	}
+
+	internal static void dav(VideoSummary.tagMDFileInfo* _Left, VideoSummary.tagMDFileInfo* _Right)
+	{
+		VideoSummary.tagMDFileInfo a;
+		cxx(&a, _Left);
+		cxx(_Left, _Right);
+		cxx(_Right, &a);
 	}
 
 	internal static VideoSummary.tagMDFileInfo** daw(VideoSummary.tagMDFileInfo** _Arg) => _Arg;
@@ -619,15 +866,15 @@ internal static unsafe partial class Module1
 			do
 			{
 				j = (VideoSummary.tagMDFileInfo*)((long)_First + (a << 5));
-				if (bov((MDDateTime*)((long)j + 8L), (MDDateTime*)((long)j - 24L)))
+				if (DateTimeLess((MDDateTime*)((long)j + 8L), (MDDateTime*)((long)j - 24L)))
 				{
 					a--;
 				}
 				i = (VideoSummary.tagMDFileInfo*)((long)_First + (a << 5));
 				h = (VideoSummary.tagMDFileInfo*)((long)_First + (_Hole << 5));
 				*(byte*)h = *(byte*)i;
-				bos((MDDateTime*)((long)h + 8L), (MDDateTime*)((long)i + 8L));
-				bos((MDDateTime*)((long)h + 16L), (MDDateTime*)((long)i + 16L));
+				AssignDateTime((MDDateTime*)((long)h + 8L), (MDDateTime*)((long)i + 8L));
+				AssignDateTime((MDDateTime*)((long)h + 16L), (MDDateTime*)((long)i + 16L));
 				*(int*)((long)h + 24L) = *(int*)((long)i + 24L);
 				_Hole = a;
 				a = a * 2 + 2;
@@ -639,8 +886,8 @@ internal static unsafe partial class Module1
 			f = (VideoSummary.tagMDFileInfo*)((long)_First + (_Bottom << 5) - 32L);
 			b = (VideoSummary.tagMDFileInfo*)((long)_First + (_Hole << 5));
 			*(byte*)b = *(byte*)f;
-			bos((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)f + 8L));
-			bos((MDDateTime*)((long)b + 16L), (MDDateTime*)((long)f + 16L));
+			AssignDateTime((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)f + 8L));
+			AssignDateTime((MDDateTime*)((long)b + 16L), (MDDateTime*)((long)f + 16L));
 			*(int*)((long)b + 24L) = *(int*)((long)f + 24L);
 			_Hole = _Bottom - 1;
 		}
@@ -657,6 +904,32 @@ internal static unsafe partial class Module1
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
 		return dbb(_First, _Last, _Dest, tag2);
+	}
+
+	internal static void dbc(MDObject* _First, MDObject* _Mid, MDObject* _Last, zr _Pred)
+	{
+		MDObject a;
+		if (DateTimeLess((MDDateTime*)dzn(_Mid, 0), (MDDateTime*)dzn(_First, 0)))
+		{
+			blq(&a, _Mid);
+			cxw(_Mid, _First);
+			cxw(_First, &a);
+			brl(&a);
+		}
+		if (DateTimeLess((MDDateTime*)dzn(_Last, 0), (MDDateTime*)dzn(_Mid, 0)))
+		{
+			blq(&a, _Last);
+			cxw(_Last, _Mid);
+			cxw(_Mid, &a);
+			brl(&a);
+		}
+		if (DateTimeLess((MDDateTime*)dzn(_Mid, 0), (MDDateTime*)dzn(_First, 0)))
+		{
+			blq(&a, _Mid);
+			cxw(_Mid, _First);
+			cxw(_First, &a);
+			brl(&a);
+		}
 	}
 
 	internal static MDObject** dbe(MDObject** _Arg) => _Arg;
@@ -681,7 +954,7 @@ internal static unsafe partial class Module1
 			do
 			{
 				b = (MDObject*)((long)_First + a * 144);
-				if (bov((MDDateTime*)dzn(b, 0), (MDDateTime*)dzn((MDObject*)((long)b - 144L), 0)))
+				if (DateTimeLess((MDDateTime*)dzn(b, 0), (MDDateTime*)dzn((MDObject*)((long)b - 144L), 0)))
 				{
 					a--;
 				}
@@ -726,14 +999,14 @@ internal static unsafe partial class Module1
 			while (true)
 			{
 				a = (VideoSummary.tagMDFileInfo*)((long)_First + (h << 5));
-				if (!bov((MDDateTime*)((long)a + 8L), (MDDateTime*)i))
+				if (!DateTimeLess((MDDateTime*)((long)a + 8L), (MDDateTime*)i))
 				{
 					break;
 				}
 				f = (VideoSummary.tagMDFileInfo*)((long)_First + (_Hole << 5));
 				*(byte*)f = *(byte*)a;
-				bos((MDDateTime*)((long)f + 8L), (MDDateTime*)((long)a + 8L));
-				bos((MDDateTime*)((long)f + 16L), (MDDateTime*)((long)a + 16L));
+				AssignDateTime((MDDateTime*)((long)f + 8L), (MDDateTime*)((long)a + 8L));
+				AssignDateTime((MDDateTime*)((long)f + 16L), (MDDateTime*)((long)a + 16L));
 				*(int*)((long)f + 24L) = *(int*)((long)a + 24L);
 				_Hole = h;
 				h = (h - 1) / 2;
@@ -745,9 +1018,17 @@ internal static unsafe partial class Module1
 		}
 		b = (VideoSummary.tagMDFileInfo*)((long)_First + (_Hole << 5));
 		*(byte*)b = *(byte*)_Val;
-		bos((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)_Val + 8L));
-		bos((MDDateTime*)((long)b + 16L), (MDDateTime*)((long)_Val + 16L));
+		AssignDateTime((MDDateTime*)((long)b + 8L), (MDDateTime*)((long)_Val + 8L));
+		AssignDateTime((MDDateTime*)((long)b + 16L), (MDDateTime*)((long)_Val + 16L));
 		*(int*)((long)b + 24L) = *(int*)((long)_Val + 24L);
+	}
+
+	internal static void dbp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int* _3)
+	{
+		VideoSummary.tagMDFileInfo a;
+		VideoSummary.tagMDFileInfo* b = (VideoSummary.tagMDFileInfo*)((long)_Last - 32L);
+		cxx(&a, b);
+		dbt(_First, b, b, &a, _Pred, (int*)(long)0);
 	}
 
 	internal static VideoSummary.tagMDFileInfo* dbb(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, _Nonscalar_ptr_iterator_tag _3)
@@ -760,8 +1041,8 @@ internal static unsafe partial class Module1
 				a = (VideoSummary.tagMDFileInfo*)((long)a - 32L);
 				_Dest = (VideoSummary.tagMDFileInfo*)((long)_Dest - 32L);
 				*(byte*)_Dest = *(byte*)((long)a - 16L);
-				bos((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)a - 8L));
-				bos((MDDateTime*)((long)_Dest + 16L), (MDDateTime*)a);
+				AssignDateTime((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)a - 8L));
+				AssignDateTime((MDDateTime*)((long)_Dest + 16L), (MDDateTime*)a);
 				*(int*)((long)_Dest + 24L) = *(int*)((long)a + 8L);
 			}
 			while ((long)a - 16L != (long)_First);
@@ -774,7 +1055,7 @@ internal static unsafe partial class Module1
 		int a = (_Hole - 1) / 2;
 		if (_Top < _Hole)
 		{
-			for (; bov((MDDateTime*)dzn((MDObject*)((long)_First + a * 144), 0), (MDDateTime*)dzn(_Val, 0)); a = (a - 1) / 2)
+			for (; DateTimeLess((MDDateTime*)dzn((MDObject*)((long)_First + a * 144), 0), (MDDateTime*)dzn(_Val, 0)); a = (a - 1) / 2)
 			{
 				cxw((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)((long)_First + a * 144));
 				_Hole = a;
@@ -803,13 +1084,13 @@ internal static unsafe partial class Module1
 				chh((ln*)((long)b - 28L), (ln*)((long)a - 28L));
 				*(int*)((long)b - 8L) = *(int*)((long)a - 8L);
 				*(int*)((long)b - 4L) = *(int*)((long)a - 4L);
-				bnx((MDInterval*)b, (MDInterval*)a);
-				bnx((MDInterval*)((long)b + 8L), (MDInterval*)((long)a + 8L));
+				ConstructInterval((MDInterval*)b, (MDInterval*)a);
+				ConstructInterval((MDInterval*)((long)b + 8L), (MDInterval*)((long)a + 8L));
 				*(int*)((long)b + 16L) = *(int*)((long)a + 16L);
 				*(int*)((long)b + 20L) = *(int*)((long)a + 20L);
 				*(byte*)((long)b + 24L) = *(byte*)((long)a + 24L);
-				bos((MDDateTime*)((long)b + 32L), (MDDateTime*)((long)a + 32L));
-				bos((MDDateTime*)((long)b + 40L), (MDDateTime*)((long)a + 40L));
+				AssignDateTime((MDDateTime*)((long)b + 32L), (MDDateTime*)((long)a + 32L));
+				AssignDateTime((MDDateTime*)((long)b + 40L), (MDDateTime*)((long)a + 40L));
 				*(int*)((long)b + 48L) = *(int*)((long)a + 48L);
 				*(float*)((long)b + 52L) = *(float*)((long)a + 52L);
 				*(float*)((long)b + 56L) = *(float*)((long)a + 56L);
@@ -826,6 +1107,26 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
+	internal static MDObjectFrame* dbl(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, mf* _Al, _Nonscalar_ptr_iterator_tag _4)
+	{
+		for (; _First != _Last; _First = (MDObjectFrame*)((long)_First + 48L))
+		{
+			dbs(_Al, _Dest, _First);
+			_Dest = (MDObjectFrame*)((long)_Dest + 48L);
+		}
+		return _Dest;
+	}
+
+	internal static MDObject* dbn(zt _First, zt _Last, MDObject* _Dest, mh* _Al, _Nonscalar_ptr_iterator_tag _4)
+	{
+		for (; !cts(&_First, &_Last); cyl(&_First))
+		{
+			cww(_Al, _Dest, (MDObject*)(*(int*)&_First));
+			_Dest = (MDObject*)((long)_Dest + 144L);
+		}
+		return _Dest;
+	}
+
 	internal static void dbs(mf* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
 	{
 		MDObjectFrame* a = _Pdest;
@@ -834,7 +1135,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				cjs(_Pdest, _Src);
+				CopyObjectFrame(_Pdest, _Src);
 			}
 			b = true;
 		}
@@ -850,8 +1151,8 @@ internal static unsafe partial class Module1
 	internal static void dbt(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, VideoSummary.tagMDFileInfo* _Val, zp _Pred, int* _5)
 	{
 		*(byte*)_Dest = *(byte*)_First;
-		bos((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)_First + 8L));
-		bos((MDDateTime*)((long)_Dest + 16L), (MDDateTime*)((long)_First + 16L));
+		AssignDateTime((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)_First + 8L));
+		AssignDateTime((MDDateTime*)((long)_Dest + 16L), (MDDateTime*)((long)_First + 16L));
 		*(int*)((long)_Dest + 24L) = *(int*)((long)_First + 24L);
 		daz(_First, 0, (int)((long)_Last - (long)_First >> 5), _Val, _Pred);
 	}

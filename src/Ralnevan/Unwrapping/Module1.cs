@@ -38,6 +38,20 @@ internal static partial class Module1
     {
     }
 
+    internal static unsafe std._Iterator_base12* bfo(std._Iterator_base12* self, std._Iterator_base12* _Right)
+    {
+        if (*(int*)self != *(int*)_Right)
+        {
+            var _Parent = *(int*)*(int*)_Right;
+            if (_Parent != 0)
+            {
+                *(int*)self = *(int*)_Parent;
+            }
+        }
+
+        return self;
+    }
+
     [SpecialName]
     internal static unsafe std.bo* AssignStringVal(std.bo* self, std.bo* other)
     {
@@ -58,6 +72,11 @@ internal static partial class Module1
         return self;
     }
 
+    internal static unsafe void dto(int impl)
+    {
+        System.Threading.Interlocked.Increment(ref *(int*)((nint)impl + 4));
+    }
+
     internal static unsafe void DestroySystemError(std.system_error* self)
     {
         dtv((std.exception*)self);
@@ -75,6 +94,55 @@ internal static partial class Module1
         *(int*)((nint)self + 16) = 0;
         *(short*)self = (short)0;
         bgf(self, _Right, 0u, uint.MaxValue);
+        return self;
+    }
+
+    internal static unsafe std.ca* bgf(std.ca* self, std.ca* _Right, uint _Roff, uint _Count)
+    {
+        var _Num = WideStringSize(_Right) - _Roff;
+        if (_Count < _Num)
+        {
+            _Num = _Count;
+        }
+
+        var _Myres = (uint)(*(int*)((nint)self + 20));
+        if (_Myres < _Num)
+        {
+            var _Oldlen = WideStringSize(self);
+            var _Newres = _Num | 7u;
+            if (WideStringMaxSize(self) < _Newres)
+            {
+                _Newres = _Num;
+            }
+            else if (_Myres / 2u > _Newres / 3u)
+            {
+                _Newres = (_Myres <= WideStringMaxSize(self) - _Myres / 2u) ? (_Myres + _Myres / 2u) : WideStringMaxSize(self);
+            }
+
+            var _Ptr = AllocateWideChars((std.db*)((nint)self + 24), _Newres + 1u);
+            if (_Oldlen != 0u)
+            {
+                MoveWideChars(_Ptr, (_Myres >= 8u) ? (char*)*(int*)self : (char*)self, _Oldlen);
+            }
+
+            TidyWideString(self);
+            *(int*)self = (int)_Ptr;
+            *(int*)((nint)self + 20) = (int)_Newres;
+            SetWideStringEnd(self, _Oldlen);
+        }
+        else if (_Num == 0u)
+        {
+            SetWideStringEnd(self, 0u);
+        }
+
+        if (_Num != 0u)
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 8u) ? (char*)*(int*)self : (char*)self;
+            var _Rptr = ((uint)(*(int*)((nint)_Right + 20)) >= 8u) ? (char*)*(int*)_Right : (char*)_Right;
+            MoveWideChars(_Myptr, _Rptr + _Roff, _Num);
+            SetWideStringEnd(self, _Num);
+        }
+
         return self;
     }
 
@@ -136,6 +204,17 @@ internal static partial class Module1
     internal static unsafe char* AllocateWideChars(std.db* self, uint _Count)
     {
         return bgw(_Count, 0);
+    }
+
+    internal static unsafe char* bgw(uint _Count, int _Unused)
+    {
+        void* _Ptr = null;
+        if (_Count != 0u && (2147483647u < _Count || (_Ptr = @new(_Count << 1)) == null))
+        {
+            throw new System.OutOfMemoryException();
+        }
+
+        return (char*)_Ptr;
     }
 
     internal static unsafe uint WideCharAllocatorMaxSize(std.db* self)
@@ -232,6 +311,121 @@ internal static partial class Module1
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
         *(sbyte*)self = 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool GrowNarrowString(std.bp* self, uint _Newsize)
+    {
+        var _Myres = (uint)(*(int*)((nint)self + 20));
+        if (_Myres < _Newsize)
+        {
+            var _Oldlen = (uint)(*(int*)((nint)self + 16));
+            var _Newres = _Newsize | 15u;
+            if (NarrowStringMaxSize(self) < _Newres)
+            {
+                _Newres = _Newsize;
+            }
+            else if (_Myres / 2u > _Newres / 3u)
+            {
+                _Newres = (_Myres <= NarrowStringMaxSize(self) - _Myres / 2u) ? (_Myres + _Myres / 2u) : NarrowStringMaxSize(self);
+            }
+
+            var _Ptr = (sbyte*)@new(_Newres + 1u);
+            if (_Oldlen != 0u)
+            {
+                MoveNarrowChars(_Ptr, (_Myres >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self, _Oldlen);
+            }
+
+            TidyNarrowString(self);
+            *(int*)self = (int)_Ptr;
+            *(int*)((nint)self + 20) = (int)_Newres;
+            *(int*)((nint)self + 16) = (int)_Oldlen;
+            _Ptr[_Oldlen] = 0;
+        }
+        else if (_Newsize == 0u)
+        {
+            *(int*)((nint)self + 16) = 0;
+            *((_Myres >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self) = 0;
+        }
+
+        return _Newsize != 0u;
+    }
+
+    internal static unsafe std.bp* bhd(std.bp* self, std.bp* _Right)
+    {
+        return bhd(self, _Right, 0u, uint.MaxValue);
+    }
+
+    internal static unsafe std.bp* bhd(std.bp* self, std.bp* _Right, uint _Roff, uint _Count)
+    {
+        var _Num = (uint)(*(int*)((nint)_Right + 16)) - _Roff;
+        if (_Count < _Num)
+        {
+            _Num = _Count;
+        }
+
+        if (self == _Right)
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
+            MoveNarrowChars(_Myptr, _Myptr + _Roff, _Num);
+            *(int*)((nint)self + 16) = (int)_Num;
+            _Myptr[_Num] = 0;
+        }
+        else if (GrowNarrowString(self, _Num))
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
+            var _Rptr = ((uint)(*(int*)((nint)_Right + 20)) >= 16u) ? (sbyte*)*(int*)_Right : (sbyte*)_Right;
+            MoveNarrowChars(_Myptr, _Rptr + _Roff, _Num);
+            *(int*)((nint)self + 16) = (int)_Num;
+            _Myptr[_Num] = 0;
+        }
+
+        return self;
+    }
+
+    internal static unsafe std.bp* bhd(std.bp* self, sbyte* _Ptr, uint _Count)
+    {
+        if (NarrowStringInside(self, _Ptr))
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
+            return bhd(self, self, (uint)(_Ptr - _Myptr), _Count);
+        }
+
+        if (GrowNarrowString(self, _Count))
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
+            MoveNarrowChars(_Myptr, _Ptr, _Count);
+            *(int*)((nint)self + 16) = (int)_Count;
+            _Myptr[_Count] = 0;
+        }
+
+        return self;
+    }
+
+    internal static unsafe std.bp* bys(std.bp* self, sbyte* _Ptr, uint _Count)
+    {
+        var _Size = (uint)(*(int*)((nint)self + 16));
+        var _Inside = NarrowStringInside(self, _Ptr);
+        var _Roff = 0u;
+        if (_Inside)
+        {
+            _Roff = (uint)(_Ptr - (((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self));
+            if (_Size - _Roff < _Count)
+            {
+                _Count = _Size - _Roff;
+            }
+        }
+
+        var _Num = _Size + _Count;
+        if (_Count != 0u && GrowNarrowString(self, _Num))
+        {
+            var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
+            MoveNarrowChars(_Myptr + _Size, _Inside ? (_Myptr + _Roff) : _Ptr, _Count);
+            *(int*)((nint)self + 16) = (int)_Num;
+            _Myptr[_Num] = 0;
+        }
+
+        return self;
     }
 
     internal static unsafe VideoSummary.MDPolygon* ConstructPolygon(VideoSummary.MDPolygon* self)
@@ -430,6 +624,10 @@ internal static partial class Module1
     internal static unsafe void RegisterAtlTermination()
     {
         _atexit_m((delegate*<void>)&bka);
+    }
+
+    internal static void bka()
+    {
     }
 
     [SpecialName]
@@ -770,6 +968,54 @@ internal static partial class Module1
         return bmy(_First, _Last, _Dest, _Al, whatever);
     }
 
+    internal static unsafe int* bmp(uint _Count, uint __unnamed001)
+    {
+        return (int*)@new(_Count * 4u);
+    }
+
+    internal static unsafe MDObjectFrame* bmq(uint _Count, uint __unnamed001)
+    {
+        return (MDObjectFrame*)@new(_Count * 48u);
+    }
+
+    internal static unsafe int* bmw(std.gy _First, std.gy _Last, int* _Dest, std.lv* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        while (IntIteratorNotEqual(&_First, &_Last))
+        {
+            ConstructInt(_Al, _Dest, DereferenceIntIterator(&_First));
+            _Dest++;
+            IncrementIntIterator(&_First);
+        }
+
+        return _Dest;
+    }
+
+    internal static unsafe MDObjectFrame* bmy(std.gz _First, std.gz _Last, MDObjectFrame* _Dest, std.mf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        while (FrameIteratorNotEqual(&_First, &_Last))
+        {
+            ConstructFrame(_Al, _Dest, DereferenceFrameIterator(&_First));
+            _Dest = (MDObjectFrame*)((nint)_Dest + 48);
+            IncrementFrameIterator(&_First);
+        }
+
+        return _Dest;
+    }
+
+    internal static unsafe void blp(MDObjectFrame* _First, MDObjectFrame* _Last, std.mf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    {
+        while (_First != _Last)
+        {
+            DestroyDateTime((MDDateTime*)((nint)_First + 8));
+            DestroyDateTime((MDDateTime*)_First);
+            _First = (MDObjectFrame*)((nint)_First + 48);
+        }
+    }
+
+    internal static unsafe void dtx(std._Container_base0* self)
+    {
+    }
+
     internal static unsafe std._Nonscalar_ptr_iterator_tag IntIteratorCategory(std.gy* iterator, int** pointer)
     {
         std._Nonscalar_ptr_iterator_tag result;
@@ -847,7 +1093,7 @@ internal static partial class Module1
             }
             else
             {
-                cjs(_Pdest, _Src);
+                CopyObjectFrame(_Pdest, _Src);
                 flag = true;
             }
         }
@@ -903,7 +1149,7 @@ internal static partial class Module1
             }
             else
             {
-                cjs(_Ptr, _Val);
+                CopyObjectFrame(_Ptr, _Val);
                 flag = true;
             }
         }
@@ -969,7 +1215,7 @@ internal static partial class Module1
             }
             else
             {
-                cjs(_Ptr, _Val);
+                CopyObjectFrame(_Ptr, _Val);
                 flag = true;
             }
         }

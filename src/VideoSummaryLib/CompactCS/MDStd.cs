@@ -232,6 +232,39 @@ internal partial class Module1
         return utc - (bpj(dateTime, utc, tz) ? 1 : 0) * *((int*)tz + 42) * 60 - *(int*)tz * 60;
     }
 
+    internal static unsafe bool
+    bpj(MDDateTime* dateTime, long seconds, _TIME_ZONE_INFORMATION* tz)
+    {
+        tm t;
+        long start = 0;
+        long end = 0;
+
+        if (!HasDaylightSaving(dateTime, tz))
+            return false;
+        long standard = seconds - *(int*)tz * 60;
+        long daylight = standard - *((int*)tz + 42) * 60;
+        DateTimeToTm(dateTime, &t, standard);
+        long firstOfYear = standard / 86400 - *((int*)&t + 7);
+        for (int i = 0; i < 2; i++)
+        {
+            ushort* date = (ushort*)((byte*)tz + (i == 0 ? 152 : 68));
+            long day = firstOfYear + (date[1] - 1) * 31;
+            DateTimeToTm(dateTime, &t, day * 86400);
+            day -= *((int*)&t + 3) - 1;
+            day += (date[2] - (day + 4) % 7 + 7) % 7 + (date[3] - 1) * 7;
+            DateTimeToTm(dateTime, &t, day * 86400);
+            if (*((int*)&t + 4) != date[1] - 1)
+                day -= 7;
+            if (i == 0)
+                start = day * 86400 + date[4] * 3600 + date[5] * 60;
+            else
+                end = day * 86400 + date[4] * 3600 + date[5] * 60;
+        }
+        if (start < end)
+            return standard >= start && daylight < end;
+        return standard >= start || daylight < end;
+    }
+
     internal static unsafe std.bp*
     StringConstruct(std.bp* str, sbyte* _Ptr)
     {
@@ -283,6 +316,12 @@ internal partial class Module1
         _atexit_m(&bqu);
     }
 
+    internal static void
+    bqu()
+    {
+        DestroyInstance();
+    }
+
     internal static unsafe void
     BoolStructDestroy(std._Bool_struct* boolStruct)
     {
@@ -325,6 +364,11 @@ internal partial class Module1
     FacetDestroy(std.locale.facet* facet)
     {
         dtl(facet);
+    }
+
+    internal static unsafe void
+    dtl(std.locale.facet* facet)
+    {
     }
 
     internal static unsafe tagPacketInfo*
@@ -407,13 +451,13 @@ internal partial class Module1
     internal static unsafe ulong
     GetObjectStartTime(MDObject* obj)
     {
-        return boo((MDDateTime*)((byte*)obj + 64));
+        return DateTimeValue((MDDateTime*)((byte*)obj + 64));
     }
 
     internal static unsafe ulong
     GetObjectEndTime(MDObject* obj)
     {
-        return boo((MDDateTime*)((byte*)obj + 72));
+        return DateTimeValue((MDDateTime*)((byte*)obj + 72));
     }
 
     internal static unsafe uint
@@ -616,10 +660,10 @@ internal partial class Module1
     internal static unsafe VideoSummary.ResultCode
     SetRegions(VideoSummaryEngine* engine, VideoSummary.MDPolygon* apRoi, int anRoiCount, VideoSummary.MDPolygon* apExclusive, int anExclusiveCount, VideoSummary.MDPolyLine* apLine, int anLineCount)
     {
-        cnd(*((int*)engine + 2660), false);
-        cnf(*((int*)engine + 2660), false, true, anRoiCount, apRoi);
-        cnf(*((int*)engine + 2660), false, false, anExclusiveCount, apExclusive);
-        cnh(*((int*)engine + 2660), false, anLineCount, apLine);
+        ClearSession((DataManager*)*((int*)engine + 2660), false);
+        SetRegions((DataManager*)*((int*)engine + 2660), null, false, true, anRoiCount, apRoi);
+        SetRegions((DataManager*)*((int*)engine + 2660), null, false, false, anExclusiveCount, apExclusive);
+        SetLines((DataManager*)*((int*)engine + 2660), null, false, anLineCount, apLine);
         return VideoSummary.ResultCode.E_OK;
     }
 
@@ -629,8 +673,8 @@ internal partial class Module1
         g_nMaxWorkingSetMem = anMaxWokingSetMem;
         g_nMaxVirtualMem = anMaxVirtualMem;
         int initialVectorSize = aya;
-        cns(*((int*)engine + 2660), initialVectorSize);
-        dcu(*((int*)engine + 2661), initialVectorSize);
+        cns((DataManager*)*((int*)engine + 2660), initialVectorSize);
+        dcu((CMotionOverlap*)*((int*)engine + 2661), initialVectorSize);
         return VideoSummary.ResultCode.E_OK;
     }
 
@@ -650,7 +694,7 @@ internal partial class Module1
         if (detector == 0)
             result = 0;
         else
-            result = cma(detector, 0);
+            result = GetLayerLength((DataManager*)detector, 0);
         return result;
     }
 
@@ -714,8 +758,8 @@ internal partial class Module1
     internal static unsafe void
     ReleaseEngine(VideoSummaryEngine* engine)
     {
-        buc(engine);
-        clp();
+        ClearQueue(engine);
+        DestroyInstance();
         *((int*)engine + 2660) = 0;
         *((int*)engine + 2656) = 0;
         *((int*)engine + 2658) = 0;
@@ -780,6 +824,24 @@ internal partial class Module1
         int count = (*((int*)engine + 79) - *((int*)engine + 78)) / 24;
         dwq((MyCriticalSection*)lockSection);
         return count;
+    }
+
+    internal static unsafe void
+    cad(std.ws* queue)
+    {
+        *((int*)queue + 1) = *(int*)queue;
+    }
+
+    internal static unsafe void
+    dwp(MyCriticalSection* section)
+    {
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
+    }
+
+    internal static unsafe void
+    dwq(MyCriticalSection* section)
+    {
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
     }
 
     internal static unsafe void*
@@ -950,6 +1012,111 @@ internal partial class Module1
         {
             *((int*)fileBuf + 17) = (int)codecvt;
             dvt((std.cf*)fileBuf);
+        }
+    }
+
+    internal static unsafe sbyte*
+    dva(std.cf* streamBuf)
+    {
+        return (sbyte*)*(int*)*((int*)streamBuf + 8);
+    }
+
+    internal static unsafe sbyte*
+    duz(std.cf* streamBuf)
+    {
+        return (sbyte*)*(int*)*((int*)streamBuf + 4);
+    }
+
+    internal static unsafe sbyte*
+    dvh(std.cf* streamBuf)
+    {
+        ++*(int*)*((int*)streamBuf + 12);
+        return (sbyte*)--*(int*)*((int*)streamBuf + 8);
+    }
+
+    internal static unsafe void
+    bzc(std.lr* fileBuf)
+    {
+        sbyte* putBackChar = (sbyte*)fileBuf + 72;
+        if (duz((std.cf*)fileBuf) != putBackChar)
+        {
+            *((int*)fileBuf + 15) = (int)duz((std.cf*)fileBuf);
+            *((int*)fileBuf + 16) = *(int*)*((int*)fileBuf + 8) + *(int*)*((int*)fileBuf + 12);
+        }
+        *(int*)*((int*)fileBuf + 4) = (int)putBackChar;
+        *(int*)*((int*)fileBuf + 8) = (int)putBackChar;
+        *(int*)*((int*)fileBuf + 12) = 1;
+    }
+
+    internal static unsafe void
+    dvt(std.cf* streamBuf)
+    {
+        *((int*)streamBuf + 4) = (int)((int*)streamBuf + 2);
+        *((int*)streamBuf + 5) = (int)((int*)streamBuf + 3);
+        *((int*)streamBuf + 8) = (int)((int*)streamBuf + 6);
+        *((int*)streamBuf + 9) = (int)((int*)streamBuf + 7);
+        *((int*)streamBuf + 12) = (int)((int*)streamBuf + 10);
+        *((int*)streamBuf + 13) = (int)((int*)streamBuf + 11);
+        *((int*)streamBuf + 2) = 0;
+        *((int*)streamBuf + 3) = 0;
+        *((int*)streamBuf + 6) = 0;
+        *((int*)streamBuf + 7) = 0;
+        *((int*)streamBuf + 10) = 0;
+        *((int*)streamBuf + 11) = 0;
+    }
+
+    internal static unsafe void
+    byy(std.lr* fileBuf, int _File, std.lr._Initfl _Which)
+    {
+        *((byte*)fileBuf + 80) = (byte)(_Which == std.lr._Initfl._Openfl ? 1 : 0);
+        *((byte*)fileBuf + 73) = 0;
+        dvt((std.cf*)fileBuf);
+        // MSVC points the get and put areas into its own FILE here; this runtime's FILE is the C
+        // library's, so they stay empty and reads and writes go through the FILE calls.
+        *((int*)fileBuf + 21) = _File;
+        *((int*)fileBuf + 19) = 0;
+        *((int*)fileBuf + 17) = 0;
+    }
+
+    internal static unsafe void
+    bye(std.wp* fileBuf)
+    {
+        if (*((byte*)fileBuf + 80) != 0)
+        {
+            uint file = *((uint*)fileBuf + 21);
+            if (file != 0)
+                fclose(file);
+            byy((std.lr*)fileBuf, 0, std.lr._Initfl._Closefl);
+        }
+    }
+
+    internal static unsafe void
+    dul(std.co* streamBuf)
+    {
+        delete((void*)*((int*)streamBuf + 14));
+    }
+
+    internal static unsafe void
+    bze(std.ls* vector, uint _Count)
+    {
+        uint size = (uint)(*((int*)vector + 1) - *(int*)vector) / 144;
+        if ((uint)(*((int*)vector + 2) - *((int*)vector + 1)) / 144 < _Count)
+        {
+            uint capacity = (uint)(*((int*)vector + 2) - *(int*)vector) / 144;
+            uint grown = 29826161u - capacity / 2 < capacity ? 0u : capacity + capacity / 2;
+            if (grown < size + _Count)
+                grown = size + _Count;
+            MDObject* block = (MDObject*)@new(grown * 144);
+            MDObject* target = block;
+            for (MDObject* source = (MDObject*)*(int*)vector; source != (MDObject*)*((int*)vector + 1); source = (MDObject*)((byte*)source + 144))
+            {
+                blq(target, source);
+                target = (MDObject*)((byte*)target + 144);
+            }
+            cpk(vector);
+            *(int*)vector = (int)block;
+            *((int*)vector + 1) = (int)target;
+            *((int*)vector + 2) = (int)block + (int)(grown * 144);
         }
     }
 

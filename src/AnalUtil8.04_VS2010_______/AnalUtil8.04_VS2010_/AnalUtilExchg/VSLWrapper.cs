@@ -36,7 +36,7 @@ internal partial class Module1
 			{
 				if (target != null)
 				{
-					cjs(target, source);
+					CopyObjectFrame(target, source);
 				}
 				constructed = true;
 			}
@@ -62,7 +62,7 @@ internal partial class Module1
 			{
 				if (place != null)
 				{
-					cjs((MDObjectFrame*)place, _Val);
+					CopyObjectFrame((MDObjectFrame*)place, _Val);
 				}
 				constructed = true;
 			}
@@ -85,6 +85,26 @@ internal partial class Module1
 
 	internal static unsafe void dgc(std.lo* self, MDObjectFrame* first, MDObjectFrame* last)
 	{
+	}
+
+	internal static unsafe void dgb(std.lo* self, uint _Count)
+	{
+		uint size = (uint)((*(int*)((nint)self + 4) - *(int*)self) / 48);
+		if ((uint)((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 48) < _Count)
+		{
+			uint capacity = dgf(self, size + _Count);
+			MDObjectFrame* block = AllocateFrames((std.mf*)((nint)self + 12), capacity);
+			dgl(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)), block);
+			if (*(int*)self != 0)
+			{
+				DestroyFrameRange(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)));
+				delete((void*)(*(int*)self));
+			}
+			dtx((std._Container_base0*)self);
+			*(int*)((nint)self + 8) = (int)block + (int)(capacity * 48u);
+			*(int*)((nint)self + 4) = (int)block + (int)(size * 48u);
+			*(int*)self = (int)block;
+		}
 	}
 
 	internal static unsafe std.mf* bmc(std.mf* self)
@@ -168,6 +188,27 @@ internal partial class Module1
 		return (MDObjectFrame*)(*(int*)self);
 	}
 
+	internal static unsafe void dgr(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.mf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		while (_Count > 0u)
+		{
+			dbw(_Al, _First, _Pval);
+			_First = (MDObjectFrame*)((nint)_First + 48);
+			_Count = _Count - 1u;
+		}
+	}
+
+	internal static unsafe MDObjectFrame* dgz(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.mf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		while ((nint)_First != (nint)_Last)
+		{
+			dyw(_Al, _Dest, _First);
+			_Dest = (MDObjectFrame*)((nint)_Dest + 48);
+			_First = (MDObjectFrame*)((nint)_First + 48);
+		}
+		return _Dest;
+	}
+
 	internal static unsafe void dgv(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
 	{
 		if (1 >= ((nint)_Last - (nint)_First) / 48)
@@ -195,7 +236,7 @@ internal partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				cjs(_Pdest, _Src);
+				CopyObjectFrame(_Pdest, _Src);
 			}
 			constructed = true;
 		}
@@ -216,7 +257,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				cjs(_Ptr, _Val);
+				CopyObjectFrame(_Ptr, _Val);
 			}
 			constructed = true;
 		}
@@ -275,6 +316,26 @@ internal partial class Module1
 		return null;
 	}
 
+	internal static unsafe void dhf(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int _Ideal, int __unnamed004)
+	{
+		MDObjectFrame value;
+		int count = (int)(((nint)_Last - (nint)_First) / 48);
+		if (32 < count)
+		{
+			for (int hole = count / 2; 0 < hole; )
+			{
+				hole = hole - 1;
+				CopyObjectFrame(&value, (MDObjectFrame*)((nint)_First + hole * 48));
+				dho(_First, hole, count, &value, _Pred);
+			}
+			dhg(_First, _Last, _Pred);
+		}
+		else if (1 < count)
+		{
+			dhh(_First, _Last, _Pred, 0);
+		}
+	}
+
 	internal static unsafe void dhg(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
 	{
 		int remaining;
@@ -293,6 +354,34 @@ internal partial class Module1
 		} while (1 < remaining / 48);
 	}
 
+	internal static unsafe void dhh(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int __unnamed003)
+	{
+		MDObjectFrame value;
+		if ((nint)_First == (nint)_Last)
+		{
+			return;
+		}
+		for (MDObjectFrame* next = (MDObjectFrame*)((nint)_First + 48); (nint)next != (nint)_Last; next = (MDObjectFrame*)((nint)next + 48))
+		{
+			CopyObjectFrame(&value, next);
+			if (DateTimeLess((MDDateTime*)(&value), (MDDateTime*)_First))
+			{
+				dhq(_First, next, (MDObjectFrame*)((nint)next + 48));
+				CopyObjectFrame(_First, &value);
+			}
+			else
+			{
+				MDObjectFrame* hole = next;
+				for (MDObjectFrame* previous = (MDObjectFrame*)((nint)next - 48); DateTimeLess((MDDateTime*)(&value), (MDDateTime*)previous); previous = (MDObjectFrame*)((nint)previous - 48))
+				{
+					CopyObjectFrame(hole, previous);
+					hole = previous;
+				}
+				CopyObjectFrame(hole, &value);
+			}
+		}
+	}
+
 	internal static unsafe MDObjectFrame* dhi(MDObjectFrame* _Arg)
 	{
 		return _Arg;
@@ -300,18 +389,26 @@ internal partial class Module1
 
 	internal static unsafe void dhj(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, e.ace _Pred)
 	{
-		if (bov((MDDateTime*)_Mid, (MDDateTime*)_First))
+		if (DateTimeLess((MDDateTime*)_Mid, (MDDateTime*)_First))
 		{
 			dhk(_Mid, _First);
 		}
-		if (bov((MDDateTime*)_Last, (MDDateTime*)_Mid))
+		if (DateTimeLess((MDDateTime*)_Last, (MDDateTime*)_Mid))
 		{
 			dhk(_Last, _Mid);
 		}
-		if (bov((MDDateTime*)_Mid, (MDDateTime*)_First))
+		if (DateTimeLess((MDDateTime*)_Mid, (MDDateTime*)_First))
 		{
 			dhk(_Mid, _First);
 		}
+	}
+
+	internal static unsafe void dhk(MDObjectFrame* _Left, MDObjectFrame* _Right)
+	{
+		MDObjectFrame temp;
+		CopyObjectFrame(&temp, _Left);
+		CopyObjectFrame(_Left, _Right);
+		CopyObjectFrame(_Right, &temp);
 	}
 
 	internal static unsafe MDObjectFrame** dhl(MDObjectFrame** _Arg)
@@ -341,18 +438,18 @@ internal partial class Module1
 			do
 			{
 				nint childAddress = (nint)_First + child * 48;
-				if (bov((MDDateTime*)childAddress, (MDDateTime*)(childAddress - 48)))
+				if (DateTimeLess((MDDateTime*)childAddress, (MDDateTime*)(childAddress - 48)))
 				{
 					child = child - 1;
 				}
-				cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)(child * 48 + (nint)_First));
+				CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)(child * 48 + (nint)_First));
 				_Hole = child;
 				child = child * 2 + 2;
 			} while (child < _Bottom);
 		}
 		if (child == _Bottom)
 		{
-			cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)((nint)_First + _Bottom * 48 - 48));
+			CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)((nint)_First + _Bottom * 48 - 48));
 			_Hole = _Bottom - 1;
 		}
 		dhr(_First, _Hole, top, _Val, _Pred);
@@ -372,7 +469,7 @@ internal partial class Module1
 		{
 			source = (MDObjectFrame*)((nint)source - 48);
 			target = (MDObjectFrame*)((nint)target - 48);
-			cjv(target, source);
+			CopyObjectFrame(target, source);
 		}
 		return target;
 	}
@@ -383,15 +480,23 @@ internal partial class Module1
 		while (_Top < _Hole)
 		{
 			MDObjectFrame* parentFrame = (MDObjectFrame*)((nint)_First + parent * 48);
-			if (!bov((MDDateTime*)parentFrame, (MDDateTime*)_Val))
+			if (!DateTimeLess((MDDateTime*)parentFrame, (MDDateTime*)_Val))
 			{
 				break;
 			}
-			cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), parentFrame);
+			CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), parentFrame);
 			_Hole = parent;
 			parent = (parent - 1) / 2;
 		}
-		cjv((MDObjectFrame*)(_Hole * 48 + (nint)_First), _Val);
+		CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), _Val);
+	}
+
+	internal static unsafe void dhs(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int __unnamed003)
+	{
+		MDObjectFrame value;
+		MDObjectFrame* last = (MDObjectFrame*)((nint)_Last - 48);
+		CopyObjectFrame(&value, last);
+		dht(_First, last, last, &value, _Pred, null);
 	}
 
 	internal static unsafe MDObjectFrame* dhq(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
@@ -400,20 +505,20 @@ internal partial class Module1
 		{
 			_Last = (MDObjectFrame*)((nint)_Last - 48);
 			_Dest = (MDObjectFrame*)((nint)_Dest - 48);
-			cjv(_Dest, _Last);
+			CopyObjectFrame(_Dest, _Last);
 		}
 		return _Dest;
 	}
 
 	internal static unsafe void dht(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, e.ace _Pred, int* __unnamed005)
 	{
-		cjv(_Dest, _First);
+		CopyObjectFrame(_Dest, _First);
 		dho(_First, 0, (int)(((nint)_Last - (nint)_First) / 48), _Val, _Pred);
 	}
 
 	internal static unsafe int dhx(ChronologicMotionOverlap* self, int layer, int numGroup)
 	{
-		return *(int*)((nint)brw(clr(), layer, numGroup) + 24);
+		return *(int*)((nint)brw(GetInstance(), layer, numGroup) + 24);
 	}
 
 	internal static unsafe sbyte* dhz(rapidxml.parse_error* self)
@@ -459,7 +564,7 @@ internal partial class Module1
 		*(int*)((nint)self + 65840) = 0;
 		djt((std.adk*)((nint)self + 65816));
 		*(int*)((nint)self + 65832) = 0;
-		dtp(*(int*)((nint)self + 65836));
+		dtp((void*)*(int*)((nint)self + 65836));
 		*(int*)((nint)self + 65836) = 0;
 		return (VideoSummary.ResultCode)result;
 	}
@@ -512,7 +617,7 @@ internal partial class Module1
 
 	internal static unsafe void diq(MDFrame* self)
 	{
-		bof((MDDateTime*)self);
+		DestroyDateTime((MDDateTime*)self);
 	}
 
 	internal static unsafe VideoSummary.ResultCode dir(MDDataBase* self, std.ls* resultEvents)
@@ -532,7 +637,7 @@ internal partial class Module1
 			offset = 0;
 			do
 			{
-				dfm(offset + begin, filterExp);
+				dfm((MDObject*)(offset + begin), filterExp);
 				index = index + 1u;
 				offset = offset + 144;
 				begin = *(int*)resultEvents;
@@ -552,7 +657,7 @@ internal partial class Module1
 			offset = 0;
 			do
 			{
-				dfn(offset + begin, th);
+				dfn((MDObject*)(offset + begin), th);
 				index = index + 1u;
 				offset = offset + 144;
 				begin = *(int*)resultEvents;
@@ -572,7 +677,7 @@ internal partial class Module1
 			offset = 0;
 			do
 			{
-				dfo(offset + begin, th);
+				dfo((MDObject*)(offset + begin), th);
 				index = index + 1u;
 				offset = offset + 144;
 				begin = *(int*)resultEvents;
@@ -600,7 +705,7 @@ internal partial class Module1
 		if (*(int*)self != 0)
 		{
 			dtx((std._Container_base0*)self);
-			delete(*(int*)self);
+			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -660,6 +765,22 @@ internal partial class Module1
 		dkk(self);
 	}
 
+	internal static unsafe void djq(std.adk* self)
+	{
+		djt(self);
+		dks((std.ads*)self);
+	}
+
+	internal static unsafe void djt(std.adk* self)
+	{
+		dkn(self, (std.adr._Node*)(*(int*)dkq(self)));
+		std.adr._Node* head = (std.adr._Node*)(*(int*)((nint)self + 4));
+		*(int*)dkq(self) = (int)head;
+		*(int*)dko(self) = (int)head;
+		*(int*)dkp(self) = (int)head;
+		*(int*)((nint)self + 8) = 0;
+	}
+
 	internal static unsafe std.adl* djs(std.adk* self, std.adl* result)
 	{
 		*(int*)result = *(int*)((nint)self + 4);
@@ -707,7 +828,7 @@ internal partial class Module1
 		if (*(int*)self != 0)
 		{
 			dtx((std._Container_base0*)self);
-			delete(*(int*)self);
+			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -762,6 +883,17 @@ internal partial class Module1
 		return self;
 	}
 
+	internal static unsafe void dkk(rapidxml.adj* self)
+	{
+		while (*(int*)self != (int)((nint)self + 12))
+		{
+			int previous = *(int*)dlj(self, (sbyte*)(*(int*)self));
+			delete((void*)*(int*)self);
+			*(int*)self = previous;
+		}
+		dli(self);
+	}
+
 	internal static unsafe std.adl* dkm(std.adk* self, std.adl* result, int* _Keyval)
 	{
 		*(int*)result = (int)dll(self, _Keyval);
@@ -797,7 +929,7 @@ internal partial class Module1
 
 	internal static unsafe void dks(std.ads* self)
 	{
-		delete(*(int*)((nint)self + 4));
+		delete((void*)*(int*)((nint)self + 4));
 	}
 
 	internal static unsafe int* dkt(std.adr._Node* _Pnode)
@@ -874,7 +1006,7 @@ internal partial class Module1
 		if (*(int*)self != 0)
 		{
 			dtx((std._Container_base0*)self);
-			delete(*(int*)self);
+			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -906,6 +1038,25 @@ internal partial class Module1
 	internal static unsafe sbyte* dlj(rapidxml.adj* self, sbyte* ptr)
 	{
 		return (sbyte*)((-((nint)ptr & 3) & 3) + (nint)ptr);
+	}
+
+	internal static unsafe std.adr._Node* dll(std.adk* self, int* _Keyval)
+	{
+		std.adr._Node* where = (std.adr._Node*)(*(int*)((nint)self + 4));
+		std.adr._Node* node = (std.adr._Node*)(*(int*)dkq(self));
+		while (*dln(node) == 0)
+		{
+			if (dkv((std.ada*)self, dkt(node), _Keyval))
+			{
+				node = (std.adr._Node*)(*(int*)dlq(node));
+			}
+			else
+			{
+				where = node;
+				node = (std.adr._Node*)(*(int*)dlo(node));
+			}
+		}
+		return where;
 	}
 
 	internal static unsafe sbyte* dln(std.adr._Node* _Pnode)
@@ -993,5 +1144,31 @@ internal partial class Module1
 
 	internal static unsafe void dmb(std.adn* self, sbyte* _First, sbyte* _Last)
 	{
+	}
+
+	internal static unsafe void dmj(std.adt* self)
+	{
+		std.adr._Node* node = dky(self);
+		if (*dln(node) != 0)
+		{
+			return;
+		}
+		std.adr._Node* next = (std.adr._Node*)(*(int*)dlq(node));
+		if (*dln(next) == 0)
+		{
+			while (*dln((std.adr._Node*)(*(int*)dlo(next))) == 0)
+			{
+				next = (std.adr._Node*)(*(int*)dlo(next));
+			}
+			*(int*)self = (int)next;
+			return;
+		}
+		next = (std.adr._Node*)(*(int*)dlp(node));
+		while (*dln(next) == 0 && (int)node == *(int*)dlq(next))
+		{
+			node = next;
+			next = (std.adr._Node*)(*(int*)dlp(node));
+		}
+		*(int*)self = (int)next;
 	}
 }
