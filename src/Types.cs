@@ -113,9 +113,9 @@ internal static class std
 	internal unsafe struct adx { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct bo { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal unsafe struct bp { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal unsafe struct ca { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct ce { }
@@ -147,9 +147,9 @@ internal static class std
 		[StructLayout(LayoutKind.Sequential, Size = 1)]
 		internal unsafe struct failure { }
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal unsafe struct ln { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal unsafe struct lo { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct locale
@@ -157,12 +157,12 @@ internal static class std
 		[StructLayout(LayoutKind.Sequential, Size = 1)]
 		internal unsafe struct facet { }
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 88)]
 	internal unsafe struct lr
 	{
 		internal enum _Initfl { _Closefl, _Newfl, _Openfl }
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal unsafe struct ls { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct lt { }
@@ -186,7 +186,7 @@ internal static class std
 	internal unsafe struct wp { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct wq { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal unsafe struct ws { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct zq { }

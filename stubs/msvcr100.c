@@ -77,6 +77,7 @@ void msvc_free(void *p) __asm__("free");
 void *msvc_memmove(void *dst, const void *src, uint32_t count) __asm__("memmove");
 int msvc_ungetc(int c, FILE *file) __asm__("ungetc");
 int msvc_setvbuf(uint32_t file, char *buffer, int mode, uint32_t size) __asm__("setvbuf");
+int msvc_fclose(uint32_t file) __asm__("fclose");
 
 void *new(uint32_t size) { return heap_alloc(size); }
 void delete(void *p) { heap_free(p); }
@@ -198,10 +199,11 @@ int wcscpy_s(uint16_t *dst, uint32_t size, const uint16_t *src)
 void _lock_file(uint32_t file) { flockfile((FILE *)(uintptr_t)file); }
 void _unlock_file(uint32_t file) { funlockfile((FILE *)(uintptr_t)file); }
 
-/* MSVC's FILE (an _iobuf) is this machine's FILE here; ungetc and setvbuf reach this machine's C library
+/* MSVC's FILE (an _iobuf) is this machine's FILE here; ungetc, setvbuf and fclose reach this machine's C library
  * through its _IO_ entries, since their own names are taken by the exports. */
 int _IO_ungetc(int c, FILE *file);
 int _IO_setvbuf(FILE *file, char *buffer, int mode, size_t size);
+int _IO_fclose(FILE *file);
 
 int msvc_ungetc(int c, FILE *file) { return _IO_ungetc(c, file); }
 
@@ -213,6 +215,8 @@ int msvc_setvbuf(uint32_t file, char *buffer, int mode, uint32_t size)
 		return -1;
 	return _IO_setvbuf((FILE *)(uintptr_t)file, buffer, m, size);
 }
+
+int msvc_fclose(uint32_t file) { return file == 0 ? EOF : _IO_fclose((FILE *)(uintptr_t)file); }
 
 /* std::exception's destructor (in msvcr100): frees the message it owns.
  * 32-bit layout: vtable +0, message +4, "owns the message" flag +8. */
