@@ -596,25 +596,9 @@ internal unsafe partial class Module1
 
     internal static void ddf(std.abr* self, uint _Count)
     {
-        uint size;
-        uint capacity;
-        MotionRect* memory;
-
-        size = dcx(self);
-        if (ddm(self) < size + _Count)
+        if (ddm(self) < dcx(self) + _Count)
         {
-            capacity = ddq(self, size + _Count);
-            memory = ddv((std.abt*)((byte*)self + 12), capacity);
-            dee(self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
-            if (*(int*)self != 0)
-            {
-                ddh(self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
-                dds((std.abt*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm(self));
-            }
-            dtx((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)((byte*)memory + (int)(capacity * 20u));
-            *(int*)((byte*)self + 4) = (int)((byte*)memory + (int)(size * 20u));
-            *(int*)self = (int)memory;
+            dcu((CMotionOverlap*)self, (int)ddq(self, dcx(self) + _Count));
         }
     }
 
