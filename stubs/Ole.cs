@@ -22,6 +22,8 @@ internal static unsafe partial class Module1
 	// VT_BSTR (8) values are duplicated; every other value is copied as it is. The old value of dest is cleared first.
 	internal static int VariantCopy(tagVARIANT* dest, tagVARIANT* src)
 	{
+		if (dest == src)
+			return 0;
 		if (*(ushort*)dest == 8 && *(int*)((nint)dest + 8) != 0)
 			dtp((void*)(*(int*)((nint)dest + 8) - 4));
 		*(long*)dest = *(long*)src;

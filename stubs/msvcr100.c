@@ -24,7 +24,7 @@ static uint32_t free_lists[CLASSES]; /* per size class, the address of the first
 
 static int size_class(uint32_t size)
 {
-	int c = 4;
+	int c = 5;
 	while (c < CLASSES && ((uint64_t)1 << c) < (uint64_t)size + HEADER)
 		c++;
 	return c;

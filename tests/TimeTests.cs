@@ -21,6 +21,10 @@ public unsafe class TimeTests
 		*seconds = 1700000000L;
 		int* gm = (int*)Module1.GmTime(seconds);
 		Assert.Equal(new[] { tm[0], tm[1], tm[2], tm[3], tm[4], tm[5], tm[6], tm[7] }, new[] { gm[0], gm[1], gm[2], gm[3], gm[4], gm[5], gm[6], gm[7] });
+
+		// 2000-12-31 12:00:00, the last day of a 400-year cycle
+		Module1.DateTimeToTm(time, (tm*)tm, 978264000L);
+		Assert.Equal(new[] { 0, 0, 12, 31, 11, 100, 0, 365 }, new[] { tm[0], tm[1], tm[2], tm[3], tm[4], tm[5], tm[6], tm[7] });
 	}
 
 	// UTC+1; daylight (one more hour) from the last Sunday of March 02:00 to the last Sunday of October 03:00.

@@ -65,7 +65,7 @@ internal partial class Module1
         int days = (int)(hours / 24 + 719162);
         int cycles400 = days / 146097;
         int rest400 = days - cycles400 * 146097;
-        int cycles100 = rest400 / 36524;
+        int cycles100 = Math.Min(rest400 / 36524, 3);
         int rest100 = rest400 - cycles100 * 36524;
         int cycles4 = rest100 / 1461;
         int rest4 = rest100 - cycles4 * 1461;
