@@ -72,6 +72,11 @@ public unsafe class MetadataXmlTests
 			Assert.Equal(1700000000250L, *(long*)target);
 			Assert.Equal(1700000000250L, *(long*)((nint)target + 8));
 		}
+
+		rapidxml.zc* bare = Node(null, "tt:Object", "ObjectId=3");
+		Assert.False(Module1.InitObjectFrame((MDObjectFrame*)TestHeap.Zeroed(48), bare, frame));
+		Node(Node(bare, "tt:Appearance"), "tt:Shape");
+		Assert.False(Module1.InitObjectFrame((MDObjectFrame*)TestHeap.Zeroed(48), bare, frame));
 	}
 
 	[Fact]

@@ -1294,12 +1294,12 @@ internal static partial class Module1
 
     internal static unsafe int IntervalMinutes(MDInterval* self)
     {
-        return (int)(*(long*)self) / 60000;
+        return (int)(*(long*)self / 60000);
     }
 
     internal static unsafe int IntervalSeconds(MDInterval* self)
     {
-        return (int)(*(long*)self) / 1000;
+        return (int)(*(long*)self / 1000);
     }
 
     internal static unsafe MDInterval* SubtractInterval(MDInterval* self, MDInterval* result, MDInterval* r)
