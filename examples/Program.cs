@@ -34,7 +34,7 @@ internal static unsafe class Program
 	private static void Main()
 	{
 		DataManager* manager = Module1.GetInstance();
-		std.ls* objects = (std.ls*)((byte*)manager + 140);
+		std.ObjectVector* objects = (std.ObjectVector*)((byte*)manager + 140);
 		MDObject*[] tracks =
 		{
 			Track(7, 1700000300L, 3, 0.2f, 0.3f, 0.5f),
@@ -56,7 +56,7 @@ internal static unsafe class Program
 
 		MDObject* first = (MDObject*)*(int*)objects;
 		MDObject* last = (MDObject*)*((int*)objects + 1);
-		Module1.cyr(first, last, default(g.zr));
+		Module1.cyr(first, last, default(Predicates.ObjectLess));
 
 		tm* calendar = (tm*)Block(36u);
 		for (MDObject* obj = first; obj < last; obj = (MDObject*)((byte*)obj + 144))

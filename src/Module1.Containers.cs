@@ -5,14 +5,14 @@ using System.Security;
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ctq(std.zv* a, std.zv* _Right)
+	internal unsafe static bool ctq(std.FileInfoConstIterator* a, std.FileInfoConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static std.zs* ctr(std.zs* a, int _Off)
+	internal unsafe static std.ObjectIterator* ctr(std.ObjectIterator* a, int _Off)
 	{
 		int* num = (int*)a;
 		*num += _Off * 144;
@@ -20,45 +20,45 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cts(std.zt* a, std.zt* _Right)
+	internal unsafe static bool cts(std.ObjectConstIterator* a, std.ObjectConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static MDDateTime* ctt(std.aal* a, uint _Count)
+	internal unsafe static MDDateTime* ctt(std.DateTimeAllocator* a, uint _Count)
 	{
 		return Module1.cwg(_Count, 0u);
 	}
 
-	internal unsafe static uint ctu(std.aal* a)
+	internal unsafe static uint ctu(std.DateTimeAllocator* a)
 	{
 		return 536870911u;
 	}
 
-	internal unsafe static std.zu* ctv(std.zu* a, std.ls* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.ChunkConstIterator* ctv(std.ChunkConstIterator* a, std.ObjectVector* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)a = (int)_Parg;
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ctw(std.zu* a, std.zu* _Right)
+	internal unsafe static bool ctw(std.ChunkConstIterator* a, std.ChunkConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static std.aay* ctx(std.aay* a, std.aba._Node* _Pnode, std.aau* _Plist)
+	internal unsafe static std.TimeMapIterator* ctx(std.TimeMapIterator* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
 		*(int*)a = (int)_Pnode;
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ctz(std.zw* a, std.zw* _Right)
+	internal unsafe static bool ctz(std.TimeMapConstIterator* a, std.TimeMapConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
@@ -66,17 +66,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cua(std.zw* a, std.zw* _Right)
+	internal unsafe static bool cua(std.TimeMapConstIterator* a, std.TimeMapConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num != num2;
 	}
 
-	internal unsafe static void coo(std.aaa* a)
+	internal unsafe static void coo(std.TimeMapTree* a)
 	{
-		std.aba._Node* head = (std.aba._Node*)(*(int*)((byte*)a + 4));
-		Module1.cub(a, (std.aba._Node*)(*(int*)Module1.cue(a)));
+		std.TimeMapNodeBase._Node* head = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)a + 4));
+		Module1.cub(a, (std.TimeMapNodeBase._Node*)(*(int*)Module1.cue(a)));
 		*(int*)Module1.cue(a) = (int)head;
 		*(int*)head = (int)head;
 		*(int*)Module1.cud(a) = (int)head;
@@ -84,16 +84,16 @@ internal partial class Module1
 		Module1.delete(head);
 	}
 
-	internal unsafe static void cub(std.aaa* a, std.aba._Node* _Rootnode)
+	internal unsafe static void cub(std.TimeMapTree* a, std.TimeMapNodeBase._Node* _Rootnode)
 	{
-		std.aba._Node* ptr = _Rootnode;
+		std.TimeMapNodeBase._Node* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 33) == 0)
 		{
 			do
 			{
-				Module1.cub(a, (std.aba._Node*)(*(int*)((byte*)ptr + 8)));
-				ptr = (std.aba._Node*)(*(int*)ptr);
-				std.abb* ptr2 = (std.abb*)((byte*)_Rootnode + 16);
+				Module1.cub(a, (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 8)));
+				ptr = (std.TimeMapNodeBase._Node*)(*(int*)ptr);
+				std.TimeMapPair* ptr2 = (std.TimeMapPair*)((byte*)_Rootnode + 16);
 				Module1.DestroyDateTime((MDDateTime*)ptr2);
 				Module1.delete(_Rootnode);
 				_Rootnode = ptr;
@@ -102,95 +102,95 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.aba._Node** cud(std.aaa* a)
+	internal unsafe static std.TimeMapNodeBase._Node** cud(std.TimeMapTree* a)
 	{
-		return (std.aba._Node**)(*(int*)((byte*)a + 4) + 8);
+		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)a + 4) + 8);
 	}
 
-	internal unsafe static std.aba._Node** cue(std.aaa* a)
+	internal unsafe static std.TimeMapNodeBase._Node** cue(std.TimeMapTree* a)
 	{
-		return (std.aba._Node**)(*(int*)((byte*)a + 4) + 4);
+		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)a + 4) + 4);
 	}
 
-	internal unsafe static std.abb* cug(std.aba._Node* _Pnode)
+	internal unsafe static std.TimeMapPair* cug(std.TimeMapNodeBase._Node* _Pnode)
 	{
-		return (std.abb*)((byte*)_Pnode + 16);
+		return (std.TimeMapPair*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static std.abc* cuj(std.abc* a, std.zx _Parg)
+	internal unsafe static std.TimeMapTraits* cuj(std.TimeMapTraits* a, std.TimeKeyLess _Parg)
 	{
 		return a;
 	}
 
-	internal unsafe static void cuk(std.zv* a, std.zv* b)
+	internal unsafe static void cuk(std.FileInfoConstIterator* a, std.FileInfoConstIterator* b)
 	{
 	}
 
-	internal unsafe static std.zt* cul(std.zt* a, int _Off)
+	internal unsafe static std.ObjectConstIterator* cul(std.ObjectConstIterator* a, int _Off)
 	{
 		int* num = (int*)a;
 		*num += _Off * 144;
 		return a;
 	}
 
-	internal unsafe static void cum(std.zt* a, std.zt* b)
+	internal unsafe static void cum(std.ObjectConstIterator* a, std.ObjectConstIterator* b)
 	{
 	}
 
-	internal unsafe static void cun(std.zu* a, std.zu* b)
+	internal unsafe static void cun(std.ChunkConstIterator* a, std.ChunkConstIterator* b)
 	{
 	}
 
-	internal unsafe static std.zw* cuo(std.zw* a, std.aba._Node* _Pnode, std.aau* _Plist)
+	internal unsafe static std.TimeMapConstIterator* cuo(std.TimeMapConstIterator* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
 		*(int*)a = (int)_Pnode;
 		return a;
 	}
 
-	internal unsafe static std.zw* cty(std.zw* a)
+	internal unsafe static std.TimeMapConstIterator* cty(std.TimeMapConstIterator* a)
 	{
-		Module1.cur((std.abd*)a);
+		Module1.cur((std.TimeMapIteratorBase*)a);
 		return a;
 	}
 
-	internal unsafe static std.aba._Node* cup(std.abd* a)
+	internal unsafe static std.TimeMapNodeBase._Node* cup(std.TimeMapIteratorBase* a)
 	{
-		return (std.aba._Node*)(*(int*)a);
+		return (std.TimeMapNodeBase._Node*)(*(int*)a);
 	}
 
-	internal unsafe static void cur(std.abd* a)
+	internal unsafe static void cur(std.TimeMapIteratorBase* a)
 	{
-		std.aba._Node* ptr = Module1.cup(a);
+		std.TimeMapNodeBase._Node* ptr = Module1.cup(a);
 		if (*(sbyte*)((byte*)ptr + 33) != 0)
 		{
 			return;
 		}
-		std.aba._Node* ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 8));
+		std.TimeMapNodeBase._Node* ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 8));
 		if (*(sbyte*)((byte*)ptr2 + 33) == 0)
 		{
 			while (*(sbyte*)(*(int*)ptr2 + 33) == 0)
 			{
-				ptr2 = (std.aba._Node*)(*(int*)ptr2);
+				ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)ptr2);
 			}
 			*(int*)a = (int)ptr2;
 			return;
 		}
-		ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 4));
+		ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 4));
 		while (*(sbyte*)((byte*)ptr2 + 33) == 0 && (int)ptr == *(int*)((byte*)ptr2 + 8))
 		{
 			ptr = ptr2;
-			ptr2 = (std.aba._Node*)(*(int*)((byte*)ptr + 4));
+			ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 4));
 		}
 		*(int*)a = (int)ptr2;
 	}
 
-	internal unsafe static std.abd* cuq(std.abd* a, std.aba._Node* _Pnode, std.aau* _Plist)
+	internal unsafe static std.TimeMapIteratorBase* cuq(std.TimeMapIteratorBase* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
 		*(int*)a = (int)_Pnode;
 		return a;
 	}
 
-	internal unsafe static std.ln* cuu(std.ln* _Arg)
+	internal unsafe static std.IntVector* cuu(std.IntVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -200,7 +200,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void cux(std.lv* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void cux(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
 	{
 		int* ptr = _Pdest;
 		bool flag = false;
@@ -230,7 +230,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void cuz(std.mh* _Alval, MDObject* _Pdest, MDObject* _Src)
+	internal unsafe static void cuz(std.ObjectAllocator* _Alval, MDObject* _Pdest, MDObject* _Src)
 	{
 		MDObject* ptr = _Pdest;
 		bool flag = false;
@@ -255,7 +255,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cva(std.mh* _Alval, MDObject* _Pdest, MDObject* _Src)
+	internal unsafe static void cva(std.ObjectAllocator* _Alval, MDObject* _Pdest, MDObject* _Src)
 	{
 		void* ptr = _Pdest;
 		MDObject* ptr2 = _Pdest;
@@ -281,14 +281,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.ls* cvb(std.ls* _Val)
+	internal unsafe static std.ObjectVector* cvb(std.ObjectVector* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void cvc(std.aad* _Alval, std.ls* _Pdest, std.ls* _Src)
+	internal unsafe static void cvc(std.ChunkAllocator* _Alval, std.ObjectVector* _Pdest, std.ObjectVector* _Src)
 	{
-		std.ls* ptr = _Pdest;
+		std.ObjectVector* ptr = _Pdest;
 		bool flag = false;
 		try
 		{
@@ -311,10 +311,10 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cvd(std.aad* _Alval, std.ls* _Pdest, std.ls* _Src)
+	internal unsafe static void cvd(std.ChunkAllocator* _Alval, std.ObjectVector* _Pdest, std.ObjectVector* _Src)
 	{
-		std.ls* ptr = _Pdest;
-		std.ls* ptr2 = _Pdest;
+		std.ObjectVector* ptr = _Pdest;
+		std.ObjectVector* ptr2 = _Pdest;
 		bool flag = false;
 		try
 		{
@@ -337,7 +337,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cve(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.aaj* _Al)
+	internal unsafe static void cve(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		Module1.cxd(_First, _Count, _Pval, _Al, 0u, _Nonscalar_ptr_iterator_tag);
@@ -348,7 +348,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void cvg(std.aal* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
+	internal unsafe static void cvg(std.DateTimeAllocator* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
 	{
 		MDDateTime* ptr = _Pdest;
 		bool flag = false;
@@ -373,7 +373,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cvh(std.aal* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
+	internal unsafe static void cvh(std.DateTimeAllocator* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
 	{
 		MDDateTime* ptr = _Pdest;
 		MDDateTime* ptr2 = _Pdest;
@@ -400,7 +400,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cvi(std.lv* _Left, std.lv* _Right)
+	internal unsafe static bool cvi(std.IntAllocator* _Left, std.IntAllocator* _Right)
 	{
 		return false;
 	}
@@ -433,7 +433,7 @@ internal partial class Module1
 		return Module1.cvl(_First, _Last, _Dest, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static std.ls* cvm(std.ls* _First, std.ls* _Last, std.ls* _Dest)
+	internal unsafe static std.ObjectVector* cvm(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.cvm(_First, _Last, _Dest, _Nonscalar_ptr_iterator_tag);
@@ -450,7 +450,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void cvp(std.lv* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void cvp(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
 	{
 		int* ptr = _Pdest;
 		bool flag = false;
@@ -475,49 +475,49 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int* cvq(std.ln* a, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* cvq(std.IntVector* a, int* _First, int* _Last, int* _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (int*)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static std.ls* cvr(std.lt* a, std.ls* _First, std.ls* _Last, std.ls* _Ptr)
+	internal unsafe static std.ObjectVector* cvr(std.ChunkVector* a, std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.czd(_First, _Last, _Ptr, (std.aad*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.czd(_First, _Last, _Ptr, (std.ChunkAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void cvs(std.ls* _First, std.ls* _Last, std.aad* _Al)
+	internal unsafe static void cvs(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		Module1.cvs(_First, _Last, _Al, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void cvt(byte** _First, byte** _Last, std.aaf* _Al)
+	internal unsafe static void cvt(byte** _First, byte** _Last, std.BytePointerAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
 		Module1.cvt(_First, _Last, _Al, _Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void cvu(char** _First, char** _Last, std.aah* _Al)
+	internal unsafe static void cvu(char** _First, char** _Last, std.WideCharPointerAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
 		Module1.cvu(_First, _Last, _Al, _Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* cvv(std.aab* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Ptr)
+	internal unsafe static VideoSummary.tagMDFileInfo* cvv(std.FileInfoVector* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.czf(_First, _Last, _Ptr, (std.aaj*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.czf(_First, _Last, _Ptr, (std.FileInfoAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static MDDateTime* cvx(std.aac* a, MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Ptr)
+	internal unsafe static MDDateTime* cvx(std.DateTimeVector* a, MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.czh(_First, _Last, _Ptr, (std.aal*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.czh(_First, _Last, _Ptr, (std.DateTimeAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void cvy(MDDateTime* _First, MDDateTime* _Last, std.aal* _Al)
+	internal unsafe static void cvy(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al)
 	{
 		MDDateTime* ptr = _First;
 		if (_First != _Last)
@@ -539,22 +539,22 @@ internal partial class Module1
 		*_Right = b;
 	}
 
-	internal unsafe static std.abb* cwb(std.abb* _Val)
+	internal unsafe static std.TimeMapPair* cwb(std.TimeMapPair* _Val)
 	{
 		return _Val;
 	}
 
-	internal unsafe static void cwc(std.aar* _Alval, std.abb* _Pdest)
+	internal unsafe static void cwc(std.TimeMapPairAllocator* _Alval, std.TimeMapPair* _Pdest)
 	{
 		Module1.DestroyDateTime((MDDateTime*)_Pdest);
 	}
 
-	internal unsafe static std.aaz* cwd(std.aaz* a, std.aar* b)
+	internal unsafe static std.TimeMapNodeAllocator* cwd(std.TimeMapNodeAllocator* a, std.TimeMapPairAllocator* b)
 	{
 		return a;
 	}
 
-	internal unsafe static void dyv(std.lv* a, int* _Ptr, int* _Val)
+	internal unsafe static void dyv(std.IntAllocator* a, int* _Ptr, int* _Val)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -579,7 +579,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void dze(std.mh* a, MDObject* _Ptr, MDObject* _Val)
+	internal unsafe static void dze(std.ObjectAllocator* a, MDObject* _Ptr, MDObject* _Val)
 	{
 		MDObject* ptr = _Ptr;
 		MDObject* ptr2 = _Ptr;
@@ -605,10 +605,10 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cwh(std.aad* a, std.ls* _Ptr, std.ls* _Val)
+	internal unsafe static void cwh(std.ChunkAllocator* a, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
 	{
-		std.ls* ptr = _Ptr;
-		std.ls* ptr2 = _Ptr;
+		std.ObjectVector* ptr = _Ptr;
+		std.ObjectVector* ptr2 = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -631,26 +631,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cwi(std.aar* a, std.abb* _Ptr)
+	internal unsafe static void cwi(std.TimeMapPairAllocator* a, std.TimeMapPair* _Ptr)
 	{
 		Module1.DestroyDateTime((MDDateTime*)_Ptr);
 	}
 
-	internal unsafe static int cwj(std.zq* a, std.zv* _Right)
+	internal unsafe static int cwj(std.FileInfoIterator* a, std.FileInfoConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num - num2 >> 5;
 	}
 
-	internal unsafe static int cqu(std.zs* a, std.zt* _Right)
+	internal unsafe static int cqu(std.ObjectIterator* a, std.ObjectConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return (num - num2) / 144;
 	}
 
-	internal unsafe static void cwk(std.aal* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal unsafe static void cwk(std.DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* ptr = _Ptr;
 		MDDateTime* ptr2 = _Ptr;
@@ -676,14 +676,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int cwl(std.zv* a, std.zv* _Right)
+	internal unsafe static int cwl(std.FileInfoConstIterator* a, std.FileInfoConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
 		return num - num2 >> 5;
 	}
 
-	internal unsafe static int cwm(std.zt* a, std.zt* _Right)
+	internal unsafe static int cwm(std.ObjectConstIterator* a, std.ObjectConstIterator* _Right)
 	{
 		int num = *(int*)a;
 		int num2 = *(int*)_Right;
@@ -700,7 +700,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void cwu(std.lv* a, int* _Ptr, int* _Val)
+	internal unsafe static void cwu(std.IntAllocator* a, int* _Ptr, int* _Val)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -730,7 +730,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void cww(std.mh* a, MDObject* _Ptr, MDObject* _Val)
+	internal unsafe static void cww(std.ObjectAllocator* a, MDObject* _Ptr, MDObject* _Val)
 	{
 		MDObject* ptr = _Ptr;
 		bool flag = false;
@@ -760,14 +760,14 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std.ls* cwy(std.ls* _Arg)
+	internal unsafe static std.ObjectVector* cwy(std.ObjectVector* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static void cwz(std.aad* a, std.ls* _Ptr, std.ls* _Val)
+	internal unsafe static void cwz(std.ChunkAllocator* a, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
 	{
-		std.ls* ptr = _Ptr;
+		std.ObjectVector* ptr = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -790,7 +790,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.ls* cxa(std.ls* _Arg)
+	internal unsafe static std.ObjectVector* cxa(std.ObjectVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -806,7 +806,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void cxd(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.aaj* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static void cxd(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
 	{
 		for (; _Count != 0u; _Count--)
 		{
@@ -820,7 +820,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void cxf(std.aal* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal unsafe static void cxf(std.DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* ptr = _Ptr;
 		bool flag = false;
@@ -851,7 +851,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cxh(std.lv* a, std.lv* b)
+	internal unsafe static bool cxh(std.IntAllocator* a, std.IntAllocator* b)
 	{
 		return true;
 	}
@@ -880,7 +880,7 @@ internal partial class Module1
 			do
 			{
 				*(int*)_Dest = *(int*)((byte*)ptr2 - 32);
-				Module1.chh((std.ln*)((byte*)ptr - 28), (std.ln*)((byte*)ptr2 - 28));
+				Module1.chh((std.IntVector*)((byte*)ptr - 28), (std.IntVector*)((byte*)ptr2 - 28));
 				*(int*)((byte*)ptr - 8) = *(int*)((byte*)ptr2 - 8);
 				*(int*)((byte*)ptr - 4) = *(int*)((byte*)ptr2 - 4);
 				Module1.ConstructInterval((MDInterval*)ptr, (MDInterval*)ptr2);
@@ -896,8 +896,8 @@ internal partial class Module1
 				*(int*)((byte*)ptr + 60) = *(int*)((byte*)ptr2 + 60);
 				*(int*)((byte*)ptr + 64) = *(int*)((byte*)ptr2 + 64);
 				*((byte*)ptr + 68) = *((byte*)ptr2 + 68);
-				Module1.cyc((std.lo*)((byte*)ptr + 72), (std.lo*)((byte*)ptr2 + 72));
-				Module1.cyc((std.lo*)((byte*)ptr + 88), (std.lo*)((byte*)ptr2 + 88));
+				Module1.cyc((std.FrameVector*)((byte*)ptr + 72), (std.FrameVector*)((byte*)ptr2 + 72));
+				Module1.cyc((std.FrameVector*)((byte*)ptr + 88), (std.FrameVector*)((byte*)ptr2 + 88));
 				*(int*)((byte*)ptr + 104) = *(int*)((byte*)ptr2 + 104);
 				*(int*)((byte*)ptr + 108) = *(int*)((byte*)ptr2 + 108);
 				_Dest = (MDObject*)((byte*)_Dest + 144);
@@ -909,13 +909,13 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag cxi(std.ls* a, std.ls* b)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag cxi(std.ObjectVector* a, std.ObjectVector* b)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static std.ls* cvm(std.ls* _First, std.ls* _Last, std.ls* _Dest, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static std.ObjectVector* cvm(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std._Nonscalar_ptr_iterator_tag param3)
 	{
 		if (_First != _Last)
 		{
@@ -932,8 +932,8 @@ internal partial class Module1
 					*(int*)((byte*)_First + 4) = 0;
 					*(int*)((byte*)_First + 8) = 0;
 				}
-				_Dest = (std.ls*)((byte*)_Dest + 16);
-				_First = (std.ls*)((byte*)_First + 16);
+				_Dest = (std.ObjectVector*)((byte*)_Dest + 16);
+				_First = (std.ObjectVector*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
@@ -959,19 +959,19 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static int* cxj(int* _First, int* _Last, int* _Dest, std.lv* _Al)
+	internal unsafe static int* cxj(int* _First, int* _Last, int* _Dest, std.IntAllocator* _Al)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (int*)((byte*)Module1.memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static std.ls* cxk(std.ls* _First, std.ls* _Last, std.ls* _Dest, std.aad* _Al)
+	internal unsafe static std.ObjectVector* cxk(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std.ChunkAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.czd(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void cvs(std.ls* _First, std.ls* _Last, std.aad* _Al, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static void cvs(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag param3)
 	{
 		if (_First != _Last)
 		{
@@ -996,7 +996,7 @@ internal partial class Module1
 				*(int*)_First = 0;
 				*(int*)((byte*)_First + 4) = 0;
 				*(int*)((byte*)_First + 4 + 4) = 0;
-				_First = (std.ls*)((byte*)_First + 16);
+				_First = (std.ObjectVector*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
@@ -1008,7 +1008,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void cvt(byte** _First, byte** _Last, std.aaf* _Al, std._Scalar_ptr_iterator_tag param3)
+	internal unsafe static void cvt(byte** _First, byte** _Last, std.BytePointerAllocator* _Al, std._Scalar_ptr_iterator_tag param3)
 	{
 	}
 
@@ -1018,17 +1018,17 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void cvu(char** _First, char** _Last, std.aah* _Al, std._Scalar_ptr_iterator_tag param3)
+	internal unsafe static void cvu(char** _First, char** _Last, std.WideCharPointerAllocator* _Al, std._Scalar_ptr_iterator_tag param3)
 	{
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* cxn(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.aaj* _Al)
+	internal unsafe static VideoSummary.tagMDFileInfo* cxn(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.FileInfoAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.czf(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static MDDateTime* cxo(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.aal* _Al)
+	internal unsafe static MDDateTime* cxo(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.DateTimeAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.czh(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
@@ -1040,7 +1040,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void cvy(MDDateTime* _First, MDDateTime* _Last, std.aal* _Al, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static void cvy(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al, std._Nonscalar_ptr_iterator_tag param3)
 	{
 		if (_First != _Last)
 		{
@@ -1084,10 +1084,10 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cxs(std.ls* _Ptr, std.ls* _Val)
+	internal unsafe static void cxs(std.ObjectVector* _Ptr, std.ObjectVector* _Val)
 	{
-		std.ls* ptr = _Ptr;
-		std.ls* ptr2 = _Ptr;
+		std.ObjectVector* ptr = _Ptr;
+		std.ObjectVector* ptr2 = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -1110,7 +1110,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cxt(std.abb* _Ptr)
+	internal unsafe static void cxt(std.TimeMapPair* _Ptr)
 	{
 		Module1.DestroyDateTime((MDDateTime*)_Ptr);
 	}
@@ -1144,7 +1144,7 @@ internal partial class Module1
 	internal unsafe static MDObject* cxw(MDObject* a, MDObject* b)
 	{
 		*(int*)a = *(int*)b;
-		Module1.chh((std.ln*)((byte*)a + 4), (std.ln*)((byte*)b + 4));
+		Module1.chh((std.IntVector*)((byte*)a + 4), (std.IntVector*)((byte*)b + 4));
 		_groupEvent* ptr = (_groupEvent*)((byte*)a + 24);
 		_groupEvent* ptr2 = (_groupEvent*)((byte*)b + 24);
 		*(int*)ptr = *(int*)ptr2;
@@ -1162,8 +1162,8 @@ internal partial class Module1
 		*(int*)((byte*)a + 92) = *(int*)((byte*)b + 92);
 		*(int*)((byte*)a + 96) = *(int*)((byte*)b + 96);
 		*((byte*)a + 100) = *((byte*)b + 100);
-		Module1.cyc((std.lo*)((byte*)a + 104), (std.lo*)((byte*)b + 104));
-		Module1.cyc((std.lo*)((byte*)a + 120), (std.lo*)((byte*)b + 120));
+		Module1.cyc((std.FrameVector*)((byte*)a + 104), (std.FrameVector*)((byte*)b + 104));
+		Module1.cyc((std.FrameVector*)((byte*)a + 120), (std.FrameVector*)((byte*)b + 120));
 		*(int*)((byte*)a + 136) = *(int*)((byte*)b + 136);
 		*(int*)((byte*)a + 140) = *(int*)((byte*)b + 140);
 		return a;
@@ -1185,9 +1185,9 @@ internal partial class Module1
 
 	internal unsafe static void brl(MDObject* a)
 	{
-		Module1.TidyFrameVector((std.lo*)((byte*)a + 120));
-		Module1.TidyFrameVector((std.lo*)((byte*)a + 104));
-		Module1.TidyIntVector((std.ln*)((byte*)a + 4));
+		Module1.TidyFrameVector((std.FrameVector*)((byte*)a + 120));
+		Module1.TidyFrameVector((std.FrameVector*)((byte*)a + 104));
+		Module1.TidyIntVector((std.IntVector*)((byte*)a + 4));
 	}
 
 	internal unsafe static VideoSummary.tagMDFileInfo* cxx(VideoSummary.tagMDFileInfo* a, VideoSummary.tagMDFileInfo* b)
@@ -1199,7 +1199,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void* cxy(std.abb* a, uint b)
+	internal unsafe static void* cxy(std.TimeMapPair* a, uint b)
 	{
 		Module1.DestroyDateTime((MDDateTime*)a);
 		if ((b & 1u) != 0u)
@@ -1218,17 +1218,17 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void cya(std.abb* a)
+	internal unsafe static void cya(std.TimeMapPair* a)
 	{
 		Module1.DestroyDateTime((MDDateTime*)a);
 	}
 
-	internal unsafe static void cyb(std.abe* a)
+	internal unsafe static void cyb(std.TimeMapPairBase* a)
 	{
 		Module1.DestroyDateTime((MDDateTime*)a);
 	}
 
-	internal unsafe static std.ln* chh(std.ln* a, std.ln* _Right)
+	internal unsafe static std.IntVector* chh(std.IntVector* a, std.IntVector* _Right)
 	{
 		if (a != _Right)
 		{
@@ -1257,7 +1257,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.lo* cyc(std.lo* a, std.lo* _Right)
+	internal unsafe static std.FrameVector* cyc(std.FrameVector* a, std.FrameVector* _Right)
 	{
 		if (a != _Right)
 		{
@@ -1269,13 +1269,13 @@ internal partial class Module1
 			int num2 = (*(int*)((byte*)a + 4) - *(int*)a) / 48;
 			if (num == 0)
 			{
-				Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+				Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
 				*(int*)((byte*)a + 4) = *(int*)a;
 			}
 			else if (num <= num2)
 			{
 				MDObjectFrame* ptr3 = Module1.cvk(ptr, ptr2, (MDObjectFrame*)(*(int*)a));
-				Module1.blp(ptr3, (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+				Module1.blp(ptr3, (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
 				*(int*)((byte*)a + 4) = *(int*)a + num * 48;
 			}
 			else if (num <= (*(int*)((byte*)a + 8) - *(int*)a) / 48)
@@ -1288,7 +1288,7 @@ internal partial class Module1
 			{
 				if (*(int*)a != 0)
 				{
-					Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.mf*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
+					Module1.blp((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
 					Module1.delete((void*)(*(int*)a));
 				}
 				MDObjectFrame* ptr3 = Module1.bmq((uint)num, 0u);
@@ -1300,7 +1300,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static std.ls* cnz(std.ls* a, std.ls* _Right)
+	internal unsafe static std.ObjectVector* cnz(std.ObjectVector* a, std.ObjectVector* _Right)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -1312,8 +1312,8 @@ internal partial class Module1
 			*(int*)a = (int)ptr;
 			*(int*)((byte*)a + 4) = (int)ptr;
 			*(int*)((byte*)a + 8) = (int)ptr + (int)(num * 144u);
-			std.zt zt = default(std.zt);
-			std.zt zt2 = default(std.zt);
+			std.ObjectConstIterator zt = default(std.ObjectConstIterator);
+			std.ObjectConstIterator zt2 = default(std.ObjectConstIterator);
 			Module1.cob(_Right, &zt);
 			Module1.coc(_Right, &zt2);
 			*(int*)((byte*)a + 4) = (int)Module1.czl(a, zt, zt2, ptr);
@@ -1321,7 +1321,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void cpk(std.ls* a)
+	internal unsafe static void cpk(std.ObjectVector* a)
 	{
 		if (*(int*)a != 0)
 		{
@@ -1349,22 +1349,22 @@ internal partial class Module1
 		return (MDDateTime*)Module1.@new(_Count * 8u);
 	}
 
-	internal unsafe static std.ls* czd(std.ls* _First, std.ls* _Last, std.ls* _Dest, std.aad* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static std.ObjectVector* czd(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std.ChunkAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				Module1.dzj(_Al, _Dest, _First);
-				_Dest = (std.ls*)((byte*)_Dest + 16);
-				_First = (std.ls*)((byte*)_First + 16);
+				_Dest = (std.ObjectVector*)((byte*)_Dest + 16);
+				_First = (std.ObjectVector*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
 		return _Dest;
 	}
 
-	internal unsafe static MDDateTime* czh(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.aal* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static MDDateTime* czh(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.DateTimeAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
 	{
 		if (_First != _Last)
 		{
@@ -1379,7 +1379,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std.ls* cyd(std.ls* a, std.ls* _Right)
+	internal unsafe static std.ObjectVector* cyd(std.ObjectVector* a, std.ObjectVector* _Right)
 	{
 		if (a != _Right)
 		{
@@ -1395,17 +1395,17 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* cye(std.zq* a)
+	internal unsafe static VideoSummary.tagMDFileInfo* cye(std.FileInfoIterator* a)
 	{
 		return (VideoSummary.tagMDFileInfo*)(*(int*)a);
 	}
 
-	internal unsafe static MDObject* cyf(std.zs* a)
+	internal unsafe static MDObject* cyf(std.ObjectIterator* a)
 	{
 		return (MDObject*)(*(int*)a);
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* czf(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.aaj* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static VideoSummary.tagMDFileInfo* czf(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
 	{
 		for (; _First != _Last; _First = (VideoSummary.tagMDFileInfo*)((byte*)_First + 32))
 		{

@@ -265,8 +265,8 @@ internal partial class Module1
         return standard >= start || daylight < end;
     }
 
-    internal static unsafe std.bp*
-    StringConstruct(std.bp* str, sbyte* _Ptr)
+    internal static unsafe std.NarrowString*
+    StringConstruct(std.NarrowString* str, sbyte* _Ptr)
     {
         uint length;
 
@@ -281,8 +281,8 @@ internal partial class Module1
         return str;
     }
 
-    internal static unsafe std.bp*
-    StringAssignCString(std.bp* str, sbyte* _Ptr)
+    internal static unsafe std.NarrowString*
+    StringAssignCString(std.NarrowString* str, sbyte* _Ptr)
     {
         uint length = 0;
 
@@ -538,10 +538,10 @@ internal partial class Module1
         return *(int*)((byte*)manager + 66012);
     }
 
-    internal static unsafe std.ln*
+    internal static unsafe std.IntVector*
     GetChunk(DataManager* manager, int numChunk)
     {
-        return (std.ln*)(numChunk * 16 + *(int*)((byte*)manager + 66252));
+        return (std.IntVector*)(numChunk * 16 + *(int*)((byte*)manager + 66252));
     }
 
     internal static unsafe bool
@@ -804,7 +804,7 @@ internal partial class Module1
     ClearQueue(VideoSummaryEngine* engine)
     {
         dwp((MyCriticalSection*)engine);
-        cad((std.ws*)((byte*)engine + 10728));
+        cad((std.QueueVector*)((byte*)engine + 10728));
         dwq((MyCriticalSection*)engine);
         return true;
     }
@@ -827,7 +827,7 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    cad(std.ws* queue)
+    cad(std.QueueVector* queue)
     {
         *((int*)queue + 1) = *(int*)queue;
     }
@@ -860,17 +860,17 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    FileStreamDestroy(std.wp* stream)
+    FileStreamDestroy(std.FileStream* stream)
     {
-        std.wp* fileBuf;
+        std.FileStream* fileBuf;
 
-        fileBuf = (std.wp*)((byte*)stream + 80);
+        fileBuf = (std.FileStream*)((byte*)stream + 80);
         bye(fileBuf);
-        dul((std.co*)fileBuf);
+        dul((std.StreamBufBase*)fileBuf);
     }
 
-    internal static unsafe std.bp*
-    StringConstruct(std.bp* str)
+    internal static unsafe std.NarrowString*
+    StringConstruct(std.NarrowString* str)
     {
         *((int*)str + 5) = 15;
         *((int*)str + 4) = 0;
@@ -878,8 +878,8 @@ internal partial class Module1
         return str;
     }
 
-    internal static unsafe std.bp*
-    StringCopyConstruct(std.bp* str, std.bp* _Right)
+    internal static unsafe std.NarrowString*
+    StringCopyConstruct(std.NarrowString* str, std.NarrowString* _Right)
     {
         *((int*)str + 5) = 15;
         *((int*)str + 4) = 0;
@@ -888,20 +888,20 @@ internal partial class Module1
         return str;
     }
 
-    internal static unsafe std.bp*
-    StringAssign(std.bp* str, std.bp* _Right)
+    internal static unsafe std.NarrowString*
+    StringAssign(std.NarrowString* str, std.NarrowString* _Right)
     {
         return bhd(str, _Right);
     }
 
-    internal static unsafe std.bp*
-    StringAssignAll(std.bp* str, std.bp* _Right)
+    internal static unsafe std.NarrowString*
+    StringAssignAll(std.NarrowString* str, std.NarrowString* _Right)
     {
         return bhd(str, _Right, 0u, uint.MaxValue);
     }
 
-    internal static unsafe std.bp*
-    StringAssign(std.bp* str, sbyte* _Ptr)
+    internal static unsafe std.NarrowString*
+    StringAssign(std.NarrowString* str, sbyte* _Ptr)
     {
         uint length = 0;
         if (*_Ptr != 0)
@@ -910,8 +910,8 @@ internal partial class Module1
         return bhd(str, _Ptr, length);
     }
 
-    internal static unsafe std.bp*
-    StringAppend(std.bp* str, sbyte* _Ptr)
+    internal static unsafe std.NarrowString*
+    StringAppend(std.NarrowString* str, sbyte* _Ptr)
     {
         uint length = 0;
         if (*_Ptr != 0)
@@ -920,8 +920,8 @@ internal partial class Module1
         return bys(str, _Ptr, length);
     }
 
-    internal static unsafe std.ln*
-    IntVectorConstruct(std.ln* vector)
+    internal static unsafe std.IntVector*
+    IntVectorConstruct(std.IntVector* vector)
     {
         *(int*)vector = 0;
         *((int*)vector + 1) = 0;
@@ -930,19 +930,19 @@ internal partial class Module1
     }
 
     internal static unsafe bool
-    IntVectorEmpty(std.ln* vector)
+    IntVectorEmpty(std.IntVector* vector)
     {
         return *(int*)vector == *((int*)vector + 1);
     }
 
     internal static unsafe int*
-    IntVectorAt(std.ln* vector, uint _Pos)
+    IntVectorAt(std.IntVector* vector, uint _Pos)
     {
         return (int*)((int)(_Pos * 4) + *(int*)vector);
     }
 
     internal static unsafe void
-    FileBufLock(std.lr* fileBuf)
+    FileBufLock(std.FileBuf* fileBuf)
     {
         uint file = *((uint*)fileBuf + 21);
         if (file != 0)
@@ -950,7 +950,7 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    FileBufUnlock(std.lr* fileBuf)
+    FileBufUnlock(std.FileBuf* fileBuf)
     {
         uint file = *((uint*)fileBuf + 21);
         if (file != 0)
@@ -958,12 +958,12 @@ internal partial class Module1
     }
 
     internal static unsafe int
-    FileBufPutBack(std.lr* fileBuf, int _Meta)
+    FileBufPutBack(std.FileBuf* fileBuf, int _Meta)
     {
-        if (dva((std.cf*)fileBuf) != null && (nuint)duz((std.cf*)fileBuf) < (nuint)dva((std.cf*)fileBuf) &&
-            (_Meta == -1 || (byte)*((sbyte*)dva((std.cf*)fileBuf) - 1) == _Meta))
+        if (dva((std.StreamBuf*)fileBuf) != null && (nuint)duz((std.StreamBuf*)fileBuf) < (nuint)dva((std.StreamBuf*)fileBuf) &&
+            (_Meta == -1 || (byte)*((sbyte*)dva((std.StreamBuf*)fileBuf) - 1) == _Meta))
         {
-            dvh((std.cf*)fileBuf);
+            dvh((std.StreamBuf*)fileBuf);
             return _Meta == -1 ? 0 : _Meta;
         }
         uint file = *((uint*)fileBuf + 21);
@@ -971,8 +971,8 @@ internal partial class Module1
         {
             if (*((int*)fileBuf + 17) == 0 && ungetc((byte)_Meta, (_iobuf*)file) != -1)
                 return _Meta;
-            std.lr* putBackChar = (std.lr*)((byte*)fileBuf + 72);
-            if ((std.lr*)dva((std.cf*)fileBuf) != putBackChar)
+            std.FileBuf* putBackChar = (std.FileBuf*)((byte*)fileBuf + 72);
+            if ((std.FileBuf*)dva((std.StreamBuf*)fileBuf) != putBackChar)
             {
                 *(sbyte*)putBackChar = (sbyte)_Meta;
                 bzc(fileBuf);
@@ -982,8 +982,8 @@ internal partial class Module1
         return -1;
     }
 
-    internal static unsafe std.cf*
-    FileBufSetBuffer(std.lr* fileBuf, sbyte* _Buffer, long _Count)
+    internal static unsafe std.StreamBuf*
+    FileBufSetBuffer(std.FileBuf* fileBuf, sbyte* _Buffer, long _Count)
     {
         uint file = *((uint*)fileBuf + 21);
         if (file != 0)
@@ -991,17 +991,17 @@ internal partial class Module1
             int mode = (_Buffer == null && _Count == 0) ? 4 : 0;
             if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0)
             {
-                byy(fileBuf, *((int*)fileBuf + 21), std.lr._Initfl._Openfl);
-                return (std.cf*)fileBuf;
+                byy(fileBuf, *((int*)fileBuf + 21), std.FileBuf._Initfl._Openfl);
+                return (std.StreamBuf*)fileBuf;
             }
         }
         return null;
     }
 
     internal static unsafe void
-    FileBufImbue(std.lr* fileBuf, std.locale* _Loc)
+    FileBufImbue(std.FileBuf* fileBuf, std.locale* _Loc)
     {
-        std.ce* codecvt;
+        std.CharCodecvt* codecvt;
 
         codecvt = cef(_Loc);
         if (duf((std.codecvt_base*)codecvt))
@@ -1011,36 +1011,36 @@ internal partial class Module1
         else
         {
             *((int*)fileBuf + 17) = (int)codecvt;
-            dvt((std.cf*)fileBuf);
+            dvt((std.StreamBuf*)fileBuf);
         }
     }
 
     internal static unsafe sbyte*
-    dva(std.cf* streamBuf)
+    dva(std.StreamBuf* streamBuf)
     {
         return (sbyte*)*(int*)*((int*)streamBuf + 8);
     }
 
     internal static unsafe sbyte*
-    duz(std.cf* streamBuf)
+    duz(std.StreamBuf* streamBuf)
     {
         return (sbyte*)*(int*)*((int*)streamBuf + 4);
     }
 
     internal static unsafe sbyte*
-    dvh(std.cf* streamBuf)
+    dvh(std.StreamBuf* streamBuf)
     {
         ++*(int*)*((int*)streamBuf + 12);
         return (sbyte*)--*(int*)*((int*)streamBuf + 8);
     }
 
     internal static unsafe void
-    bzc(std.lr* fileBuf)
+    bzc(std.FileBuf* fileBuf)
     {
         sbyte* putBackChar = (sbyte*)fileBuf + 72;
-        if (duz((std.cf*)fileBuf) != putBackChar)
+        if (duz((std.StreamBuf*)fileBuf) != putBackChar)
         {
-            *((int*)fileBuf + 15) = (int)duz((std.cf*)fileBuf);
+            *((int*)fileBuf + 15) = (int)duz((std.StreamBuf*)fileBuf);
             *((int*)fileBuf + 16) = *(int*)*((int*)fileBuf + 8) + *(int*)*((int*)fileBuf + 12);
         }
         *(int*)*((int*)fileBuf + 4) = (int)putBackChar;
@@ -1049,7 +1049,7 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    dvt(std.cf* streamBuf)
+    dvt(std.StreamBuf* streamBuf)
     {
         *((int*)streamBuf + 4) = (int)((int*)streamBuf + 2);
         *((int*)streamBuf + 5) = (int)((int*)streamBuf + 3);
@@ -1066,11 +1066,11 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    byy(std.lr* fileBuf, int _File, std.lr._Initfl _Which)
+    byy(std.FileBuf* fileBuf, int _File, std.FileBuf._Initfl _Which)
     {
-        *((byte*)fileBuf + 80) = (byte)(_Which == std.lr._Initfl._Openfl ? 1 : 0);
+        *((byte*)fileBuf + 80) = (byte)(_Which == std.FileBuf._Initfl._Openfl ? 1 : 0);
         *((byte*)fileBuf + 73) = 0;
-        dvt((std.cf*)fileBuf);
+        dvt((std.StreamBuf*)fileBuf);
         // MSVC points the get and put areas into its own FILE here; this runtime's FILE is the C
         // library's, so they stay empty and reads and writes go through the FILE calls.
         *((int*)fileBuf + 21) = _File;
@@ -1079,25 +1079,25 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    bye(std.wp* fileBuf)
+    bye(std.FileStream* fileBuf)
     {
         if (*((byte*)fileBuf + 80) != 0)
         {
             uint file = *((uint*)fileBuf + 21);
             if (file != 0)
                 fclose(file);
-            byy((std.lr*)fileBuf, 0, std.lr._Initfl._Closefl);
+            byy((std.FileBuf*)fileBuf, 0, std.FileBuf._Initfl._Closefl);
         }
     }
 
     internal static unsafe void
-    dul(std.co* streamBuf)
+    dul(std.StreamBufBase* streamBuf)
     {
         delete((void*)*((int*)streamBuf + 14));
     }
 
     internal static unsafe void
-    bze(std.ls* vector, uint _Count)
+    bze(std.ObjectVector* vector, uint _Count)
     {
         uint size = (uint)(*((int*)vector + 1) - *(int*)vector) / 144;
         if ((uint)(*((int*)vector + 2) - *((int*)vector + 1)) / 144 < _Count)
@@ -1121,7 +1121,7 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    ObjectVectorPushBack(std.ls* vector, MDObject* _Val)
+    ObjectVectorPushBack(std.ObjectVector* vector, MDObject* _Val)
     {
         uint last = *((uint*)vector + 1);
         if ((uint)_Val < last && *(uint*)vector <= (uint)_Val)
@@ -1147,25 +1147,25 @@ internal partial class Module1
     }
 
     internal static unsafe uint
-    ObjectVectorSize(std.ls* vector)
+    ObjectVectorSize(std.ObjectVector* vector)
     {
         return (uint)(*((int*)vector + 1) - *((int*)vector + 0)) / 144;
     }
 
     internal static unsafe MDObject*
-    ObjectVectorAt(std.ls* vector, uint _Pos)
+    ObjectVectorAt(std.ObjectVector* vector, uint _Pos)
     {
         return (MDObject*)((int)(_Pos * 144) + *(int*)vector);
     }
 
     internal static unsafe uint
-    ChunkVectorSize(std.lt* vector)
+    ChunkVectorSize(std.ChunkVector* vector)
     {
         return (uint)(*((int*)vector + 1) - *(int*)vector) >> 4;
     }
 
-    internal static unsafe std.wq*
-    VectorConstruct(std.wq* vector)
+    internal static unsafe std.UntypedVector*
+    VectorConstruct(std.UntypedVector* vector)
     {
         *(int*)vector = 0;
         *((int*)vector + 1) = 0;

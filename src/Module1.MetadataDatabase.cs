@@ -1,11 +1,11 @@
 internal partial class Module1
 {
-	internal static unsafe int* dyy(std.ln* self, uint _Pos)
+	internal static unsafe int* dyy(std.IntVector* self, uint _Pos)
 	{
 		return (int*)(*(int*)self + (int)(_Pos * 4u));
 	}
 
-	internal static unsafe std.lo* blt(std.lo* self)
+	internal static unsafe std.FrameVector* blt(std.FrameVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -13,12 +13,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe MDObjectFrame* dzi(std.lo* self, uint _Pos)
+	internal static unsafe MDObjectFrame* dzi(std.FrameVector* self, uint _Pos)
 	{
 		return (MDObjectFrame*)(*(int*)self + (int)(_Pos * 48u));
 	}
 
-	internal static unsafe void dfz(std.lo* self, MDObjectFrame* _Val)
+	internal static unsafe void dfz(std.FrameVector* self, MDObjectFrame* _Val)
 	{
 		uint end = (uint)(*(int*)((nint)self + 4));
 		bool inside = !((nuint)_Val >= end) && !((uint)(*(int*)self) > (nuint)_Val);
@@ -78,22 +78,22 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool dga(std.lo* self, MDObjectFrame* _Ptr)
+	internal static unsafe bool dga(std.FrameVector* self, MDObjectFrame* _Ptr)
 	{
 		return !((nuint)_Ptr >= (uint)(*(int*)((nint)self + 4))) && !((uint)(*(int*)self) > (nuint)_Ptr);
 	}
 
-	internal static unsafe void dgc(std.lo* self, MDObjectFrame* first, MDObjectFrame* last)
+	internal static unsafe void dgc(std.FrameVector* self, MDObjectFrame* first, MDObjectFrame* last)
 	{
 	}
 
-	internal static unsafe void dgb(std.lo* self, uint _Count)
+	internal static unsafe void dgb(std.FrameVector* self, uint _Count)
 	{
 		uint size = (uint)((*(int*)((nint)self + 4) - *(int*)self) / 48);
 		if ((uint)((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 48) < _Count)
 		{
 			uint capacity = dgf(self, size + _Count);
-			MDObjectFrame* block = AllocateFrames((std.mf*)((nint)self + 12), capacity);
+			MDObjectFrame* block = AllocateFrames((std.FrameAllocator*)((nint)self + 12), capacity);
 			dgl(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)), block);
 			if (*(int*)self != 0)
 			{
@@ -107,12 +107,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.mf* bmc(std.mf* self)
+	internal static unsafe std.FrameAllocator* bmc(std.FrameAllocator* self)
 	{
 		return self;
 	}
 
-	internal static unsafe uint dgf(std.lo* self, uint _Count)
+	internal static unsafe uint dgf(std.FrameVector* self, uint _Count)
 	{
 		uint grown;
 		uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) / 48);
@@ -133,19 +133,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.mb* dgg(std.mb* self, int _Off)
+	internal static unsafe std.FrameIterator* dgg(std.FrameIterator* self, int _Off)
 	{
 		*(int*)self = *(int*)self + _Off * 48;
 		return self;
 	}
 
-	internal static unsafe std.gz* dgh(std.gz* self, int _Off)
+	internal static unsafe std.FrameConstIterator* dgh(std.FrameConstIterator* self, int _Off)
 	{
 		*(int*)self = *(int*)self + _Off * 48;
 		return self;
 	}
 
-	internal static unsafe void dgj(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.mf* _Al)
+	internal static unsafe void dgj(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
 		dgr(_First, _Count, _Pval, _Al, 0, tag);
@@ -156,18 +156,18 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe MDObjectFrame* dgl(std.lo* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	internal static unsafe MDObjectFrame* dgl(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
-		return dgz(_First, _Last, _Ptr, (std.mf*)((nint)self + 12), 0, tag);
+		return dgz(_First, _Last, _Ptr, (std.FrameAllocator*)((nint)self + 12), 0, tag);
 	}
 
-	internal static unsafe int dgm(std.mb* self, std.gz* _Right)
+	internal static unsafe int dgm(std.FrameIterator* self, std.FrameConstIterator* _Right)
 	{
 		return (*(int*)self - *(int*)_Right) / 48;
 	}
 
-	internal static unsafe int dgn(std.gz* self, std.gz* _Right)
+	internal static unsafe int dgn(std.FrameConstIterator* self, std.FrameConstIterator* _Right)
 	{
 		return (*(int*)self - *(int*)_Right) / 48;
 	}
@@ -177,18 +177,18 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe MDObjectFrame* dgs(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.mf* _Al)
+	internal static unsafe MDObjectFrame* dgs(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
 		return dgz(_First, _Last, _Dest, _Al, 0, tag);
 	}
 
-	internal static unsafe MDObjectFrame* dgt(std.mb* self)
+	internal static unsafe MDObjectFrame* dgt(std.FrameIterator* self)
 	{
 		return (MDObjectFrame*)(*(int*)self);
 	}
 
-	internal static unsafe void dgr(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.mf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe void dgr(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_Count > 0u)
 		{
@@ -198,7 +198,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe MDObjectFrame* dgz(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.mf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe MDObjectFrame* dgz(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
@@ -209,7 +209,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void dgv(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dgv(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		if (1 >= ((nint)_Last - (nint)_First) / 48)
 		{
@@ -218,17 +218,17 @@ internal partial class Module1
 		dhf(_First, _Last, _Pred, 0, 0);
 	}
 
-	internal static unsafe void dgw(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dgw(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		dhg(_First, _Last, _Pred);
 	}
 
-	internal static unsafe void dgx(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dgx(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		dhh(_First, _Last, _Pred, 0);
 	}
 
-	internal static unsafe void dgy(std.mf* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+	internal static unsafe void dgy(std.FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
 	{
 		MDObjectFrame* target = _Pdest;
 		bool constructed = false;
@@ -249,7 +249,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyw(std.mf* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+	internal static unsafe void dyw(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
 	{
 		MDObjectFrame* target = _Ptr;
 		bool constructed = false;
@@ -270,7 +270,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dha(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dha(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		int offset;
 		MDObjectFrame* upperMid;
@@ -299,7 +299,7 @@ internal partial class Module1
 		dhk(_Left, _Right);
 	}
 
-	internal static unsafe std.acf* dhc(std.acf* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	internal static unsafe std.FramePointerPair* dhc(std.FramePointerPair* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((nint)self + 4) = *(int*)_Val2;
@@ -316,7 +316,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe void dhf(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int _Ideal, int __unnamed004)
+	internal static unsafe void dhf(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int _Ideal, int __unnamed004)
 	{
 		MDObjectFrame value;
 		int count = (int)(((nint)_Last - (nint)_First) / 48);
@@ -336,7 +336,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dhg(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dhg(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		int remaining;
 		int byteCount = (int)((nint)_Last - (nint)_First);
@@ -347,14 +347,14 @@ internal partial class Module1
 		remaining = byteCount;
 		do
 		{
-			e.ace predicate = _Pred;
+			FramePredicates.FrameLess predicate = _Pred;
 			dhs(_First, _Last, predicate, 0);
 			_Last = (MDObjectFrame*)((nint)_Last - 48);
 			remaining = remaining - 48;
 		} while (1 < remaining / 48);
 	}
 
-	internal static unsafe void dhh(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int __unnamed003)
+	internal static unsafe void dhh(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
 	{
 		MDObjectFrame value;
 		if ((nint)_First == (nint)_Last)
@@ -387,7 +387,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void dhj(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dhj(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		if (DateTimeLess((MDDateTime*)_Mid, (MDDateTime*)_First))
 		{
@@ -416,7 +416,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.acg* dhm(std.acg* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	internal static unsafe std.FramePointerPairBase* dhm(std.FramePointerPairBase* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((nint)self + 4) = *(int*)_Val2;
@@ -428,7 +428,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void dho(MDObjectFrame* _First, int _Hole, int _Bottom, MDObjectFrame* _Val, e.ace _Pred)
+	internal static unsafe void dho(MDObjectFrame* _First, int _Hole, int _Bottom, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
 	{
 		int child;
 		int top = _Hole;
@@ -455,7 +455,7 @@ internal partial class Module1
 		dhr(_First, _Hole, top, _Val, _Pred);
 	}
 
-	internal static unsafe void dhp(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred)
+	internal static unsafe void dhp(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		dhs(_First, _Last, _Pred, 0);
 	}
@@ -474,7 +474,7 @@ internal partial class Module1
 		return target;
 	}
 
-	internal static unsafe void dhr(MDObjectFrame* _First, int _Hole, int _Top, MDObjectFrame* _Val, e.ace _Pred)
+	internal static unsafe void dhr(MDObjectFrame* _First, int _Hole, int _Top, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
 	{
 		int parent = (_Hole - 1) / 2;
 		while (_Top < _Hole)
@@ -491,7 +491,7 @@ internal partial class Module1
 		CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), _Val);
 	}
 
-	internal static unsafe void dhs(MDObjectFrame* _First, MDObjectFrame* _Last, e.ace _Pred, int __unnamed003)
+	internal static unsafe void dhs(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
 	{
 		MDObjectFrame value;
 		MDObjectFrame* last = (MDObjectFrame*)((nint)_Last - 48);
@@ -510,7 +510,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void dht(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, e.ace _Pred, int* __unnamed005)
+	internal static unsafe void dht(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred, int* __unnamed005)
 	{
 		CopyObjectFrame(_Dest, _First);
 		dho(_First, 0, (int)(((nint)_Last - (nint)_First) / 48), _Val, _Pred);
@@ -531,19 +531,19 @@ internal partial class Module1
 		dtv((std.exception*)self);
 	}
 
-	internal static unsafe std.lo* dic(MDObject* self)
+	internal static unsafe std.FrameVector* dic(MDObject* self)
 	{
-		return (std.lo*)((nint)self + 120);
+		return (std.FrameVector*)((nint)self + 120);
 	}
 
-	internal static unsafe void dig(rapidxml.adb* self)
+	internal static unsafe void dig(rapidxml.XmlDocument* self)
 	{
-		dkk((rapidxml.adj*)((nint)self + 48));
+		dkk((rapidxml.MemoryPool*)((nint)self + 48));
 	}
 
-	internal static unsafe void dih(std.adh* self)
+	internal static unsafe void dih(std.IntMap* self)
 	{
-		djq((std.adk*)self);
+		djq((std.IntMapTree*)self);
 	}
 
 	internal static unsafe VideoSummary.ResultCode dij(MDDataBase* self)
@@ -562,7 +562,7 @@ internal partial class Module1
 			result = 5002;
 		}
 		*(int*)((nint)self + 65840) = 0;
-		djt((std.adk*)((nint)self + 65816));
+		djt((std.IntMapTree*)((nint)self + 65816));
 		*(int*)((nint)self + 65832) = 0;
 		dtp((void*)*(int*)((nint)self + 65836));
 		*(int*)((nint)self + 65836) = 0;
@@ -620,13 +620,13 @@ internal partial class Module1
 		DestroyDateTime((MDDateTime*)self);
 	}
 
-	internal static unsafe VideoSummary.ResultCode dir(MDDataBase* self, std.ls* resultEvents)
+	internal static unsafe VideoSummary.ResultCode dir(MDDataBase* self, std.ObjectVector* resultEvents)
 	{
 		diu(self, 5, resultEvents);
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode diu(MDDataBase* self, int filterExp, std.ls* resultEvents)
+	internal static unsafe VideoSummary.ResultCode diu(MDDataBase* self, int filterExp, std.ObjectVector* resultEvents)
 	{
 		int begin;
 		int offset;
@@ -646,7 +646,7 @@ internal partial class Module1
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode div(MDDataBase* self, int th, std.ls* resultEvents)
+	internal static unsafe VideoSummary.ResultCode div(MDDataBase* self, int th, std.ObjectVector* resultEvents)
 	{
 		int begin;
 		int offset;
@@ -666,7 +666,7 @@ internal partial class Module1
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode diw(MDDataBase* self, int th, std.ls* resultEvents)
+	internal static unsafe VideoSummary.ResultCode diw(MDDataBase* self, int th, std.ObjectVector* resultEvents)
 	{
 		int begin;
 		int offset;
@@ -686,11 +686,11 @@ internal partial class Module1
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe rapidxml.zc* diy(MDDataBase* self, rapidxml.zc* vaNode, rapidxml.zc* prevObj)
+	internal static unsafe rapidxml.XmlNode* diy(MDDataBase* self, rapidxml.XmlNode* vaNode, rapidxml.XmlNode* prevObj)
 	{
 		if (prevObj == null)
 		{
-			rapidxml.zc* frameNode = cjx(vaNode, MD_FRAME, 0u, true);
+			rapidxml.XmlNode* frameNode = cjx(vaNode, MD_FRAME, 0u, true);
 			if (frameNode == null)
 			{
 				return null;
@@ -700,7 +700,7 @@ internal partial class Module1
 		return cjy(prevObj, MD_OBJECT, 0u, true);
 	}
 
-	internal static unsafe void dja(rapidxml.adi* self)
+	internal static unsafe void dja(rapidxml.XmlFile* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -717,7 +717,7 @@ internal partial class Module1
 		*(int*)((nint)self + 65872) = (int)apCancelFlag;
 	}
 
-	internal static unsafe rapidxml.adb* djl(rapidxml.adb* self)
+	internal static unsafe rapidxml.XmlDocument* djl(rapidxml.XmlDocument* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -725,13 +725,13 @@ internal partial class Module1
 		*(int*)((nint)self + 20) = 0;
 		*(int*)((nint)self + 24) = 0;
 		*(int*)((nint)self + 32) = 0;
-		rapidxml.adj* pool = (rapidxml.adj*)((nint)self + 48);
+		rapidxml.MemoryPool* pool = (rapidxml.MemoryPool*)((nint)self + 48);
 		sbyte* begin;
-		rapidxml.adj* staticMemory;
-		rapidxml.adj* poolEnd = (rapidxml.adj*)((nint)pool + 65548);
+		rapidxml.MemoryPool* staticMemory;
+		rapidxml.MemoryPool* poolEnd = (rapidxml.MemoryPool*)((nint)pool + 65548);
 		*(int*)poolEnd = 0;
 		*(int*)((nint)pool + 65552) = 0;
-		staticMemory = (rapidxml.adj*)((nint)pool + 12);
+		staticMemory = (rapidxml.MemoryPool*)((nint)pool + 12);
 		*(int*)pool = (int)staticMemory;
 		begin = (sbyte*)staticMemory;
 		uint padding = (uint)(int)(-((nint)begin & 3) & 3);
@@ -740,77 +740,77 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void djm(rapidxml.adb* self)
+	internal static unsafe void djm(rapidxml.XmlDocument* self)
 	{
-		rapidxml.zd* attribute;
-		rapidxml.zc* node = (rapidxml.zc*)(*(int*)((nint)self + 24));
+		rapidxml.XmlAttribute* attribute;
+		rapidxml.XmlNode* node = (rapidxml.XmlNode*)(*(int*)((nint)self + 24));
 		while (node != null)
 		{
 			*(int*)((nint)node + 16) = 0;
-			node = (rapidxml.zc*)(*(int*)((nint)node + 44));
+			node = (rapidxml.XmlNode*)(*(int*)((nint)node + 44));
 		}
 		*(int*)((nint)self + 24) = 0;
-		attribute = (rapidxml.zd*)(*(int*)((nint)self + 32));
+		attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)self + 32));
 		while (attribute != null)
 		{
 			*(int*)((nint)attribute + 16) = 0;
-			attribute = (rapidxml.zd*)(*(int*)((nint)attribute + 24));
+			attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)attribute + 24));
 		}
 		*(int*)((nint)self + 32) = 0;
-		dkk((rapidxml.adj*)((nint)self + 48));
+		dkk((rapidxml.MemoryPool*)((nint)self + 48));
 	}
 
-	internal static unsafe void djn(rapidxml.adj* self)
+	internal static unsafe void djn(rapidxml.MemoryPool* self)
 	{
 		dkk(self);
 	}
 
-	internal static unsafe void djq(std.adk* self)
+	internal static unsafe void djq(std.IntMapTree* self)
 	{
 		djt(self);
-		dks((std.ads*)self);
+		dks((std.IntMapTreeVal*)self);
 	}
 
-	internal static unsafe void djt(std.adk* self)
+	internal static unsafe void djt(std.IntMapTree* self)
 	{
-		dkn(self, (std.adr._Node*)(*(int*)dkq(self)));
-		std.adr._Node* head = (std.adr._Node*)(*(int*)((nint)self + 4));
+		dkn(self, (std.IntMapNodeBase._Node*)(*(int*)dkq(self)));
+		std.IntMapNodeBase._Node* head = (std.IntMapNodeBase._Node*)(*(int*)((nint)self + 4));
 		*(int*)dkq(self) = (int)head;
 		*(int*)dko(self) = (int)head;
 		*(int*)dkp(self) = (int)head;
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe std.adl* djs(std.adk* self, std.adl* result)
+	internal static unsafe std.IntMapIterator* djs(std.IntMapTree* self, std.IntMapIterator* result)
 	{
 		*(int*)result = *(int*)((nint)self + 4);
 		return result;
 	}
 
-	internal static unsafe std.adl* djv(std.adl* self)
+	internal static unsafe std.IntMapIterator* djv(std.IntMapIterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.adm* djw(std.adl* self)
+	internal static unsafe std.IntMapPair* djw(std.IntMapIterator* self)
 	{
-		return (std.adm*)(*(int*)self + 12);
+		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool djy(std.acy* self, std.acy* _Right)
+	internal static unsafe bool djy(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool djz(std.acy* self, std.acy* _Right)
+	internal static unsafe bool djz(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe std.cy* dkb(std.cy* self, long _Off)
+	internal static unsafe std.StreamPosition* dkb(std.StreamPosition* self, long _Off)
 	{
 		*(long*)self = _Off;
 		*(long*)((nint)self + 8) = 0L;
@@ -818,12 +818,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe sbyte* dkd(rapidxml.adi* self)
+	internal static unsafe sbyte* dkd(rapidxml.XmlFile* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal static unsafe void dke(std.adn* self)
+	internal static unsafe void dke(std.CharVector* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -835,7 +835,7 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe rapidxml.zc* dkg(rapidxml.zc* self, rapidxml.node_type type)
+	internal static unsafe rapidxml.XmlNode* dkg(rapidxml.XmlNode* self, rapidxml.node_type type)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -846,36 +846,36 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dkh(rapidxml.zc* self)
+	internal static unsafe void dkh(rapidxml.XmlNode* self)
 	{
-		rapidxml.zc* node = (rapidxml.zc*)(*(int*)((nint)self + 24));
+		rapidxml.XmlNode* node = (rapidxml.XmlNode*)(*(int*)((nint)self + 24));
 		while (node != null)
 		{
 			*(int*)((nint)node + 16) = 0;
-			node = (rapidxml.zc*)(*(int*)((nint)node + 44));
+			node = (rapidxml.XmlNode*)(*(int*)((nint)node + 44));
 		}
 		*(int*)((nint)self + 24) = 0;
 	}
 
-	internal static unsafe void dki(rapidxml.zc* self)
+	internal static unsafe void dki(rapidxml.XmlNode* self)
 	{
-		rapidxml.zd* attribute = (rapidxml.zd*)(*(int*)((nint)self + 32));
+		rapidxml.XmlAttribute* attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)self + 32));
 		while (attribute != null)
 		{
 			*(int*)((nint)attribute + 16) = 0;
-			attribute = (rapidxml.zd*)(*(int*)((nint)attribute + 24));
+			attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)attribute + 24));
 		}
 		*(int*)((nint)self + 32) = 0;
 	}
 
-	internal static unsafe rapidxml.adj* dkj(rapidxml.adj* self)
+	internal static unsafe rapidxml.MemoryPool* dkj(rapidxml.MemoryPool* self)
 	{
 		sbyte* begin;
-		rapidxml.adj* staticMemory;
-		rapidxml.adj* poolEnd = (rapidxml.adj*)((nint)self + 65548);
+		rapidxml.MemoryPool* staticMemory;
+		rapidxml.MemoryPool* poolEnd = (rapidxml.MemoryPool*)((nint)self + 65548);
 		*(int*)poolEnd = 0;
 		*(int*)((nint)self + 65552) = 0;
-		staticMemory = (rapidxml.adj*)((nint)self + 12);
+		staticMemory = (rapidxml.MemoryPool*)((nint)self + 12);
 		*(int*)self = (int)staticMemory;
 		begin = (sbyte*)staticMemory;
 		*(int*)((nint)self + 4) = (int)((-((nint)begin & 3) & 3) + (nint)begin);
@@ -883,7 +883,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dkk(rapidxml.adj* self)
+	internal static unsafe void dkk(rapidxml.MemoryPool* self)
 	{
 		while (*(int*)self != (int)((nint)self + 12))
 		{
@@ -894,96 +894,96 @@ internal partial class Module1
 		dli(self);
 	}
 
-	internal static unsafe std.adl* dkm(std.adk* self, std.adl* result, int* _Keyval)
+	internal static unsafe std.IntMapIterator* dkm(std.IntMapTree* self, std.IntMapIterator* result, int* _Keyval)
 	{
 		*(int*)result = (int)dll(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe void dkn(std.adk* self, std.adr._Node* _Rootnode)
+	internal static unsafe void dkn(std.IntMapTree* self, std.IntMapNodeBase._Node* _Rootnode)
 	{
-		std.adr._Node* node = _Rootnode;
+		std.IntMapNodeBase._Node* node = _Rootnode;
 		while (*(sbyte*)((nint)node + 21) == 0)
 		{
-			dkn(self, (std.adr._Node*)(*(int*)((nint)node + 8)));
-			node = (std.adr._Node*)(*(int*)node);
+			dkn(self, (std.IntMapNodeBase._Node*)(*(int*)((nint)node + 8)));
+			node = (std.IntMapNodeBase._Node*)(*(int*)node);
 			delete((void*)_Rootnode);
 			_Rootnode = node;
 		}
 	}
 
-	internal static unsafe std.adr._Node** dko(std.adk* self)
+	internal static unsafe std.IntMapNodeBase._Node** dko(std.IntMapTree* self)
 	{
-		return (std.adr._Node**)(*(int*)((nint)self + 4));
+		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe std.adr._Node** dkp(std.adk* self)
+	internal static unsafe std.IntMapNodeBase._Node** dkp(std.IntMapTree* self)
 	{
-		return (std.adr._Node**)(*(int*)((nint)self + 4) + 8);
+		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4) + 8);
 	}
 
-	internal static unsafe std.adr._Node** dkq(std.adk* self)
+	internal static unsafe std.IntMapNodeBase._Node** dkq(std.IntMapTree* self)
 	{
-		return (std.adr._Node**)(*(int*)((nint)self + 4) + 4);
+		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4) + 4);
 	}
 
-	internal static unsafe void dks(std.ads* self)
+	internal static unsafe void dks(std.IntMapTreeVal* self)
 	{
 		delete((void*)*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe int* dkt(std.adr._Node* _Pnode)
+	internal static unsafe int* dkt(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (int*)((nint)_Pnode + 12);
 	}
 
-	internal static unsafe std.ado* dku(std.ado* self)
+	internal static unsafe std.IntMapPairAllocator* dku(std.IntMapPairAllocator* self)
 	{
 		return self;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool dkv(std.ada* self, int* _Left, int* _Right)
+	internal static unsafe bool dkv(std.IntKeyLess* self, int* _Left, int* _Right)
 	{
 		return *_Left < *_Right;
 	}
 
-	internal static unsafe std.adl* djv(std.adl* self, std.adr._Node* _Pnode, std.ads* _Plist)
+	internal static unsafe std.IntMapIterator* djv(std.IntMapIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.adm* dkw(std.adl* self)
+	internal static unsafe std.IntMapPair* dkw(std.IntMapIterator* self)
 	{
-		return (std.adm*)(*(int*)self + 12);
+		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.adl* djx(std.adl* self)
+	internal static unsafe std.IntMapIterator* djx(std.IntMapIterator* self)
 	{
-		dmj((std.adt*)self);
+		dmj((std.IntMapIteratorBase*)self);
 		return self;
 	}
 
-	internal static unsafe std.acy* dkx(std.acy* self)
+	internal static unsafe std.IntMapConstIterator* dkx(std.IntMapConstIterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.adr._Node* dky(std.adt* self)
+	internal static unsafe std.IntMapNodeBase._Node* dky(std.IntMapIteratorBase* self)
 	{
-		return (std.adr._Node*)(*(int*)self);
+		return (std.IntMapNodeBase._Node*)(*(int*)self);
 	}
 
-	internal static unsafe std.adm* dkz(std.adm* self, int* _Val1, int* _Val2)
+	internal static unsafe std.IntMapPair* dkz(std.IntMapPair* self, int* _Val1, int* _Val2)
 	{
 		*(int*)self = *_Val1;
 		*(int*)((nint)self + 4) = *_Val2;
 		return self;
 	}
 
-	internal static unsafe std.adn* dla(std.adn* self)
+	internal static unsafe std.CharVector* dla(std.CharVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -991,17 +991,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe sbyte* dlc(std.adn* self, uint _Pos)
+	internal static unsafe sbyte* dlc(std.CharVector* self, uint _Pos)
 	{
 		return (sbyte*)(*(int*)self + (int)_Pos);
 	}
 
-	internal static unsafe sbyte* dld(std.adn* self)
+	internal static unsafe sbyte* dld(std.CharVector* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal static unsafe void dle(std.adn* self)
+	internal static unsafe void dle(std.CharVector* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -1013,11 +1013,11 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe void dlf(std.adu* self)
+	internal static unsafe void dlf(std.CharVectorVal* self)
 	{
 	}
 
-	internal static unsafe rapidxml.ze* dlh(rapidxml.ze* self)
+	internal static unsafe rapidxml.XmlBase* dlh(rapidxml.XmlBase* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -1025,149 +1025,149 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dli(rapidxml.adj* self)
+	internal static unsafe void dli(rapidxml.MemoryPool* self)
 	{
 		sbyte* begin;
-		rapidxml.adj* staticMemory = (rapidxml.adj*)((nint)self + 12);
+		rapidxml.MemoryPool* staticMemory = (rapidxml.MemoryPool*)((nint)self + 12);
 		*(int*)self = (int)staticMemory;
 		begin = (sbyte*)staticMemory;
 		*(int*)((nint)self + 4) = (int)((-((nint)begin & 3) & 3) + (nint)begin);
 		*(int*)((nint)self + 8) = (int)((nint)self + 65548);
 	}
 
-	internal static unsafe sbyte* dlj(rapidxml.adj* self, sbyte* ptr)
+	internal static unsafe sbyte* dlj(rapidxml.MemoryPool* self, sbyte* ptr)
 	{
 		return (sbyte*)((-((nint)ptr & 3) & 3) + (nint)ptr);
 	}
 
-	internal static unsafe std.adr._Node* dll(std.adk* self, int* _Keyval)
+	internal static unsafe std.IntMapNodeBase._Node* dll(std.IntMapTree* self, int* _Keyval)
 	{
-		std.adr._Node* where = (std.adr._Node*)(*(int*)((nint)self + 4));
-		std.adr._Node* node = (std.adr._Node*)(*(int*)dkq(self));
+		std.IntMapNodeBase._Node* where = (std.IntMapNodeBase._Node*)(*(int*)((nint)self + 4));
+		std.IntMapNodeBase._Node* node = (std.IntMapNodeBase._Node*)(*(int*)dkq(self));
 		while (*dln(node) == 0)
 		{
-			if (dkv((std.ada*)self, dkt(node), _Keyval))
+			if (dkv((std.IntKeyLess*)self, dkt(node), _Keyval))
 			{
-				node = (std.adr._Node*)(*(int*)dlq(node));
+				node = (std.IntMapNodeBase._Node*)(*(int*)dlq(node));
 			}
 			else
 			{
 				where = node;
-				node = (std.adr._Node*)(*(int*)dlo(node));
+				node = (std.IntMapNodeBase._Node*)(*(int*)dlo(node));
 			}
 		}
 		return where;
 	}
 
-	internal static unsafe sbyte* dln(std.adr._Node* _Pnode)
+	internal static unsafe sbyte* dln(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal static unsafe std.adr._Node** dlo(std.adr._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** dlo(std.IntMapNodeBase._Node* _Pnode)
 	{
-		return (std.adr._Node**)_Pnode;
+		return (std.IntMapNodeBase._Node**)_Pnode;
 	}
 
-	internal static unsafe std.adr._Node** dlp(std.adr._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** dlp(std.IntMapNodeBase._Node* _Pnode)
 	{
-		return (std.adr._Node**)((nint)_Pnode + 4);
+		return (std.IntMapNodeBase._Node**)((nint)_Pnode + 4);
 	}
 
-	internal static unsafe std.adr._Node** dlq(std.adr._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** dlq(std.IntMapNodeBase._Node* _Pnode)
 	{
-		return (std.adr._Node**)((nint)_Pnode + 8);
+		return (std.IntMapNodeBase._Node**)((nint)_Pnode + 8);
 	}
 
-	internal static unsafe std.adm* dlr(std.adr._Node* _Pnode)
+	internal static unsafe std.IntMapPair* dlr(std.IntMapNodeBase._Node* _Pnode)
 	{
-		return (std.adm*)((nint)_Pnode + 12);
+		return (std.IntMapPair*)((nint)_Pnode + 12);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.ado* dku(std.ado* self, std.ado* other)
+	internal static unsafe std.IntMapPairAllocator* dku(std.IntMapPairAllocator* self, std.IntMapPairAllocator* other)
 	{
 		return self;
 	}
 
-	internal static unsafe void dls(std.adv* self, std.adr._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void dls(std.IntMapNodeAllocator* self, std.IntMapNodeBase._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.acy* dkx(std.acy* self, std.adr._Node* _Pnode, std.ads* _Plist)
+	internal static unsafe std.IntMapConstIterator* dkx(std.IntMapConstIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.adm* dlt(std.acy* self)
+	internal static unsafe std.IntMapPair* dlt(std.IntMapConstIterator* self)
 	{
-		return (std.adm*)(*(int*)self + 12);
+		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.acy* dlu(std.acy* self)
+	internal static unsafe std.IntMapConstIterator* dlu(std.IntMapConstIterator* self)
 	{
-		dmj((std.adt*)self);
+		dmj((std.IntMapIteratorBase*)self);
 		return self;
 	}
 
-	internal static unsafe std.adt* dlv(std.adt* self)
+	internal static unsafe std.IntMapIteratorBase* dlv(std.IntMapIteratorBase* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.adw* dlw(std.adw* self, int* _Val1, int* _Val2)
+	internal static unsafe std.IntMapPairBase* dlw(std.IntMapPairBase* self, int* _Val1, int* _Val2)
 	{
 		*(int*)self = *_Val1;
 		*(int*)((nint)self + 4) = *_Val2;
 		return self;
 	}
 
-	internal static unsafe std.adx* dlx(std.adn* self, std.adx* result)
+	internal static unsafe std.CharIterator* dlx(std.CharVector* self, std.CharIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal static unsafe std.adx* dly(std.adn* self, std.adx* result)
+	internal static unsafe std.CharIterator* dly(std.CharVector* self, std.CharIterator* result)
 	{
 		*(int*)result = *(int*)((nint)self + 4);
 		return result;
 	}
 
-	internal static unsafe uint dlz(std.adn* self)
+	internal static unsafe uint dlz(std.CharVector* self)
 	{
 		return (uint)(*(int*)((nint)self + 4) - *(int*)self);
 	}
 
-	internal static unsafe void dmb(std.adn* self, sbyte* _First, sbyte* _Last)
+	internal static unsafe void dmb(std.CharVector* self, sbyte* _First, sbyte* _Last)
 	{
 	}
 
-	internal static unsafe void dmj(std.adt* self)
+	internal static unsafe void dmj(std.IntMapIteratorBase* self)
 	{
-		std.adr._Node* node = dky(self);
+		std.IntMapNodeBase._Node* node = dky(self);
 		if (*dln(node) != 0)
 		{
 			return;
 		}
-		std.adr._Node* next = (std.adr._Node*)(*(int*)dlq(node));
+		std.IntMapNodeBase._Node* next = (std.IntMapNodeBase._Node*)(*(int*)dlq(node));
 		if (*dln(next) == 0)
 		{
-			while (*dln((std.adr._Node*)(*(int*)dlo(next))) == 0)
+			while (*dln((std.IntMapNodeBase._Node*)(*(int*)dlo(next))) == 0)
 			{
-				next = (std.adr._Node*)(*(int*)dlo(next));
+				next = (std.IntMapNodeBase._Node*)(*(int*)dlo(next));
 			}
 			*(int*)self = (int)next;
 			return;
 		}
-		next = (std.adr._Node*)(*(int*)dlp(node));
+		next = (std.IntMapNodeBase._Node*)(*(int*)dlp(node));
 		while (*dln(next) == 0 && (int)node == *(int*)dlq(next))
 		{
 			node = next;
-			next = (std.adr._Node*)(*(int*)dlp(node));
+			next = (std.IntMapNodeBase._Node*)(*(int*)dlp(node));
 		}
 		*(int*)self = (int)next;
 	}

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
 
-    internal static void dbw(std.mf* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+    internal static void dbw(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
     {
         MDObjectFrame* target;
         bool constructed;
@@ -147,7 +147,7 @@ internal unsafe partial class Module1
     {
         dtp((void*)(*(int*)((byte*)self + 68)));
         *(int*)((byte*)self + 68) = 0;
-        dcw((std.abr*)self);
+        dcw((std.MotionRectVector*)self);
     }
 
     internal static int dcf(CMotionOverlap* self, int layer, int numGroup)
@@ -259,31 +259,31 @@ internal unsafe partial class Module1
         return overlaps;
     }
 
-    internal static int dci(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.abr* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    internal static int dci(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
     {
         int endFrame = 0;
-        std.abr* boxes = null;
+        std.MotionRectVector* boxes = null;
         int lastEnd = 0;
         MDObject* lastObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, numInGroup - 1);
         lastEnd = *(int*)((byte*)lastObject + 28);
         *(int*)((byte*)newEvent + 24) = lastEnd;
-        boxes = (std.abr*)(newEventNum * 16 + (byte*)commonBoundBoxList);
+        boxes = (std.MotionRectVector*)(newEventNum * 16 + (byte*)commonBoundBoxList);
         endFrame = lastEnd + (*(int*)((byte*)boxes + 4) - *(int*)boxes) / 20;
         *(int*)((byte*)newEvent + 28) = endFrame;
         return endFrame;
     }
 
-    internal static int dcj(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.abr* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    internal static int dcj(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
     {
-        std.abr* newBoxes = null;
+        std.MotionRectVector* newBoxes = null;
         int eventsInFrame = 0;
         uint offset = 0;
-        std.abr* boxes = null;
+        std.MotionRectVector* boxes = null;
         int memberLength = 0;
         int member = 0;
         bool full = false;
         int frame = startFrame;
-        newBoxes = (std.abr*)((byte*)commonBoundBoxList + newEventNum * 16);
+        newBoxes = (std.MotionRectVector*)((byte*)commonBoundBoxList + newEventNum * 16);
         if (0u < (uint)((*(int*)((byte*)newBoxes + 4) - *(int*)newBoxes) / 20))
         {
             for (; ; )
@@ -337,7 +337,7 @@ internal unsafe partial class Module1
                             }
                         }
                         member = member + 1;
-                        boxes = (std.abr*)((byte*)boxes + 16);
+                        boxes = (std.MotionRectVector*)((byte*)boxes + 16);
                     }
                     while (member < numInGroup);
                 }
@@ -441,15 +441,15 @@ internal unsafe partial class Module1
         uint size;
         MotionRect* memory;
 
-        if (ddm((std.abr*)self) < (uint)n)
+        if (ddm((std.MotionRectVector*)self) < (uint)n)
         {
-            memory = ddv((std.abt*)((byte*)self + 12), (uint)n);
-            dee((std.abr*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
-            size = dcx((std.abr*)self);
+            memory = ddv((std.MotionRectAllocator*)((byte*)self + 12), (uint)n);
+            dee((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
+            size = dcx((std.MotionRectVector*)self);
             if (*(int*)self != 0)
             {
-                ddh((std.abr*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
-                dds((std.abt*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm((std.abr*)self));
+                ddh((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
+                dds((std.MotionRectAllocator*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm((std.MotionRectVector*)self));
             }
             dtx((std._Container_base0*)self);
             *(int*)((byte*)self + 8) = (int)((byte*)memory + n * 20);
@@ -458,7 +458,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.abr* dcv(std.abr* self)
+    internal static std.MotionRectVector* dcv(std.MotionRectVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -466,7 +466,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void dcw(std.abr* self)
+    internal static void dcw(std.MotionRectVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -478,7 +478,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static uint dcx(std.abr* self)
+    internal static uint dcx(std.MotionRectVector* self)
     {
         uint count;
 
@@ -486,12 +486,12 @@ internal unsafe partial class Module1
         return count;
     }
 
-    internal static MotionRect* dcy(std.abr* self, uint _Pos)
+    internal static MotionRect* dcy(std.MotionRectVector* self, uint _Pos)
     {
         return (MotionRect*)((int)(_Pos * 20u) + *(int*)self);
     }
 
-    internal static void dcz(std.abr* self, MotionRect* _Val)
+    internal static void dcz(std.MotionRectVector* self, MotionRect* _Val)
     {
         void* slot;
         MotionRect* target;
@@ -567,20 +567,20 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.abv* ddb(std.abr* self, std.abv* result)
+    internal static std.MotionRectIterator* ddb(std.MotionRectVector* self, std.MotionRectIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static std.abv* ddc(std.abr* self, std.abv* result)
+    internal static std.MotionRectIterator* ddc(std.MotionRectVector* self, std.MotionRectIterator* result)
     {
         *(int*)result = *(int*)((byte*)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dde(std.abr* self, MotionRect* _Ptr)
+    internal static bool dde(std.MotionRectVector* self, MotionRect* _Ptr)
     {
         int inside;
         if (!((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr))
@@ -594,7 +594,7 @@ internal unsafe partial class Module1
         return (byte)inside != 0;
     }
 
-    internal static void ddf(std.abr* self, uint _Count)
+    internal static void ddf(std.MotionRectVector* self, uint _Count)
     {
         if (ddm(self) < dcx(self) + _Count)
         {
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ddg(std.abr* self)
+    internal static void ddg(std.MotionRectVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -614,11 +614,11 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static void ddh(std.abr* self, MotionRect* first, MotionRect* last)
+    internal static void ddh(std.MotionRectVector* self, MotionRect* first, MotionRect* last)
     {
     }
 
-    internal static std.abw* ddi(std.abw* self, std.abt* _Al)
+    internal static std.MotionRectVectorVal* ddi(std.MotionRectVectorVal* self, std.MotionRectAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -626,38 +626,38 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ddj(std.abw* self)
+    internal static void ddj(std.MotionRectVectorVal* self)
     {
     }
 
-    internal static std.abt* ddk(std.abt* self)
+    internal static std.MotionRectAllocator* ddk(std.MotionRectAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static std.abt* ddk(std.abt* self, std.abt* other)
+    internal static std.MotionRectAllocator* ddk(std.MotionRectAllocator* self, std.MotionRectAllocator* other)
     {
         return self;
     }
 
-    internal static uint ddm(std.abr* self)
+    internal static uint ddm(std.MotionRectVector* self)
     {
         uint capacity;
         capacity = (uint)(((*(int*)((byte*)self + 8) - *(int*)self) / 20));
         return capacity;
     }
 
-    internal static uint ddo(std.abr* self)
+    internal static uint ddo(std.MotionRectVector* self)
     {
         return 214748364u;
     }
 
-    internal static void ddp(std.abr* self, MotionRect* _First, MotionRect* _Last)
+    internal static void ddp(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last)
     {
     }
 
-    internal static uint ddq(std.abr* self, uint _Count)
+    internal static uint ddq(std.MotionRectVector* self, uint _Count)
     {
         uint grown = 0;
         uint half;
@@ -681,47 +681,47 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void dds(std.abt* self, MotionRect* _Ptr, uint __unnamed001)
+    internal static void dds(std.MotionRectAllocator* self, MotionRect* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static std.abv* ddt(std.abv* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    internal static std.MotionRectIterator* ddt(std.MotionRectIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddu(std.abq* self, std.abq* _Right)
+    internal static bool ddu(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
     {
         bool equal = *(int*)self == *(int*)_Right;
         return !equal;
     }
 
-    internal static MotionRect* ddv(std.abt* self, uint _Count)
+    internal static MotionRect* ddv(std.MotionRectAllocator* self, uint _Count)
     {
         return deg(_Count, 0);
     }
 
-    internal static uint ddw(std.abt* self)
+    internal static uint ddw(std.MotionRectAllocator* self)
     {
         return 214748364u;
     }
 
-    internal static std.abq* ddx(std.abq* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    internal static std.MotionRectConstIterator* ddx(std.MotionRectConstIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddy(std.abq* self, std.abq* _Right)
+    internal static bool ddy(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static void ddz(std.abq* self, std.abq* other)
+    internal static void ddz(std.MotionRectConstIterator* self, std.MotionRectConstIterator* other)
     {
     }
 
@@ -730,7 +730,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void deb(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void deb(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         bool constructed;
@@ -757,7 +757,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static void dec(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void dec(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         void* place = _Pdest;
@@ -783,14 +783,14 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* dee(std.abr* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
+    internal static MotionRect* dee(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        MotionRect* result = deq(_First, _Last, _Ptr, (std.abt*)((byte*)self + 12), 0, tag);
+        MotionRect* result = deq(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, tag);
         return result;
     }
 
-    internal static void def(MotionRect* _First, MotionRect* _Last, std.abt* _Al)
+    internal static void def(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al)
     {
     }
 
@@ -804,7 +804,7 @@ internal unsafe partial class Module1
         return (MotionRect*)memory;
     }
 
-    internal static void deh(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void deh(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         void* place = _Ptr;
@@ -835,7 +835,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void dej(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void dej(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         target = _Ptr;
@@ -870,14 +870,14 @@ internal unsafe partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static MotionRect* dem(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.abt* _Al)
+    internal static MotionRect* dem(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         MotionRect* result = deq(_First, _Last, _Dest, _Al, 0, tag);
         return result;
     }
 
-    internal static void def(MotionRect* _First, MotionRect* _Last, std.abt* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static void def(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
     }
 
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static MotionRect* deq(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.abt* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static MotionRect* deq(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
     {
         MotionRect* source = _First;
         MotionRect* target = _Dest;
@@ -934,15 +934,15 @@ internal unsafe partial class Module1
         return target;
     }
 
-    internal static void der(std.abt* _Alval, MotionRect* _Pdest)
+    internal static void der(std.MotionRectAllocator* _Alval, MotionRect* _Pdest)
     {
     }
 
-    internal static void des(std.abt* self, MotionRect* _Ptr)
+    internal static void des(std.MotionRectAllocator* self, MotionRect* _Ptr)
     {
     }
 
-    internal static void det(std.abt* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void det(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         target = _Pdest;
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static void dzm(std.abt* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void dzm(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         target = _Ptr;
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
                 return false;
             }
         }
-        dfz((std.lo*)((byte*)self + 104), frame);
+        dfz((std.FrameVector*)((byte*)self + 104), frame);
         *(int*)((byte*)self + 80) = *(int*)((byte*)self + 80) + 1;
         width = (float)((double)(*(float*)((byte*)frame + 16 + 4)) - (double)(*(float*)((byte*)frame + 16)));
         if ((double)width > (double)(*(float*)((byte*)self + 84)))
@@ -1082,7 +1082,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfi(e.ace* comparer, MDObjectFrame* left, MDObjectFrame* right)
+    internal static bool dfi(FramePredicates.FrameLess* comparer, MDObjectFrame* left, MDObjectFrame* right)
     {
         return DateTimeLess((MDDateTime*)left, (MDDateTime*)right);
     }
@@ -1149,10 +1149,10 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfr(MDObject* self, rapidxml.zc* @object, std.lo* frames)
+    internal static bool dfr(MDObject* self, rapidxml.XmlNode* @object, std.FrameVector* frames)
     {
         int offset;
-        rapidxml.zc* node = null;
+        rapidxml.XmlNode* node = null;
         MDObjectFrame* frame = null;
         int parsed = 0;
         int count = 0;
@@ -1180,7 +1180,7 @@ internal unsafe partial class Module1
                     {
                         return false;
                     }
-                    node = (rapidxml.zc*)(*(int*)((byte*)node + 44));
+                    node = (rapidxml.XmlNode*)(*(int*)((byte*)node + 44));
                     parsed = parsed + 1;
                     offset = offset + 48;
                 }
@@ -1290,7 +1290,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfy(std.lo* self, uint _Newsize)
+    internal static void dfy(std.FrameVector* self, uint _Newsize)
     {
         uint size = (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 48);
         if (_Newsize < size)
@@ -1303,7 +1303,7 @@ internal unsafe partial class Module1
         {
             dgb(self, _Newsize - size);
             MDObjectFrame value = default;
-            dgj((MDObjectFrame*)(*(int*)((byte*)self + 4)), _Newsize - size, &value, (std.mf*)((byte*)self + 12));
+            dgj((MDObjectFrame*)(*(int*)((byte*)self + 4)), _Newsize - size, &value, (std.FrameAllocator*)((byte*)self + 12));
             *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)((_Newsize - size) * 48u);
         }
     }

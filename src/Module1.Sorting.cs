@@ -1,8 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Security;
-using static err;
 using static std;
-using static g;
+using static Predicates;
 
 internal static unsafe partial class Module1
 {
@@ -84,7 +83,7 @@ internal static unsafe partial class Module1
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern ce* cef(locale* p0);
+	internal static extern CharCodecvt* cef(locale* p0);
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
@@ -99,9 +98,9 @@ internal static unsafe partial class Module1
 
 	internal static int g_nMaxVirtualMem;
 
-	internal static uint cyg(lo* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
+	internal static uint cyg(FrameVector* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
 
-	internal static void cyh(ls* a, ls* _Right)
+	internal static void cyh(ObjectVector* a, ObjectVector* _Right)
 	{
 		if (a != _Right)
 		{
@@ -116,33 +115,33 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static zt* cob(ls* a, zt* b)
+	internal static ObjectConstIterator* cob(ObjectVector* a, ObjectConstIterator* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;
 	}
 
-	internal static zt* coc(ls* a, zt* b)
+	internal static ObjectConstIterator* coc(ObjectVector* a, ObjectConstIterator* b)
 	{
 		*(int*)b = *(int*)((long)a + 4L);
 		return b;
 	}
 
-	internal static mh* cyj(ls* a, mh* b) => b;
+	internal static ObjectAllocator* cyj(ObjectVector* a, ObjectAllocator* b) => b;
 
-	internal static zs* cyk(zs* a)
+	internal static ObjectIterator* cyk(ObjectIterator* a)
 	{
 		*(int*)a += 144;
 		return a;
 	}
 
-	internal static zt* cyl(zt* a)
+	internal static ObjectConstIterator* cyl(ObjectConstIterator* a)
 	{
 		*(int*)a += 144;
 		return a;
 	}
 
-	internal static abf* cym(abf* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static FileInfoPointerPair* cym(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* b;
 		VideoSummary.tagMDFileInfo* f;
@@ -279,7 +278,7 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void cyn(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void cyn(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		if (32L < ((long)_Last - (long)_First & -32L))
 		{
@@ -287,17 +286,17 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void cyo(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void cyo(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		czy(_First, _Last, _Pred);
 	}
 
-	internal static void cyp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void cyp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		czz(_First, _Last, _Pred, 0);
 	}
 
-	internal static void cyr(MDObject* _First, MDObject* _Last, zr _Pred)
+	internal static void cyr(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		if (1L < ((long)_Last - (long)_First) / 144L)
 		{
@@ -305,12 +304,12 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void cys(MDObject* _First, MDObject* _Last, zr _Pred)
+	internal static void cys(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		dag(_First, _Last, _Pred);
 	}
 
-	internal static void cyt(MDObject* _First, MDObject* _Last, zr _Pred)
+	internal static void cyt(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		dah(_First, _Last, _Pred, 0);
 	}
@@ -325,7 +324,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void cyv(aaj* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
+	internal static void cyv(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
 	{
 		czp(_Alval, _Pdest, _Src);
 	}
@@ -334,26 +333,26 @@ internal static unsafe partial class Module1
 
 	internal static MDObject* cyy(MDObject* _Arg) => _Arg;
 
-	internal static ls* cyz(ls* _Arg) => _Arg;
+	internal static ObjectVector* cyz(ObjectVector* _Arg) => _Arg;
 
 	internal static VideoSummary.tagMDFileInfo* cza(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static int* czb(int* _First, int* _Last, int* _Dest, lv* _0, int* _1, _Scalar_ptr_iterator_tag _2)
+	internal static int* czb(int* _First, int* _Last, int* _Dest, IntAllocator* _0, int* _1, _Scalar_ptr_iterator_tag _2)
 	{
 		uint a = (uint)(int)((long)((long)_Last - (long)_First >> 2) * 4);
 		return (int*)((long)memmove(_Dest, _First, a) + (int)a);
 	}
 
-	internal static ls* czc(ls* a) => null;
+	internal static ObjectVector* czc(ObjectVector* a) => null;
 
-	internal static void cze(aad* _Alval, ls* _Pdest)
+	internal static void cze(ChunkAllocator* _Alval, ObjectVector* _Pdest)
 	{
 		cpk(_Pdest);
 	}
 
 	internal static MDDateTime* czg(MDDateTime* a) => null;
 
-	internal static void czi(aal* _Alval, MDDateTime* _Pdest)
+	internal static void czi(DateTimeAllocator* _Alval, MDDateTime* _Pdest)
 	{
 		DestroyDateTime(_Pdest);
 	}
@@ -370,29 +369,29 @@ internal static unsafe partial class Module1
 		return b;
 	}
 
-	internal static MDObjectFrame* czk(lo* a, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	internal static MDObjectFrame* czk(FrameVector* a, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return dbl(_First, _Last, _Ptr, (mf*)((long)a + 12L), tag);
+		return dbl(_First, _Last, _Ptr, (FrameAllocator*)((long)a + 12L), tag);
 	}
 
-	internal static MDObject* czl(ls* a, zt _First, zt _Last, MDObject* _Ptr)
+	internal static MDObject* czl(ObjectVector* a, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return dbn(_First, _Last, _Ptr, (mh*)((long)a + 12L), tag);
+		return dbn(_First, _Last, _Ptr, (ObjectAllocator*)((long)a + 12L), tag);
 	}
 
-	internal static ls* czm(ls* _Arg) => _Arg;
+	internal static ObjectVector* czm(ObjectVector* _Arg) => _Arg;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool czn(mh* _Left, mh* _Right) => false;
+	internal static bool czn(ObjectAllocator* _Left, ObjectAllocator* _Right) => false;
 
-	internal static void czo(aad* a, ls* _Ptr)
+	internal static void czo(ChunkAllocator* a, ObjectVector* _Ptr)
 	{
 		cpk(_Ptr);
 	}
 
-	internal static void czp(aaj* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
+	internal static void czp(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
 	{
 		VideoSummary.tagMDFileInfo* a = _Pdest;
 		bool b = false;
@@ -413,12 +412,12 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void czr(aal* a, MDDateTime* _Ptr)
+	internal static void czr(DateTimeAllocator* a, MDDateTime* _Ptr)
 	{
 		DestroyDateTime(_Ptr);
 	}
 
-	internal static void czs(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void czs(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		int a;
 		VideoSummary.tagMDFileInfo* b;
@@ -447,7 +446,7 @@ internal static unsafe partial class Module1
 		dav(_Left, _Right);
 	}
 
-	internal static abf* czu(abf* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPair* czu(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
@@ -458,9 +457,9 @@ internal static unsafe partial class Module1
 
 	internal static int* czw(VideoSummary.tagMDFileInfo* a) => null;
 
-	internal static void czx(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int _Ideal, int _4)
+	internal static void czx(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _Ideal, int _4)
 	{
-		abf a;
+		FileInfoPointerPair a;
 		VideoSummary.tagMDFileInfo b;
 		VideoSummary.tagMDFileInfo* f;
 		VideoSummary.tagMDFileInfo* h;
@@ -499,7 +498,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void czy(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void czy(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		int a;
 		int b = (int)((long)_Last - (long)_First);
@@ -508,7 +507,7 @@ internal static unsafe partial class Module1
 			a = b;
 			do
 			{
-				zp _Pred2 = _Pred;
+				FileInfoLess _Pred2 = _Pred;
 				dbp(_First, _Last, _Pred2, (int*)(long)0);
 				_Last = (VideoSummary.tagMDFileInfo*)((long)_Last - 32L);
 				a -= 32;
@@ -517,7 +516,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void czz(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int _3)
+	internal static void czz(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _3)
 	{
 		VideoSummary.tagMDFileInfo a;
 		VideoSummary.tagMDFileInfo* b;
@@ -547,7 +546,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void daa(MDObject* _First, MDObject* _Mid, MDObject* _Last, zr _Pred)
+	internal static void daa(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
 	{
 		int a;
 		MDObject* b;
@@ -571,7 +570,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static abg* dac(abg* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPair* dac(ObjectPointerPair* a, MDObject** _Val1, MDObject** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
@@ -582,7 +581,7 @@ internal static unsafe partial class Module1
 
 	internal static int* dae(MDObject* a) => null;
 
-	internal static void daf(MDObject* _First, MDObject* _Last, zr _Pred, int _Ideal, int _4)
+	internal static void daf(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _Ideal, int _4)
 	{
 		MDObject a;
 		int b = (int)(((long)_Last - (long)_First) / 144L);
@@ -603,7 +602,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dag(MDObject* _First, MDObject* _Last, zr _Pred)
+	internal static void dag(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		MDObject a;
 		MDObject* b;
@@ -617,7 +616,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dah(MDObject* _First, MDObject* _Last, zr _Pred, int _3)
+	internal static void dah(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _3)
 	{
 		MDObject a;
 		MDObject* b;
@@ -650,9 +649,9 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo* dai(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static void daj(aad* _Alval, ls* _Pdest, ls* _Src)
+	internal static void daj(ChunkAllocator* _Alval, ObjectVector* _Pdest, ObjectVector* _Src)
 	{
-		ls* a = _Pdest;
+		ObjectVector* a = _Pdest;
 		bool b = false;
 		try
 		{
@@ -671,7 +670,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dak(aal* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
+	internal static void dak(DateTimeAllocator* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
 	{
 		MDDateTime* a = _Pdest;
 		bool b = false;
@@ -707,14 +706,14 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObjectFrame* dal(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, mf* _Al)
+	internal static MDObjectFrame* dal(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
 		return dbl(_First, _Last, _Dest, _Al, tag2);
 	}
 
-	internal static MDObject* dam(zt _First, zt _Last, MDObject* _Dest, mh* _Al)
+	internal static MDObject* dam(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
@@ -722,9 +721,9 @@ internal static unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dan(mh* a, mh* b) => true;
+	internal static bool dan(ObjectAllocator* a, ObjectAllocator* b) => true;
 
-	internal static void dao(ls* _Ptr)
+	internal static void dao(ObjectVector* _Ptr)
 	{
 		cpk(_Ptr);
 	}
@@ -734,7 +733,7 @@ internal static unsafe partial class Module1
 		DestroyDateTime(_Ptr);
 	}
 
-	internal static void* dar(ls* a, uint b)
+	internal static void* dar(ObjectVector* a, uint b)
 	{
 		cpk(a);
 		if ((b & 1) != 0)
@@ -754,9 +753,9 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void dzj(aad* a, ls* _Ptr, ls* _Val)
+	internal static void dzj(ChunkAllocator* a, ObjectVector* _Ptr, ObjectVector* _Val)
 	{
-		ls* b = _Ptr;
+		ObjectVector* b = _Ptr;
 		bool f = false;
 		try
 		{
@@ -775,7 +774,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dzk(aal* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal static void dzk(DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* b = _Ptr;
 		bool f = false;
@@ -796,7 +795,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static ls* dzl(ls* a, ls* _Right)
+	internal static ObjectVector* dzl(ObjectVector* a, ObjectVector* _Right)
 	{
 		*(int*)a = 0;
 		*(int*)((long)a + 4L) = 0;
@@ -815,7 +814,7 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void dau(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void dau(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* a = (VideoSummary.tagMDFileInfo*)((long)_Mid + 8L);
 		if (DateTimeLess((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
@@ -842,7 +841,7 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo** daw(VideoSummary.tagMDFileInfo** _Arg) => _Arg;
 
-	internal static abh* dax(abh* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPairBase* dax(FileInfoPointerPairBase* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
@@ -851,7 +850,7 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo* day(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static void daz(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Bottom, VideoSummary.tagMDFileInfo* _Val, zp _Pred)
+	internal static void daz(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Bottom, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
 	{
 		int a;
 		VideoSummary.tagMDFileInfo* b;
@@ -894,7 +893,7 @@ internal static unsafe partial class Module1
 		dbo(_First, _Hole, l, _Val, _Pred);
 	}
 
-	internal static void dba(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred)
+	internal static void dba(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		dbp(_First, _Last, _Pred, (int*)(long)0);
 	}
@@ -906,7 +905,7 @@ internal static unsafe partial class Module1
 		return dbb(_First, _Last, _Dest, tag2);
 	}
 
-	internal static void dbc(MDObject* _First, MDObject* _Mid, MDObject* _Last, zr _Pred)
+	internal static void dbc(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
 	{
 		MDObject a;
 		if (DateTimeLess((MDDateTime*)dzn(_Mid, 0), (MDDateTime*)dzn(_First, 0)))
@@ -934,7 +933,7 @@ internal static unsafe partial class Module1
 
 	internal static MDObject** dbe(MDObject** _Arg) => _Arg;
 
-	internal static abi* dbf(abi* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPairBase* dbf(ObjectPointerPairBase* a, MDObject** _Val1, MDObject** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
@@ -943,7 +942,7 @@ internal static unsafe partial class Module1
 
 	internal static MDObject* dbg(MDObject* _Arg) => _Arg;
 
-	internal static void dbh(MDObject* _First, int _Hole, int _Bottom, MDObject* _Val, zr _Pred)
+	internal static void dbh(MDObject* _First, int _Hole, int _Bottom, MDObject* _Val, ObjectLess _Pred)
 	{
 		int a;
 		MDObject* b;
@@ -981,13 +980,13 @@ internal static unsafe partial class Module1
 
 	internal static MDDateTime* dbk(MDDateTime* _Arg) => _Arg;
 
-	internal static _Nonscalar_ptr_iterator_tag dbm(zt* a, MDObject** b)
+	internal static _Nonscalar_ptr_iterator_tag dbm(ObjectConstIterator* a, MDObject** b)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		return tag;
 	}
 
-	internal static void dbo(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Top, VideoSummary.tagMDFileInfo* _Val, zp _Pred)
+	internal static void dbo(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Top, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* a;
 		VideoSummary.tagMDFileInfo* b;
@@ -1023,7 +1022,7 @@ internal static unsafe partial class Module1
 		*(int*)((long)b + 24L) = *(int*)((long)_Val + 24L);
 	}
 
-	internal static void dbp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, zp _Pred, int* _3)
+	internal static void dbp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int* _3)
 	{
 		VideoSummary.tagMDFileInfo a;
 		VideoSummary.tagMDFileInfo* b = (VideoSummary.tagMDFileInfo*)((long)_Last - 32L);
@@ -1050,7 +1049,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static void dbq(MDObject* _First, int _Hole, int _Top, MDObject* _Val, zr _Pred)
+	internal static void dbq(MDObject* _First, int _Hole, int _Top, MDObject* _Val, ObjectLess _Pred)
 	{
 		int a = (_Hole - 1) / 2;
 		if (_Top < _Hole)
@@ -1081,7 +1080,7 @@ internal static unsafe partial class Module1
 				_Dest = (MDObject*)((long)_Dest - 144L);
 				b = (MDObject*)((long)b - 144L);
 				*(int*)_Dest = *(int*)((long)a - 32L);
-				chh((ln*)((long)b - 28L), (ln*)((long)a - 28L));
+				chh((IntVector*)((long)b - 28L), (IntVector*)((long)a - 28L));
 				*(int*)((long)b - 8L) = *(int*)((long)a - 8L);
 				*(int*)((long)b - 4L) = *(int*)((long)a - 4L);
 				ConstructInterval((MDInterval*)b, (MDInterval*)a);
@@ -1097,8 +1096,8 @@ internal static unsafe partial class Module1
 				*(int*)((long)b + 60L) = *(int*)((long)a + 60L);
 				*(int*)((long)b + 64L) = *(int*)((long)a + 64L);
 				*(byte*)((long)b + 68L) = *(byte*)((long)a + 68L);
-				cyc((lo*)((long)b + 72L), (lo*)((long)a + 72L));
-				cyc((lo*)((long)b + 88L), (lo*)((long)a + 88L));
+				cyc((FrameVector*)((long)b + 72L), (FrameVector*)((long)a + 72L));
+				cyc((FrameVector*)((long)b + 88L), (FrameVector*)((long)a + 88L));
 				*(int*)((long)b + 104L) = *(int*)((long)a + 104L);
 				*(int*)((long)b + 108L) = *(int*)((long)a + 108L);
 			}
@@ -1107,7 +1106,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObjectFrame* dbl(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, mf* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObjectFrame* dbl(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
 	{
 		for (; _First != _Last; _First = (MDObjectFrame*)((long)_First + 48L))
 		{
@@ -1117,7 +1116,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObject* dbn(zt _First, zt _Last, MDObject* _Dest, mh* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObject* dbn(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
 	{
 		for (; !cts(&_First, &_Last); cyl(&_First))
 		{
@@ -1127,7 +1126,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static void dbs(mf* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+	internal static void dbs(FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
 	{
 		MDObjectFrame* a = _Pdest;
 		bool b = false;
@@ -1148,7 +1147,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dbt(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, VideoSummary.tagMDFileInfo* _Val, zp _Pred, int* _5)
+	internal static void dbt(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred, int* _5)
 	{
 		*(byte*)_Dest = *(byte*)_First;
 		AssignDateTime((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)_First + 8L));
@@ -1157,7 +1156,7 @@ internal static unsafe partial class Module1
 		daz(_First, 0, (int)((long)_Last - (long)_First >> 5), _Val, _Pred);
 	}
 
-	internal static void dbu(MDObject* _First, MDObject* _Last, MDObject* _Dest, MDObject* _Val, zr _Pred, int* _5)
+	internal static void dbu(MDObject* _First, MDObject* _Last, MDObject* _Dest, MDObject* _Val, ObjectLess _Pred, int* _5)
 	{
 		cxw(_Dest, _First);
 		dbh(_First, 0, (int)(((long)_Last - (long)_First) / 144L), _Val, _Pred);

@@ -53,7 +53,7 @@ internal static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe std.bo* AssignStringVal(std.bo* self, std.bo* other)
+    internal static unsafe std.StringVal* AssignStringVal(std.StringVal* self, std.StringVal* other)
     {
         return self;
     }
@@ -88,7 +88,7 @@ internal static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe std.ca* CopyWideString(std.ca* self, std.ca* _Right)
+    internal static unsafe std.WideString* CopyWideString(std.WideString* self, std.WideString* _Right)
     {
         *(int*)((nint)self + 20) = 7;
         *(int*)((nint)self + 16) = 0;
@@ -97,7 +97,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.ca* bgf(std.ca* self, std.ca* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.WideString* bgf(std.WideString* self, std.WideString* _Right, uint _Roff, uint _Count)
     {
         var _Num = WideStringSize(_Right) - _Roff;
         if (_Count < _Num)
@@ -119,7 +119,7 @@ internal static partial class Module1
                 _Newres = (_Myres <= WideStringMaxSize(self) - _Myres / 2u) ? (_Myres + _Myres / 2u) : WideStringMaxSize(self);
             }
 
-            var _Ptr = AllocateWideChars((std.db*)((nint)self + 24), _Newres + 1u);
+            var _Ptr = AllocateWideChars((std.WideCharAllocator*)((nint)self + 24), _Newres + 1u);
             if (_Oldlen != 0u)
             {
                 MoveWideChars(_Ptr, (_Myres >= 8u) ? (char*)*(int*)self : (char*)self, _Oldlen);
@@ -146,7 +146,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe void TidyWideString(std.ca* self)
+    internal static unsafe void TidyWideString(std.WideString* self)
     {
         if ((uint)(*(int*)((nint)self + 20)) >= 8u)
         {
@@ -159,49 +159,49 @@ internal static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe std.cz* InitCharAllocator(std.cz* self, std.cz* other)
+    internal static unsafe std.CharAllocator* InitCharAllocator(std.CharAllocator* self, std.CharAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe uint WideStringSize(std.ca* self)
+    internal static unsafe uint WideStringSize(std.WideString* self)
     {
         return (uint)(*(int*)((nint)self + 16));
     }
 
-    internal static unsafe std.dh* ConstructWideStringAlloc(std.dh* self, std.db* _Al)
+    internal static unsafe std.WideStringVal* ConstructWideStringAlloc(std.WideStringVal* self, std.WideCharAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe void DestroyWideStringAlloc(std.dh* self)
+    internal static unsafe void DestroyWideStringAlloc(std.WideStringVal* self)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.db* AssignWideCharAllocator(std.db* self, std.db* other)
+    internal static unsafe std.WideCharAllocator* AssignWideCharAllocator(std.WideCharAllocator* self, std.WideCharAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void SetWideStringEnd(std.ca* self, uint _Newsize)
+    internal static unsafe void SetWideStringEnd(std.WideString* self, uint _Newsize)
     {
         *(int*)((nint)self + 16) = (int)_Newsize;
         var _Ptr = ((uint)(*(int*)((nint)self + 20)) >= 8u) ? (char*)*(int*)self : (char*)self;
         *(short*)((nint)(_Newsize << 1) + (nint)_Ptr) = (short)0;
     }
 
-    internal static unsafe void DeallocateWideChars(std.db* self, char* _Ptr, uint count)
+    internal static unsafe void DeallocateWideChars(std.WideCharAllocator* self, char* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe uint WideStringMaxSize(std.ca* self)
+    internal static unsafe uint WideStringMaxSize(std.WideString* self)
     {
         return 2147483646u;
     }
 
-    internal static unsafe char* AllocateWideChars(std.db* self, uint _Count)
+    internal static unsafe char* AllocateWideChars(std.WideCharAllocator* self, uint _Count)
     {
         return bgw(_Count, 0);
     }
@@ -217,12 +217,12 @@ internal static partial class Module1
         return (char*)_Ptr;
     }
 
-    internal static unsafe uint WideCharAllocatorMaxSize(std.db* self)
+    internal static unsafe uint WideCharAllocatorMaxSize(std.WideCharAllocator* self)
     {
         return 2147483647u;
     }
 
-    internal static unsafe std.bp* ConstructNarrowString(std.bp* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.NarrowString* ConstructNarrowString(std.NarrowString* self, sbyte* _Ptr, uint _Count)
     {
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
@@ -232,7 +232,7 @@ internal static partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NarrowStringInside(std.bp* self, sbyte* _Ptr)
+    internal static unsafe bool NarrowStringInside(std.NarrowString* self, sbyte* _Ptr)
     {
         sbyte* _Pbuf;
         if (_Ptr != null)
@@ -252,7 +252,7 @@ internal static partial class Module1
         return false;
     }
 
-    internal static unsafe uint NarrowStringSize(std.bp* self)
+    internal static unsafe uint NarrowStringSize(std.NarrowString* self)
     {
         return (uint)(*(int*)((nint)self + 16));
     }
@@ -262,22 +262,22 @@ internal static partial class Module1
         return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
     }
 
-    internal static unsafe uint CharAllocatorMaxSize(std.cz* self)
+    internal static unsafe uint CharAllocatorMaxSize(std.CharAllocator* self)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint NarrowStringMaxSize(std.bp* self)
+    internal static unsafe uint NarrowStringMaxSize(std.NarrowString* self)
     {
         return 4294967294u;
     }
 
-    internal static unsafe std.cz* InitCharAllocator(std.cz* self)
+    internal static unsafe std.CharAllocator* InitCharAllocator(std.CharAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.de* ConstructNarrowStringAlloc(std.de* self, std.cz* _Al)
+    internal static unsafe std.NarrowStringVal* ConstructNarrowStringAlloc(std.NarrowStringVal* self, std.CharAllocator* _Al)
     {
         return self;
     }
@@ -287,11 +287,11 @@ internal static partial class Module1
         return _gmtime64(_Time);
     }
 
-    internal static unsafe void DestroyNarrowStringAlloc(std.de* self)
+    internal static unsafe void DestroyNarrowStringAlloc(std.NarrowStringVal* self)
     {
     }
 
-    internal static unsafe void DeallocateNarrowChars(std.cz* self, sbyte* _Ptr, uint count)
+    internal static unsafe void DeallocateNarrowChars(std.CharAllocator* self, sbyte* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -301,7 +301,7 @@ internal static partial class Module1
         *_Left = *_Right;
     }
 
-    internal static unsafe void TidyNarrowString(std.bp* self)
+    internal static unsafe void TidyNarrowString(std.NarrowString* self)
     {
         if ((uint)(*(int*)((nint)self + 20)) >= 16u)
         {
@@ -314,7 +314,7 @@ internal static partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GrowNarrowString(std.bp* self, uint _Newsize)
+    internal static unsafe bool GrowNarrowString(std.NarrowString* self, uint _Newsize)
     {
         var _Myres = (uint)(*(int*)((nint)self + 20));
         if (_Myres < _Newsize)
@@ -351,12 +351,12 @@ internal static partial class Module1
         return _Newsize != 0u;
     }
 
-    internal static unsafe std.bp* bhd(std.bp* self, std.bp* _Right)
+    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, std.NarrowString* _Right)
     {
         return bhd(self, _Right, 0u, uint.MaxValue);
     }
 
-    internal static unsafe std.bp* bhd(std.bp* self, std.bp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, std.NarrowString* _Right, uint _Roff, uint _Count)
     {
         var _Num = (uint)(*(int*)((nint)_Right + 16)) - _Roff;
         if (_Count < _Num)
@@ -383,7 +383,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.bp* bhd(std.bp* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, sbyte* _Ptr, uint _Count)
     {
         if (NarrowStringInside(self, _Ptr))
         {
@@ -402,7 +402,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.bp* bys(std.bp* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.NarrowString* bys(std.NarrowString* self, sbyte* _Ptr, uint _Count)
     {
         var _Size = (uint)(*(int*)((nint)self + 16));
         var _Inside = NarrowStringInside(self, _Ptr);
@@ -585,7 +585,7 @@ internal static partial class Module1
     [SpecialName]
     internal static unsafe CArchive* AssignArchive(CArchive* self, CArchive* arSrc)
     {
-        dty((ATL.hm*)((nint)self + 20));
+        dty((ATL.CString*)((nint)self + 20));
         return self;
     }
 
@@ -675,7 +675,7 @@ internal static partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe std.bp* ConstructNarrowString(std.bp* self, std.bp* _Right)
+    internal static unsafe std.NarrowString* ConstructNarrowString(std.NarrowString* self, std.NarrowString* _Right)
     {
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
@@ -684,7 +684,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe void ClearIntVector(std.ln* self)
+    internal static unsafe void ClearIntVector(std.IntVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -697,13 +697,13 @@ internal static partial class Module1
         *(int*)((nint)self + 8) = 0;
     }
 
-    internal static unsafe void ClearFrameVector(std.lo* self)
+    internal static unsafe void ClearFrameVector(std.FrameVector* self)
     {
         if (*(int*)self != 0)
         {
             dtx((std._Container_base0*)self);
             var tag = new std._Nonscalar_ptr_iterator_tag();
-            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.mf*)((nint)self + 12), tag);
+            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
             delete((void*)*(int*)self);
         }
 
@@ -712,12 +712,12 @@ internal static partial class Module1
         *(int*)((nint)self + 8) = 0;
     }
 
-    internal static unsafe uint FrameVectorSize(std.lo* self)
+    internal static unsafe uint FrameVectorSize(std.FrameVector* self)
     {
         return (uint)((*(int*)((nint)self + 4) - *(int*)self) / 48);
     }
 
-    internal static unsafe void TidyIntVector(std.ln* self)
+    internal static unsafe void TidyIntVector(std.IntVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -730,7 +730,7 @@ internal static partial class Module1
         *(int*)((nint)self + 8) = 0;
     }
 
-    internal static unsafe std.ma* ConstructIntVectorVal(std.ma* self, std.lv* _Al)
+    internal static unsafe std.IntVectorVal* ConstructIntVectorVal(std.IntVectorVal* self, std.IntAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -738,23 +738,23 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyIntVectorVal(std.ma* self)
+    internal static unsafe void DestroyIntVectorVal(std.IntVectorVal* self)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.lv* AssignIntAllocator(std.lv* self, std.lv* other)
+    internal static unsafe std.IntAllocator* AssignIntAllocator(std.IntAllocator* self, std.IntAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void TidyFrameVector(std.lo* self)
+    internal static unsafe void TidyFrameVector(std.FrameVector* self)
     {
         if (*(int*)self != 0)
         {
             dtx((std._Container_base0*)self);
             var tag = new std._Nonscalar_ptr_iterator_tag();
-            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.mf*)((nint)self + 12), tag);
+            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
             delete((void*)*(int*)self);
         }
 
@@ -763,79 +763,79 @@ internal static partial class Module1
         *(int*)((nint)self + 8) = 0;
     }
 
-    internal static unsafe void DestroyFrameVectorVal(std.mc* self)
+    internal static unsafe void DestroyFrameVectorVal(std.FrameVectorVal* self)
     {
     }
 
-    internal static unsafe void DestroyIntRange(std.ln* self, int* _First, int* _Last)
+    internal static unsafe void DestroyIntRange(std.IntVector* self, int* _First, int* _Last)
     {
     }
 
-    internal static unsafe void DeallocateInts(std.lv* self, int* _Ptr, uint count)
+    internal static unsafe void DeallocateInts(std.IntAllocator* self, int* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void DestroyFrameRange(std.lo* self, MDObjectFrame* _First, MDObjectFrame* _Last)
+    internal static unsafe void DestroyFrameRange(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last)
     {
         var tag = new std._Nonscalar_ptr_iterator_tag();
-        blp(_First, _Last, (std.mf*)((nint)self + 12), tag);
+        blp(_First, _Last, (std.FrameAllocator*)((nint)self + 12), tag);
     }
 
-    internal static unsafe void DeallocateFrames(std.mf* self, MDObjectFrame* _Ptr, uint count)
+    internal static unsafe void DeallocateFrames(std.FrameAllocator* self, MDObjectFrame* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IntIteratorNotEqual(std.gy* self, std.gy* _Right)
+    internal static unsafe bool IntIteratorNotEqual(std.IntConstIterator* self, std.IntConstIterator* _Right)
     {
         return *(int*)self != *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FrameIteratorNotEqual(std.gz* self, std.gz* _Right)
+    internal static unsafe bool FrameIteratorNotEqual(std.FrameConstIterator* self, std.FrameConstIterator* _Right)
     {
         return *(int*)self != *(int*)_Right;
     }
 
-    internal static unsafe std.gy* ConstructIntIterator(std.gy* self, int* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.IntConstIterator* ConstructIntIterator(std.IntConstIterator* self, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IntIteratorEqual(std.gy* self, std.gy* _Right)
+    internal static unsafe bool IntIteratorEqual(std.IntConstIterator* self, std.IntConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static unsafe std.gz* ConstructFrameIterator(std.gz* self, MDObjectFrame* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.FrameConstIterator* ConstructFrameIterator(std.FrameConstIterator* self, MDObjectFrame* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FrameIteratorEqual(std.gz* self, std.gz* _Right)
+    internal static unsafe bool FrameIteratorEqual(std.FrameConstIterator* self, std.FrameConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static unsafe void CheckIntIteratorCompat(std.gy* self, std.gy* other)
+    internal static unsafe void CheckIntIteratorCompat(std.IntConstIterator* self, std.IntConstIterator* other)
     {
     }
 
-    internal static unsafe void CheckFrameIteratorCompat(std.gz* self, std.gz* other)
+    internal static unsafe void CheckFrameIteratorCompat(std.FrameConstIterator* self, std.FrameConstIterator* other)
     {
     }
 
-    internal static unsafe void DestroyInts(int* _First, int* _Last, std.lv* _Al)
+    internal static unsafe void DestroyInts(int* _First, int* _Last, std.IntAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, std.mf* _Al)
+    internal static unsafe void DestroyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, std.FrameAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         blp(_First, _Last, _Al, tag);
@@ -851,36 +851,36 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.gy* IntVectorBegin(std.ln* self, std.gy* result)
+    internal static unsafe std.IntConstIterator* IntVectorBegin(std.IntVector* self, std.IntConstIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.gy* IntVectorEnd(std.ln* self, std.gy* result)
+    internal static unsafe std.IntConstIterator* IntVectorEnd(std.IntVector* self, std.IntConstIterator* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
     }
 
-    internal static unsafe uint IntVectorSize(std.ln* self)
+    internal static unsafe uint IntVectorSize(std.IntVector* self)
     {
         return (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
     }
 
-    internal static unsafe std.gz* FrameVectorBegin(std.lo* self, std.gz* result)
+    internal static unsafe std.FrameConstIterator* FrameVectorBegin(std.FrameVector* self, std.FrameConstIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.gz* FrameVectorEnd(std.lo* self, std.gz* result)
+    internal static unsafe std.FrameConstIterator* FrameVectorEnd(std.FrameVector* self, std.FrameConstIterator* result)
     {
         *(int*)result = *(int*)((nint)self + 4);
         return result;
     }
 
-    internal static unsafe std.mc* ConstructFrameVectorVal(std.mc* self, std.mf* _Al)
+    internal static unsafe std.FrameVectorVal* ConstructFrameVectorVal(std.FrameVectorVal* self, std.FrameAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -889,37 +889,37 @@ internal static partial class Module1
     }
 
     [SpecialName]
-    internal unsafe static std.mf* AssignFrameAllocator(std.mf* self, std.mf* other)
+    internal unsafe static std.FrameAllocator* AssignFrameAllocator(std.FrameAllocator* self, std.FrameAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe uint IntVectorMaxSize(std.ln* self)
+    internal static unsafe uint IntVectorMaxSize(std.IntVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe int* AllocateInts(std.lv* self, uint _Count)
+    internal static unsafe int* AllocateInts(std.IntAllocator* self, uint _Count)
     {
         return bmp(_Count, 0);
     }
 
-    internal static unsafe uint FrameVectorMaxSize(std.lo* self)
+    internal static unsafe uint FrameVectorMaxSize(std.FrameVector* self)
     {
         return 89478485u;
     }
 
-    internal static unsafe MDObjectFrame* AllocateFrames(std.mf* self, uint _Count)
+    internal static unsafe MDObjectFrame* AllocateFrames(std.FrameAllocator* self, uint _Count)
     {
         return bmq(_Count, 0);
     }
 
-    internal static unsafe uint IntAllocatorMaxSize(std.lv* self)
+    internal static unsafe uint IntAllocatorMaxSize(std.IntAllocator* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe uint FrameAllocatorMaxSize(std.mf* self)
+    internal static unsafe uint FrameAllocatorMaxSize(std.FrameAllocator* self)
     {
         return 89478485u;
     }
@@ -936,33 +936,33 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyInts(int* _First, int* _Last, std.lv* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyInts(int* _First, int* _Last, std.IntAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe int* UncheckedCopyInts(std.ln* self, std.gy _First, std.gy _Last, int* _Ptr)
-    {
-        std._Nonscalar_ptr_iterator_tag whatever;
-        std.gy _Last2 = _Last;
-        std.gy _First2 = _First;
-        return bmw(_First2, _Last2, _Ptr, (std.lv*)((nint)self + 12), whatever);
-    }
-
-    internal static unsafe MDObjectFrame* UncheckedCopyFrames(std.lo* self, std.gz _First, std.gz _Last, MDObjectFrame* _Ptr)
+    internal static unsafe int* UncheckedCopyInts(std.IntVector* self, std.IntConstIterator _First, std.IntConstIterator _Last, int* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag whatever;
-        std.gz _Last2 = _Last;
-        std.gz _First2 = _First;
-        return bmy(_First2, _Last2, _Ptr, (std.mf*)((nint)self + 12), whatever);
+        std.IntConstIterator _Last2 = _Last;
+        std.IntConstIterator _First2 = _First;
+        return bmw(_First2, _Last2, _Ptr, (std.IntAllocator*)((nint)self + 12), whatever);
     }
 
-    internal static unsafe int* UninitializedCopyInts(std.gy _First, std.gy _Last, int* _Dest, std.lv* _Al)
+    internal static unsafe MDObjectFrame* UncheckedCopyFrames(std.FrameVector* self, std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Ptr)
+    {
+        std._Nonscalar_ptr_iterator_tag whatever;
+        std.FrameConstIterator _Last2 = _Last;
+        std.FrameConstIterator _First2 = _First;
+        return bmy(_First2, _Last2, _Ptr, (std.FrameAllocator*)((nint)self + 12), whatever);
+    }
+
+    internal static unsafe int* UninitializedCopyInts(std.IntConstIterator _First, std.IntConstIterator _Last, int* _Dest, std.IntAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag whatever;
         return bmw(_First, _Last, _Dest, _Al, whatever);
     }
 
-    internal static unsafe MDObjectFrame* UninitializedCopyFrames(std.gz _First, std.gz _Last, MDObjectFrame* _Dest, std.mf* _Al)
+    internal static unsafe MDObjectFrame* UninitializedCopyFrames(std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag whatever;
         return bmy(_First, _Last, _Dest, _Al, whatever);
@@ -978,7 +978,7 @@ internal static partial class Module1
         return (MDObjectFrame*)@new(_Count * 48u);
     }
 
-    internal static unsafe int* bmw(std.gy _First, std.gy _Last, int* _Dest, std.lv* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe int* bmw(std.IntConstIterator _First, std.IntConstIterator _Last, int* _Dest, std.IntAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (IntIteratorNotEqual(&_First, &_Last))
         {
@@ -990,7 +990,7 @@ internal static partial class Module1
         return _Dest;
     }
 
-    internal static unsafe MDObjectFrame* bmy(std.gz _First, std.gz _Last, MDObjectFrame* _Dest, std.mf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe MDObjectFrame* bmy(std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (FrameIteratorNotEqual(&_First, &_Last))
         {
@@ -1002,7 +1002,7 @@ internal static partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void blp(MDObjectFrame* _First, MDObjectFrame* _Last, std.mf* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void blp(MDObjectFrame* _First, MDObjectFrame* _Last, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
@@ -1016,41 +1016,41 @@ internal static partial class Module1
     {
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag IntIteratorCategory(std.gy* iterator, int** pointer)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag IntIteratorCategory(std.IntConstIterator* iterator, int** pointer)
     {
         std._Nonscalar_ptr_iterator_tag result;
         return result;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag FrameIteratorCategory(std.gz* iterator, MDObjectFrame** pointer)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag FrameIteratorCategory(std.FrameConstIterator* iterator, MDObjectFrame** pointer)
     {
         std._Nonscalar_ptr_iterator_tag result;
         return result;
     }
 
-    internal static unsafe int* DereferenceIntIterator(std.gy* self)
+    internal static unsafe int* DereferenceIntIterator(std.IntConstIterator* self)
     {
         return (int*)*(int*)self;
     }
 
-    internal static unsafe std.gy* IncrementIntIterator(std.gy* self)
+    internal static unsafe std.IntConstIterator* IncrementIntIterator(std.IntConstIterator* self)
     {
         *(int*)self += 4;
         return self;
     }
 
-    internal static unsafe MDObjectFrame* DereferenceFrameIterator(std.gz* self)
+    internal static unsafe MDObjectFrame* DereferenceFrameIterator(std.FrameConstIterator* self)
     {
         return (MDObjectFrame*)*(int*)self;
     }
 
-    internal static unsafe std.gz* IncrementFrameIterator(std.gz* self)
+    internal static unsafe std.FrameConstIterator* IncrementFrameIterator(std.FrameConstIterator* self)
     {
         *(int*)self += 48;
         return self;
     }
 
-    internal static unsafe void ConstructIntValue(std.lv* _Alval, int* _Pdest, int* _Src)
+    internal static unsafe void ConstructIntValue(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
     {
         var _Tmp = (int*)_Pdest;
         var _Ptmp = _Pdest;
@@ -1076,11 +1076,11 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void DestroyIntValue(std.lv* _Alval, int* _Pdest)
+    internal static unsafe void DestroyIntValue(std.IntAllocator* _Alval, int* _Pdest)
     {
     }
 
-    internal static unsafe void ConstructFrameValue(std.mf* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+    internal static unsafe void ConstructFrameValue(std.FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
     {
         var _Tmp = _Pdest;
         var _Ptmp = _Pdest;
@@ -1106,7 +1106,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void ConstructInt(std.lv* self, int* _Ptr, int* _Val)
+    internal static unsafe void ConstructInt(std.IntAllocator* self, int* _Ptr, int* _Val)
     {
         var _Tmp = (int*)_Ptr;
         var _Ptmp = _Ptr;
@@ -1132,11 +1132,11 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void DestroyInt(std.lv* self, int* _Ptr)
+    internal static unsafe void DestroyInt(std.IntAllocator* self, int* _Ptr)
     {
     }
 
-    internal static unsafe void ConstructFrame(std.mf* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+    internal static unsafe void ConstructFrame(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
     {
         var _Tmp = _Ptr;
         var _Ptmp = _Ptr;

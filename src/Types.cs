@@ -2,13 +2,13 @@ using System.Runtime.InteropServices;
 internal static class std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal unsafe struct abf { }
+	internal unsafe struct FileInfoPointerPair { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abg { }
+	internal unsafe struct ObjectPointerPair { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abh { }
+	internal unsafe struct FileInfoPointerPairBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abi { }
+	internal unsafe struct ObjectPointerPairBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct _Bool_struct { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -26,121 +26,121 @@ internal static class std
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct _Scalar_ptr_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aaa { }
+	internal unsafe struct TimeMapTree { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aab { }
+	internal unsafe struct FileInfoVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aac { }
+	internal unsafe struct DateTimeVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aad { }
+	internal unsafe struct ChunkAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aaf { }
+	internal unsafe struct BytePointerAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aah { }
+	internal unsafe struct WideCharPointerAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aaj { }
+	internal unsafe struct FileInfoAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aal { }
+	internal unsafe struct DateTimeAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aar { }
+	internal unsafe struct TimeMapPairAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aau { }
+	internal unsafe struct TimeMapTreeVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aay { }
+	internal unsafe struct TimeMapIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aaz { }
+	internal unsafe struct TimeMapNodeAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct aba
+	internal unsafe struct TimeMapNodeBase
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 1)]
 		internal unsafe struct _Node { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abb { }
+	internal unsafe struct TimeMapPair { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abc { }
+	internal unsafe struct TimeMapTraits { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abd { }
+	internal unsafe struct TimeMapIteratorBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abe { }
+	internal unsafe struct TimeMapPairBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abq { }
+	internal unsafe struct MotionRectConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abr { }
+	internal unsafe struct MotionRectVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abt { }
+	internal unsafe struct MotionRectAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abv { }
+	internal unsafe struct MotionRectIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct abw { }
+	internal unsafe struct MotionRectVectorVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct acf { }
+	internal unsafe struct FramePointerPair { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct acg { }
+	internal unsafe struct FramePointerPairBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct acy { }
+	internal unsafe struct IntMapConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ada { }
+	internal unsafe struct IntKeyLess { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adh { }
+	internal unsafe struct IntMap { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adk { }
+	internal unsafe struct IntMapTree { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adl { }
+	internal unsafe struct IntMapIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adm { }
+	internal unsafe struct IntMapPair { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adn { }
+	internal unsafe struct CharVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ado { }
+	internal unsafe struct IntMapPairAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adr
+	internal unsafe struct IntMapNodeBase
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 1)]
 		internal unsafe struct _Node { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ads { }
+	internal unsafe struct IntMapTreeVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adt { }
+	internal unsafe struct IntMapIteratorBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adu { }
+	internal unsafe struct CharVectorVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adv { }
+	internal unsafe struct IntMapNodeAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adw { }
+	internal unsafe struct IntMapPairBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adx { }
+	internal unsafe struct CharIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct bo { }
+	internal unsafe struct StringVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal unsafe struct bp { }
+	internal unsafe struct NarrowString { }
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal unsafe struct ca { }
+	internal unsafe struct WideString { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ce { }
+	internal unsafe struct CharCodecvt { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct cf { }
+	internal unsafe struct StreamBuf { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct co { }
+	internal unsafe struct StreamBufBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct codecvt_base { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct cy { }
+	internal unsafe struct StreamPosition { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct cz { }
+	internal unsafe struct CharAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct db { }
+	internal unsafe struct WideCharAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct de { }
+	internal unsafe struct NarrowStringVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct dh { }
+	internal unsafe struct WideStringVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct exception { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal unsafe struct gy { }
+	internal unsafe struct IntConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal unsafe struct gz { }
+	internal unsafe struct FrameConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct ios_base
 	{
@@ -148,9 +148,9 @@ internal static class std
 		internal unsafe struct failure { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal unsafe struct ln { }
+	internal unsafe struct IntVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal unsafe struct lo { }
+	internal unsafe struct FrameVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct locale
 	{
@@ -158,64 +158,60 @@ internal static class std
 		internal unsafe struct facet { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 88)]
-	internal unsafe struct lr
+	internal unsafe struct FileBuf
 	{
 		internal enum _Initfl { _Closefl, _Newfl, _Openfl }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal unsafe struct ls { }
+	internal unsafe struct ObjectVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct lt { }
+	internal unsafe struct ChunkVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct lv { }
+	internal unsafe struct IntAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ma { }
+	internal unsafe struct IntVectorVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct mb { }
+	internal unsafe struct FrameIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct mc { }
+	internal unsafe struct FrameVectorVal { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct mf { }
+	internal unsafe struct FrameAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct mh { }
+	internal unsafe struct ObjectAllocator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct runtime_error { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct system_error { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct wp { }
+	internal unsafe struct FileStream { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct wq { }
+	internal unsafe struct UntypedVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal unsafe struct ws { }
+	internal unsafe struct QueueVector { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zq { }
+	internal unsafe struct FileInfoIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zs { }
+	internal unsafe struct ObjectIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal unsafe struct zt { }
+	internal unsafe struct ObjectConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zu { }
+	internal unsafe struct ChunkConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zv { }
+	internal unsafe struct FileInfoConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zw { }
+	internal unsafe struct TimeMapConstIterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zx { }
+	internal unsafe struct TimeKeyLess { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zy { }
+	internal unsafe struct TimeMap { }
 }
 
-internal static class g
+internal static class Predicates
 {
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zp { }
+	internal unsafe struct FileInfoLess { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct zr { }
-}
-
-internal static class err
-{
+	internal unsafe struct ObjectLess { }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -309,17 +305,17 @@ namespace VideoSummary
 namespace rapidxml
 {
 	[StructLayout(LayoutKind.Sequential, Size = 48)]
-	internal unsafe struct zc { }
+	internal unsafe struct XmlNode { }
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal unsafe struct zd { }
+	internal unsafe struct XmlAttribute { }
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal unsafe struct ze { }
+	internal unsafe struct XmlBase { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adb { }
+	internal unsafe struct XmlDocument { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adi { }
+	internal unsafe struct XmlFile { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct adj { }
+	internal unsafe struct MemoryPool { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct parse_error { }
 	internal enum node_type { }
@@ -342,11 +338,11 @@ namespace ATL
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal unsafe struct CRegKey { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct hm { }
+	internal unsafe struct CString { }
 }
 
-namespace e
+namespace FramePredicates
 {
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
-	internal unsafe struct ace { }
+	internal unsafe struct FrameLess { }
 }

@@ -16,7 +16,7 @@ internal static unsafe partial class Module1
 	}
 
 	// CString release: the CStringData header (string manager, length, allocated length, references) sits 16 bytes before the text.
-	internal static void dty(ATL.hm* str)
+	internal static void dty(ATL.CString* str)
 	{
 		int data = *(int*)str - 16;
 		if (Interlocked.Decrement(ref *(int*)(data + 12)) <= 0)

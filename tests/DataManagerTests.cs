@@ -3,7 +3,7 @@ using Xunit;
 [Collection("DataManager")]
 public unsafe class DataManagerTests
 {
-	internal static std.ls* Objects(DataManager* m) => (std.ls*)((byte*)m + 140);
+	internal static std.ObjectVector* Objects(DataManager* m) => (std.ObjectVector*)((byte*)m + 140);
 
 	// One object handed over to the manager: frames one second apart, each w x h around the given centres (x, y pairs).
 	internal static void HandOver(DataManager* m, int id, float w, float h, params float[] centres)
@@ -24,7 +24,7 @@ public unsafe class DataManagerTests
 			Assert.True(Module1.dfb(o, frame));
 		}
 		Module1.ObjectVectorPushBack(Objects(m), o);
-		Module1.ClearFrameVector((std.lo*)((byte*)o + 104));
+		Module1.ClearFrameVector((std.FrameVector*)((byte*)o + 104));
 	}
 
 	internal static DataManager* FreshManager()

@@ -3,10 +3,10 @@ using Xunit;
 public unsafe class FileBufTests
 {
 	// a filebuf set up by dvt whose get area holds `text`, read position at `next`
-	static std.lr* Buffer(sbyte* text, int length, int next)
+	static std.FileBuf* Buffer(sbyte* text, int length, int next)
 	{
-		var fb = (std.lr*)TestHeap.Zeroed(88);
-		Module1.dvt((std.cf*)fb);
+		var fb = (std.FileBuf*)TestHeap.Zeroed(88);
+		Module1.dvt((std.StreamBuf*)fb);
 		*(int*)((byte*)fb + 8) = (int)text;
 		*(int*)((byte*)fb + 24) = (int)(text + next);
 		*(int*)((byte*)fb + 40) = length - next;
@@ -46,11 +46,11 @@ public unsafe class FileBufTests
 	public void DestroyingAStreamWithoutAFileEndsCleanly()
 	{
 		byte* stream = TestHeap.Zeroed(80 + 88);
-		var fb = (std.lr*)(stream + 80);
-		Module1.dvt((std.cf*)fb);
+		var fb = (std.FileBuf*)(stream + 80);
+		Module1.dvt((std.StreamBuf*)fb);
 		*((byte*)fb + 80) = 1;
 		*(int*)((byte*)fb + 56) = (int)TestHeap.Zeroed(4);
-		Module1.FileStreamDestroy((std.wp*)stream);
+		Module1.FileStreamDestroy((std.FileStream*)stream);
 		Assert.Equal(0, *((byte*)fb + 80));
 		Assert.Equal(0, *(int*)((byte*)fb + 84));
 	}

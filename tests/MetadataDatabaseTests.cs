@@ -54,7 +54,7 @@ public unsafe class MetadataDatabaseTests
 			*(int*)(obj + 92) = pixels[o][0];
 			*(int*)(obj + 96) = pixels[o][1];
 		}
-		std.ls* events = (std.ls*)TestHeap.Zeroed(16);
+		std.ObjectVector* events = (std.ObjectVector*)TestHeap.Zeroed(16);
 		*(int*)events = (int)objects;
 		*(int*)((nint)events + 4) = (int)(objects + 3 * 144);
 		bool[] Flags() => new[] { *(bool*)(objects + 100), *(bool*)(objects + 244), *(bool*)(objects + 388) };
@@ -94,13 +94,13 @@ public unsafe class MetadataDatabaseTests
 		return tree;
 	}
 
-	static std.adk* Map(nint tree) => (std.adk*)Tree(tree, 24, 21, 12);
+	static std.IntMapTree* Map(nint tree) => (std.IntMapTree*)Tree(tree, 24, 21, 12);
 
 	[Fact]
 	public void LoadAfterAnErrorReturns5002AndEmptiesTheMap()
 	{
 		MDDataBase* db = (MDDataBase*)TestHeap.Zeroed(65876);
-		std.adk* map = Map((nint)db + 65816);
+		std.IntMapTree* map = Map((nint)db + 65816);
 		int head = *(int*)((nint)map + 4);
 		Module1.dij(db);
 		Assert.NotEqual(0, *(int*)((nint)db + 65836));
@@ -117,9 +117,9 @@ public unsafe class MetadataDatabaseTests
 	[Fact]
 	public void MapFindsKeysAndIteratorsWalkInOrder()
 	{
-		std.adk* map = Map((nint)TestHeap.Zeroed(12));
-		std.adl* it = (std.adl*)TestHeap.Zeroed(4);
-		std.adl* end = Module1.djs(map, (std.adl*)TestHeap.Zeroed(4));
+		std.IntMapTree* map = Map((nint)TestHeap.Zeroed(12));
+		std.IntMapIterator* it = (std.IntMapIterator*)TestHeap.Zeroed(4);
+		std.IntMapIterator* end = Module1.djs(map, (std.IntMapIterator*)TestHeap.Zeroed(4));
 		int key = 5;
 		Assert.Equal(5, *(int*)Module1.dkw(Module1.dkm(map, it, &key)));
 		key = 4;
@@ -131,13 +131,13 @@ public unsafe class MetadataDatabaseTests
 		for (*(int*)it = *(int*)Module1.dko(map); *(int*)it != *(int*)end; Module1.djx(it))
 			walked.Add(*(int*)Module1.dkw(it));
 		Assert.Equal(new[] { 3, 5, 8 }, walked);
-		Module1.dih((std.adh*)map);
+		Module1.dih((std.IntMap*)map);
 
-		// The set of times (std.aba nodes: time at +16, isnil at +33) walks the same way, then is destroyed.
-		std.zy* list = (std.zy*)Tree((nint)TestHeap.Zeroed(12), 40, 33, 16);
+		// The set of times (std.TimeMapNodeBase nodes: time at +16, isnil at +33) walks the same way, then is destroyed.
+		std.TimeMap* list = (std.TimeMap*)Tree((nint)TestHeap.Zeroed(12), 40, 33, 16);
 		nint setHead = *(int*)((nint)list + 4);
 		walked.Clear();
-		std.zw* cursor = (std.zw*)TestHeap.Zeroed(4);
+		std.TimeMapConstIterator* cursor = (std.TimeMapConstIterator*)TestHeap.Zeroed(4);
 		for (*(int*)cursor = *(int*)setHead; *(int*)cursor != (int)setHead; Module1.cty(cursor))
 			walked.Add((int)*(long*)(*(int*)cursor + 16));
 		Assert.Equal(new[] { 3, 5, 8 }, walked);

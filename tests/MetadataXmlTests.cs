@@ -3,15 +3,15 @@ using Xunit;
 public unsafe class MetadataXmlTests
 {
 	// A parsed element, as rapidxml would leave it: set up by dkg/dlh, linked at the layout's offsets.
-	static rapidxml.zc* Node(rapidxml.zc* parent, string name, params string[] attributes)
+	static rapidxml.XmlNode* Node(rapidxml.XmlNode* parent, string name, params string[] attributes)
 	{
-		rapidxml.zc* node = Module1.dkg((rapidxml.zc*)TestHeap.Zeroed(48), (rapidxml.node_type)1);
+		rapidxml.XmlNode* node = Module1.dkg((rapidxml.XmlNode*)TestHeap.Zeroed(48), (rapidxml.node_type)1);
 		*(int*)node = (int)TestHeap.Ansi(name);
 		*(int*)((nint)node + 8) = name.Length;
 		foreach (string pair in attributes)
 		{
 			string[] kv = pair.Split('=');
-			rapidxml.ze* attribute = Module1.dlh((rapidxml.ze*)TestHeap.Zeroed(28));
+			rapidxml.XmlBase* attribute = Module1.dlh((rapidxml.XmlBase*)TestHeap.Zeroed(28));
 			*(int*)attribute = (int)TestHeap.Ansi(kv[0]);
 			*(int*)((nint)attribute + 4) = (int)TestHeap.Ansi(kv[1]);
 			*(int*)((nint)attribute + 8) = kv[0].Length;
@@ -35,45 +35,45 @@ public unsafe class MetadataXmlTests
 		*(int*)(parent + last) = (int)item;
 	}
 
-	static rapidxml.zc* OnvifObject(rapidxml.zc* frame, string id)
+	static rapidxml.XmlNode* OnvifObject(rapidxml.XmlNode* frame, string id)
 	{
-		rapidxml.zc* obj = Node(frame, "tt:Object", "ObjectId=" + id);
-		rapidxml.zc* shape = Node(Node(obj, "tt:Appearance"), "tt:Shape");
+		rapidxml.XmlNode* obj = Node(frame, "tt:Object", "ObjectId=" + id);
+		rapidxml.XmlNode* shape = Node(Node(obj, "tt:Appearance"), "tt:Shape");
 		Node(shape, "tt:BoundingBox", "left=-0.5", "top=0.5", "right=0.5", "bottom=-0.5");
 		return obj;
 	}
 
-	static rapidxml.adb* Document() => Module1.djl((rapidxml.adb*)TestHeap.Zeroed(48 + 65556));
+	static rapidxml.XmlDocument* Document() => Module1.djl((rapidxml.XmlDocument*)TestHeap.Zeroed(48 + 65556));
 
 	[Fact]
 	public void FrameObjectsAreReadOneAfterAnotherIntoNormalisedBoxes()
 	{
-		rapidxml.adb* doc = Document();
-		rapidxml.zc* frameNode = Node((rapidxml.zc*)doc, "tt:Frame", "UtcTime=2023-11-14T22:13:20Z");
-		rapidxml.zc* first = OnvifObject(frameNode, "1");
-		rapidxml.zc* second = OnvifObject(frameNode, "2");
+		rapidxml.XmlDocument* doc = Document();
+		rapidxml.XmlNode* frameNode = Node((rapidxml.XmlNode*)doc, "tt:Frame", "UtcTime=2023-11-14T22:13:20Z");
+		rapidxml.XmlNode* first = OnvifObject(frameNode, "1");
+		rapidxml.XmlNode* second = OnvifObject(frameNode, "2");
 		MDFrame* frame = (MDFrame*)TestHeap.Zeroed(24);
 		*(long*)frame = 1700000000250L;
 		*(float*)((nint)frame + 16) = 1f;
 		*(float*)((nint)frame + 20) = 1f;
 
-		rapidxml.zc* found = Module1.diy(null, (rapidxml.zc*)doc, null);
+		rapidxml.XmlNode* found = Module1.diy(null, (rapidxml.XmlNode*)doc, null);
 		Assert.True(found == first);
-		found = Module1.diy(null, (rapidxml.zc*)doc, found);
+		found = Module1.diy(null, (rapidxml.XmlNode*)doc, found);
 		Assert.True(found == second);
-		Assert.True(Module1.diy(null, (rapidxml.zc*)doc, found) == null);
+		Assert.True(Module1.diy(null, (rapidxml.XmlNode*)doc, found) == null);
 
 		foreach (nint obj in new[] { (nint)first, (nint)second })
 		{
 			MDObjectFrame* target = (MDObjectFrame*)TestHeap.Zeroed(48);
-			Assert.True(Module1.InitObjectFrame(target, (rapidxml.zc*)obj, frame));
+			Assert.True(Module1.InitObjectFrame(target, (rapidxml.XmlNode*)obj, frame));
 			float* box = (float*)((nint)target + 16);
 			Assert.Equal(new[] { 0.25f, 0.75f, 0.25f, 0.75f }, new[] { box[0], box[1], box[2], box[3] });
 			Assert.Equal(1700000000250L, *(long*)target);
 			Assert.Equal(1700000000250L, *(long*)((nint)target + 8));
 		}
 
-		rapidxml.zc* bare = Node(null, "tt:Object", "ObjectId=3");
+		rapidxml.XmlNode* bare = Node(null, "tt:Object", "ObjectId=3");
 		Assert.False(Module1.InitObjectFrame((MDObjectFrame*)TestHeap.Zeroed(48), bare, frame));
 		Node(Node(bare, "tt:Appearance"), "tt:Shape");
 		Assert.False(Module1.InitObjectFrame((MDObjectFrame*)TestHeap.Zeroed(48), bare, frame));
@@ -84,11 +84,11 @@ public unsafe class MetadataXmlTests
 	{
 		foreach (int count in new[] { 2, 3 })
 		{
-			rapidxml.zc* obj = Node(null, "tt:Object", "ObjectId=7", "count=" + count, "maxWidth=0.4", "maxHeight=0.25");
+			rapidxml.XmlNode* obj = Node(null, "tt:Object", "ObjectId=7", "count=" + count, "maxWidth=0.4", "maxHeight=0.25");
 			Node(obj, "tt:Frame", "left=0.1", "right=0.3", "top=0.2", "bottom=0.4");
 			Node(obj, "tt:Frame", "left=0.5", "right=0.6", "top=0.6", "bottom=0.1");
 			MDObject* item = (MDObject*)TestHeap.Zeroed(144);
-			std.lo* frames = (std.lo*)((nint)item + 104);
+			std.FrameVector* frames = (std.FrameVector*)((nint)item + 104);
 
 			bool read = Module1.dfr(item, obj, frames);
 
@@ -106,7 +106,7 @@ public unsafe class MetadataXmlTests
 	[Fact]
 	public void AbsentAttributeReadsAsZero()
 	{
-		rapidxml.zc* boxNode = Node(null, "tt:BoundingBox", "left=0.2", "right=0.6");
+		rapidxml.XmlNode* boxNode = Node(null, "tt:BoundingBox", "left=0.2", "right=0.6");
 		MDBoundingBox* box = (MDBoundingBox*)TestHeap.Zeroed(20);
 
 		Module1.SetFromXml(box, boxNode);
@@ -119,19 +119,19 @@ public unsafe class MetadataXmlTests
 	[Fact]
 	public void ClearedDocumentHoldsNoChildrenAndOnlyItsStaticPool()
 	{
-		rapidxml.adb* doc = Document();
-		rapidxml.zc* frameNode = Node((rapidxml.zc*)doc, "tt:Frame");
+		rapidxml.XmlDocument* doc = Document();
+		rapidxml.XmlNode* frameNode = Node((rapidxml.XmlNode*)doc, "tt:Frame");
 		OnvifObject(frameNode, "1");
 		nint pool = (nint)doc + 48;
 		byte* block = TestHeap.Zeroed(256);
-		*(int*)Module1.dlj((rapidxml.adj*)pool, (sbyte*)block) = *(int*)pool;
+		*(int*)Module1.dlj((rapidxml.MemoryPool*)pool, (sbyte*)block) = *(int*)pool;
 		*(int*)pool = (int)block;
 
 		Module1.djm(doc);
 
 		Assert.Equal(0, *(int*)((nint)doc + 24));
 		Assert.Equal(0, *(int*)((nint)frameNode + 16));
-		Assert.True(Module1.diy(null, (rapidxml.zc*)doc, null) == null);
+		Assert.True(Module1.diy(null, (rapidxml.XmlNode*)doc, null) == null);
 		Assert.Equal((int)(pool + 12), *(int*)pool);
 		Assert.Equal((int)(pool + 65548), *(int*)(pool + 8));
 	}

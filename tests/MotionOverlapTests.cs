@@ -86,7 +86,7 @@ public unsafe class MotionOverlapTests
 	public void RectangleListPushedPastItsCapacityKeepsEveryRectangle()
 	{
 		CMotionOverlap* overlap = Overlap(10, 10);
-		std.abr* list = (std.abr*)overlap;
+		std.MotionRectVector* list = (std.MotionRectVector*)overlap;
 		Module1.dcu(overlap, 2);
 		Assert.Equal(2u, Module1.ddm(list));
 		for (int i = 0; i < 6; i++)

@@ -74,7 +74,7 @@ public unsafe class ObjectTrackTests
 	[Fact]
 	public void ObjectListGrownPastCapacityKeepsObjectsAlsoWhenPushingItsOwnElement()
 	{
-		std.ls* list = (std.ls*)TestHeap.Zeroed(16);
+		std.ObjectVector* list = (std.ObjectVector*)TestHeap.Zeroed(16);
 		for (int id = 1; id <= 6; id++)
 			Module1.ObjectVectorPushBack(list, Track(id, id));
 		Assert.Equal(6u, Module1.ObjectVectorSize(list));
@@ -92,10 +92,10 @@ public unsafe class ObjectTrackTests
 	[Fact]
 	public void ObjectCopiedWithCxwKeepsItsFramesAfterTheOriginalIsDestroyed()
 	{
-		std.ls* list = (std.ls*)TestHeap.Zeroed(16);
+		std.ObjectVector* list = (std.ObjectVector*)TestHeap.Zeroed(16);
 		MDObject* original = Track(4, 3);
-		Module1.ConstructVector((std.ln*)((byte*)original + 4), 2);
-		*Module1.dyy((std.ln*)((byte*)original + 4), 1) = 77;
+		Module1.ConstructVector((std.IntVector*)((byte*)original + 4), 2);
+		*Module1.dyy((std.IntVector*)((byte*)original + 4), 1) = 77;
 		Module1.ObjectVectorPushBack(list, original);
 		MDObject* copy = (MDObject*)TestHeap.Zeroed(144);
 		Module1.cxw(copy, Module1.ObjectVectorAt(list, 0));
@@ -105,7 +105,7 @@ public unsafe class ObjectTrackTests
 			Module1.ObjectVectorPushBack(list, Track(9, 3));
 
 		AssertTrack(copy, 4, 3);
-		Assert.Equal(2u, Module1.IntVectorSize((std.ln*)((byte*)copy + 4)));
-		Assert.Equal(77, *Module1.dyy((std.ln*)((byte*)copy + 4), 1));
+		Assert.Equal(2u, Module1.IntVectorSize((std.IntVector*)((byte*)copy + 4)));
+		Assert.Equal(77, *Module1.dyy((std.IntVector*)((byte*)copy + 4), 1));
 	}
 }

@@ -2,13 +2,13 @@ using Xunit;
 
 public unsafe class StringTests
 {
-	static string Text(std.bp* s) =>
+	static string Text(std.NarrowString* s) =>
 		new string(*(int*)((byte*)s + 20) >= 16 ? (sbyte*)*(int*)s : (sbyte*)s, 0, *(int*)((byte*)s + 16));
 
 	[Fact]
 	public void ShortStringStaysInsideThenGrowsToTheHeapOnAppend()
 	{
-		var s = (std.bp*)TestHeap.Zeroed(28);
+		var s = (std.NarrowString*)TestHeap.Zeroed(28);
 		Module1.StringConstruct(s, TestHeap.Ansi("hello"));
 		Assert.Equal(5u, Module1.NarrowStringSize(s));
 		Assert.Equal(15, *(int*)((byte*)s + 20));
@@ -27,12 +27,12 @@ public unsafe class StringTests
 	[Fact]
 	public void PartOfItselfIsAssignedAndAppendedCorrectly()
 	{
-		var s = (std.bp*)TestHeap.Zeroed(28);
+		var s = (std.NarrowString*)TestHeap.Zeroed(28);
 		Module1.StringConstruct(s, TestHeap.Ansi("abcdefghijklmnopqrstuvwxyz"));
 		Module1.StringAssign(s, (sbyte*)*(int*)s + 10);
 		Assert.Equal("klmnopqrstuvwxyz", Text(s));
 
-		var small = (std.bp*)TestHeap.Zeroed(28);
+		var small = (std.NarrowString*)TestHeap.Zeroed(28);
 		Module1.StringConstruct(small, TestHeap.Ansi("hello world"));
 		Module1.StringAssign(small, (sbyte*)small + 6);
 		Assert.Equal("world", Text(small));
@@ -44,8 +44,8 @@ public unsafe class StringTests
 	[Fact]
 	public void CopyIsIndependentOfItsSource()
 	{
-		var src = (std.bp*)TestHeap.Zeroed(28);
-		var copy = (std.bp*)TestHeap.Zeroed(28);
+		var src = (std.NarrowString*)TestHeap.Zeroed(28);
+		var copy = (std.NarrowString*)TestHeap.Zeroed(28);
 		Module1.StringConstruct(src, TestHeap.Ansi("a source string longer than fifteen"));
 		Module1.StringCopyConstruct(copy, src);
 		Assert.Equal("a source string longer than fifteen", Text(copy));
@@ -59,11 +59,11 @@ public unsafe class StringTests
 	[Fact]
 	public void WideStringIsCopiedWholeAndEmptiedByTidy()
 	{
-		var src = (std.ca*)TestHeap.Zeroed(28);
+		var src = (std.WideString*)TestHeap.Zeroed(28);
 		*(int*)src = (int)TestHeap.Wide("twelve chars");
 		*(int*)((byte*)src + 16) = 12;
 		*(int*)((byte*)src + 20) = 12;
-		var copy = (std.ca*)TestHeap.Zeroed(28);
+		var copy = (std.WideString*)TestHeap.Zeroed(28);
 
 		Module1.CopyWideString(copy, src);
 		Assert.Equal(12u, Module1.WideStringSize(copy));
