@@ -26,7 +26,7 @@ internal static unsafe class Program
 			Module1.ConstructDateTime(time, startSeconds + i, 0);
 			Module1.BoundingBoxSet(box, x - 0.05f, x + 0.05f, y - 0.05f, y + 0.05f);
 			Module1.InitObjectFrame(frame, time, box, 0, 0, 0);
-			Module1.dfb(obj, frame);
+			Module1.AddFrame(obj, frame);
 		}
 		return obj;
 	}
@@ -56,7 +56,7 @@ internal static unsafe class Program
 
 		MDObject* first = (MDObject*)*(int*)objects;
 		MDObject* last = (MDObject*)*((int*)objects + 1);
-		Module1.cyr(first, last, default(Predicates.ObjectLess));
+		Module1.SortObjects(first, last, default(Predicates.ObjectLess));
 
 		tm* calendar = (tm*)Block(36u);
 		for (MDObject* obj = first; obj < last; obj = (MDObject*)((byte*)obj + 144))

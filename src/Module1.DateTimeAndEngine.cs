@@ -229,11 +229,11 @@ internal partial class Module1
     internal static unsafe long
     UtcToLocal(MDDateTime* dateTime, long utc, _TIME_ZONE_INFORMATION* tz)
     {
-        return utc - (bpj(dateTime, utc, tz) ? 1 : 0) * *((int*)tz + 42) * 60 - *(int*)tz * 60;
+        return utc - (IsDaylightTime(dateTime, utc, tz) ? 1 : 0) * *((int*)tz + 42) * 60 - *(int*)tz * 60;
     }
 
     internal static unsafe bool
-    bpj(MDDateTime* dateTime, long seconds, _TIME_ZONE_INFORMATION* tz)
+    IsDaylightTime(MDDateTime* dateTime, long seconds, _TIME_ZONE_INFORMATION* tz)
     {
         tm t;
         long start = 0;
@@ -277,7 +277,7 @@ internal partial class Module1
         if (*_Ptr != 0)
             for (; _Ptr[++length] != 0;)
                 ;
-        bhd(str, _Ptr, length);
+        NarrowStringAssign(str, _Ptr, length);
         return str;
     }
 
@@ -289,7 +289,7 @@ internal partial class Module1
         if (*_Ptr != 0)
             for (; _Ptr[++length] != 0;)
                 ;
-        return bhd(str, _Ptr, length);
+        return NarrowStringAssign(str, _Ptr, length);
     }
 
     internal static unsafe tm*
@@ -313,11 +313,11 @@ internal partial class Module1
     internal static unsafe void
     RegisterExitHandler()
     {
-        _atexit_m(&bqu);
+        _atexit_m(&DestroyInstanceAtExit);
     }
 
     internal static void
-    bqu()
+    DestroyInstanceAtExit()
     {
         DestroyInstance();
     }
@@ -363,11 +363,11 @@ internal partial class Module1
     internal static unsafe void
     FacetDestroy(std.locale.facet* facet)
     {
-        dtl(facet);
+        FacetBaseDestroy(facet);
     }
 
     internal static unsafe void
-    dtl(std.locale.facet* facet)
+    FacetBaseDestroy(std.locale.facet* facet)
     {
     }
 
@@ -414,7 +414,7 @@ internal partial class Module1
             *((float*)box + 2) = b;
             *((float*)box + 3) = t;
         }
-        cix(box);
+        BoundingBoxUpdateArea(box);
         return true;
     }
 
@@ -672,9 +672,9 @@ internal partial class Module1
     {
         g_nMaxWorkingSetMem = anMaxWokingSetMem;
         g_nMaxVirtualMem = anMaxVirtualMem;
-        int initialVectorSize = aya;
-        cns((DataManager*)*((int*)engine + 2660), initialVectorSize);
-        dcu((CMotionOverlap*)*((int*)engine + 2661), initialVectorSize);
+        int initialVectorSize = g_nInitialVectorSize;
+        ReserveObjectCapacity((DataManager*)*((int*)engine + 2660), initialVectorSize);
+        ReserveMotionRectCapacity((CMotionOverlap*)*((int*)engine + 2661), initialVectorSize);
         return VideoSummary.ResultCode.E_OK;
     }
 
@@ -767,7 +767,7 @@ internal partial class Module1
         CMotionOverlap* overlap = (CMotionOverlap*)*((int*)engine + 2661);
         if (overlap != null)
         {
-            dcc(overlap);
+            DestructMotionOverlap(overlap);
             delete((void*)overlap);
             *((int*)engine + 2661) = 0;
         }
@@ -776,7 +776,7 @@ internal partial class Module1
     internal static unsafe void*
     DestroyMotionOverlap(CMotionOverlap* overlap, uint flags)
     {
-        dcc(overlap);
+        DestructMotionOverlap(overlap);
         if ((flags & 1) != 0)
             delete(overlap);
         return overlap;
@@ -785,7 +785,7 @@ internal partial class Module1
     internal static unsafe void*
     DestroyMultiDecoder(CMultiDecoder* decoder, uint flags)
     {
-        dws(decoder);
+        DestructMultiDecoder(decoder);
         if ((flags & 1) != 0)
             delete(decoder);
         return decoder;
@@ -794,7 +794,7 @@ internal partial class Module1
     internal static unsafe void*
     DestroyWebmFile(CWebmFile* file, uint flags)
     {
-        dvz(file);
+        DestructWebmFile(file);
         if ((flags & 1) != 0)
             delete(file);
         return file;
@@ -803,9 +803,9 @@ internal partial class Module1
     internal static unsafe bool
     ClearQueue(VideoSummaryEngine* engine)
     {
-        dwp((MyCriticalSection*)engine);
-        cad((std.QueueVector*)((byte*)engine + 10728));
-        dwq((MyCriticalSection*)engine);
+        LockCriticalSection((MyCriticalSection*)engine);
+        ClearQueueVector((std.QueueVector*)((byte*)engine + 10728));
+        UnlockCriticalSection((MyCriticalSection*)engine);
         return true;
     }
 
@@ -820,26 +820,26 @@ internal partial class Module1
     GetQueueCount(VideoSummaryEngine* engine)
     {
         byte* lockSection = (byte*)engine + 24;
-        dwp((MyCriticalSection*)lockSection);
+        LockCriticalSection((MyCriticalSection*)lockSection);
         int count = (*((int*)engine + 79) - *((int*)engine + 78)) / 24;
-        dwq((MyCriticalSection*)lockSection);
+        UnlockCriticalSection((MyCriticalSection*)lockSection);
         return count;
     }
 
     internal static unsafe void
-    cad(std.QueueVector* queue)
+    ClearQueueVector(std.QueueVector* queue)
     {
         *((int*)queue + 1) = *(int*)queue;
     }
 
     internal static unsafe void
-    dwp(MyCriticalSection* section)
+    LockCriticalSection(MyCriticalSection* section)
     {
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
     }
 
     internal static unsafe void
-    dwq(MyCriticalSection* section)
+    UnlockCriticalSection(MyCriticalSection* section)
     {
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
     }
@@ -847,7 +847,7 @@ internal partial class Module1
     internal static unsafe void*
     DestroySecFile(CSecFile* file, uint flags)
     {
-        dwg(file);
+        DestructSecFile(file);
         if ((flags & 1) != 0)
             delete(file);
         return file;
@@ -865,8 +865,8 @@ internal partial class Module1
         std.FileStream* fileBuf;
 
         fileBuf = (std.FileStream*)((byte*)stream + 80);
-        bye(fileBuf);
-        dul((std.StreamBufBase*)fileBuf);
+        FileBufDestroy(fileBuf);
+        StreamBufDestroy((std.StreamBufBase*)fileBuf);
     }
 
     internal static unsafe std.NarrowString*
@@ -884,20 +884,20 @@ internal partial class Module1
         *((int*)str + 5) = 15;
         *((int*)str + 4) = 0;
         *(sbyte*)str = 0;
-        bhd(str, _Right);
+        NarrowStringAssign(str, _Right);
         return str;
     }
 
     internal static unsafe std.NarrowString*
     StringAssign(std.NarrowString* str, std.NarrowString* _Right)
     {
-        return bhd(str, _Right);
+        return NarrowStringAssign(str, _Right);
     }
 
     internal static unsafe std.NarrowString*
     StringAssignAll(std.NarrowString* str, std.NarrowString* _Right)
     {
-        return bhd(str, _Right, 0u, uint.MaxValue);
+        return NarrowStringAssign(str, _Right, 0u, uint.MaxValue);
     }
 
     internal static unsafe std.NarrowString*
@@ -907,7 +907,7 @@ internal partial class Module1
         if (*_Ptr != 0)
             for (; _Ptr[++length] != 0;)
                 ;
-        return bhd(str, _Ptr, length);
+        return NarrowStringAssign(str, _Ptr, length);
     }
 
     internal static unsafe std.NarrowString*
@@ -917,7 +917,7 @@ internal partial class Module1
         if (*_Ptr != 0)
             for (; _Ptr[++length] != 0;)
                 ;
-        return bys(str, _Ptr, length);
+        return NarrowStringAppend(str, _Ptr, length);
     }
 
     internal static unsafe std.IntVector*
@@ -960,10 +960,10 @@ internal partial class Module1
     internal static unsafe int
     FileBufPutBack(std.FileBuf* fileBuf, int _Meta)
     {
-        if (dva((std.StreamBuf*)fileBuf) != null && (nuint)duz((std.StreamBuf*)fileBuf) < (nuint)dva((std.StreamBuf*)fileBuf) &&
-            (_Meta == -1 || (byte)*((sbyte*)dva((std.StreamBuf*)fileBuf) - 1) == _Meta))
+        if (StreamBufGetNext((std.StreamBuf*)fileBuf) != null && (nuint)StreamBufGetFirst((std.StreamBuf*)fileBuf) < (nuint)StreamBufGetNext((std.StreamBuf*)fileBuf) &&
+            (_Meta == -1 || (byte)*((sbyte*)StreamBufGetNext((std.StreamBuf*)fileBuf) - 1) == _Meta))
         {
-            dvh((std.StreamBuf*)fileBuf);
+            StreamBufStepBack((std.StreamBuf*)fileBuf);
             return _Meta == -1 ? 0 : _Meta;
         }
         uint file = *((uint*)fileBuf + 21);
@@ -972,10 +972,10 @@ internal partial class Module1
             if (*((int*)fileBuf + 17) == 0 && ungetc((byte)_Meta, (_iobuf*)file) != -1)
                 return _Meta;
             std.FileBuf* putBackChar = (std.FileBuf*)((byte*)fileBuf + 72);
-            if ((std.FileBuf*)dva((std.StreamBuf*)fileBuf) != putBackChar)
+            if ((std.FileBuf*)StreamBufGetNext((std.StreamBuf*)fileBuf) != putBackChar)
             {
                 *(sbyte*)putBackChar = (sbyte)_Meta;
-                bzc(fileBuf);
+                FileBufSetPutBackArea(fileBuf);
                 return _Meta;
             }
         }
@@ -991,7 +991,7 @@ internal partial class Module1
             int mode = (_Buffer == null && _Count == 0) ? 4 : 0;
             if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0)
             {
-                byy(fileBuf, *((int*)fileBuf + 21), std.FileBuf._Initfl._Openfl);
+                FileBufInit(fileBuf, *((int*)fileBuf + 21), std.FileBuf._Initfl._Openfl);
                 return (std.StreamBuf*)fileBuf;
             }
         }
@@ -1003,44 +1003,44 @@ internal partial class Module1
     {
         std.CharCodecvt* codecvt;
 
-        codecvt = cef(_Loc);
-        if (duf((std.codecvt_base*)codecvt))
+        codecvt = use_facet(_Loc);
+        if (always_noconv((std.codecvt_base*)codecvt))
         {
             *((int*)fileBuf + 17) = 0;
         }
         else
         {
             *((int*)fileBuf + 17) = (int)codecvt;
-            dvt((std.StreamBuf*)fileBuf);
+            StreamBufInit((std.StreamBuf*)fileBuf);
         }
     }
 
     internal static unsafe sbyte*
-    dva(std.StreamBuf* streamBuf)
+    StreamBufGetNext(std.StreamBuf* streamBuf)
     {
         return (sbyte*)*(int*)*((int*)streamBuf + 8);
     }
 
     internal static unsafe sbyte*
-    duz(std.StreamBuf* streamBuf)
+    StreamBufGetFirst(std.StreamBuf* streamBuf)
     {
         return (sbyte*)*(int*)*((int*)streamBuf + 4);
     }
 
     internal static unsafe sbyte*
-    dvh(std.StreamBuf* streamBuf)
+    StreamBufStepBack(std.StreamBuf* streamBuf)
     {
         ++*(int*)*((int*)streamBuf + 12);
         return (sbyte*)--*(int*)*((int*)streamBuf + 8);
     }
 
     internal static unsafe void
-    bzc(std.FileBuf* fileBuf)
+    FileBufSetPutBackArea(std.FileBuf* fileBuf)
     {
         sbyte* putBackChar = (sbyte*)fileBuf + 72;
-        if (duz((std.StreamBuf*)fileBuf) != putBackChar)
+        if (StreamBufGetFirst((std.StreamBuf*)fileBuf) != putBackChar)
         {
-            *((int*)fileBuf + 15) = (int)duz((std.StreamBuf*)fileBuf);
+            *((int*)fileBuf + 15) = (int)StreamBufGetFirst((std.StreamBuf*)fileBuf);
             *((int*)fileBuf + 16) = *(int*)*((int*)fileBuf + 8) + *(int*)*((int*)fileBuf + 12);
         }
         *(int*)*((int*)fileBuf + 4) = (int)putBackChar;
@@ -1049,7 +1049,7 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    dvt(std.StreamBuf* streamBuf)
+    StreamBufInit(std.StreamBuf* streamBuf)
     {
         *((int*)streamBuf + 4) = (int)((int*)streamBuf + 2);
         *((int*)streamBuf + 5) = (int)((int*)streamBuf + 3);
@@ -1066,11 +1066,11 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    byy(std.FileBuf* fileBuf, int _File, std.FileBuf._Initfl _Which)
+    FileBufInit(std.FileBuf* fileBuf, int _File, std.FileBuf._Initfl _Which)
     {
         *((byte*)fileBuf + 80) = (byte)(_Which == std.FileBuf._Initfl._Openfl ? 1 : 0);
         *((byte*)fileBuf + 73) = 0;
-        dvt((std.StreamBuf*)fileBuf);
+        StreamBufInit((std.StreamBuf*)fileBuf);
         // MSVC points the get and put areas into its own FILE here; this runtime's FILE is the C
         // library's, so they stay empty and reads and writes go through the FILE calls.
         *((int*)fileBuf + 21) = _File;
@@ -1079,25 +1079,25 @@ internal partial class Module1
     }
 
     internal static unsafe void
-    bye(std.FileStream* fileBuf)
+    FileBufDestroy(std.FileStream* fileBuf)
     {
         if (*((byte*)fileBuf + 80) != 0)
         {
             uint file = *((uint*)fileBuf + 21);
             if (file != 0)
                 fclose(file);
-            byy((std.FileBuf*)fileBuf, 0, std.FileBuf._Initfl._Closefl);
+            FileBufInit((std.FileBuf*)fileBuf, 0, std.FileBuf._Initfl._Closefl);
         }
     }
 
     internal static unsafe void
-    dul(std.StreamBufBase* streamBuf)
+    StreamBufDestroy(std.StreamBufBase* streamBuf)
     {
         delete((void*)*((int*)streamBuf + 14));
     }
 
     internal static unsafe void
-    bze(std.ObjectVector* vector, uint _Count)
+    ReserveObjects(std.ObjectVector* vector, uint _Count)
     {
         uint size = (uint)(*((int*)vector + 1) - *(int*)vector) / 144;
         if ((uint)(*((int*)vector + 2) - *((int*)vector + 1)) / 144 < _Count)
@@ -1110,10 +1110,10 @@ internal partial class Module1
             MDObject* target = block;
             for (MDObject* source = (MDObject*)*(int*)vector; source != (MDObject*)*((int*)vector + 1); source = (MDObject*)((byte*)source + 144))
             {
-                blq(target, source);
+                ConstructObject(target, source);
                 target = (MDObject*)((byte*)target + 144);
             }
-            cpk(vector);
+            TidyObjectVector(vector);
             *(int*)vector = (int)block;
             *((int*)vector + 1) = (int)target;
             *((int*)vector + 2) = (int)block + (int)(grown * 144);
@@ -1128,20 +1128,20 @@ internal partial class Module1
         {
             int index = ((int)_Val - *(int*)vector) / 144;
             if ((int)last == *((int*)vector + 2))
-                bze(vector, 1u);
+                ReserveObjects(vector, 1u);
             MDObject* source = (MDObject*)(index * 144 + *(int*)vector);
             MDObject* target = (MDObject*)*((int*)vector + 1);
             if (target != null)
-                blq(target, source);
+                ConstructObject(target, source);
             *((int*)vector + 1) = *((int*)vector + 1) + 144;
         }
         else
         {
             if ((int)last == *((int*)vector + 2))
-                bze(vector, 1u);
+                ReserveObjects(vector, 1u);
             MDObject* target = (MDObject*)*((int*)vector + 1);
             if (target != null)
-                blq(target, _Val);
+                ConstructObject(target, _Val);
             *((int*)vector + 1) = *((int*)vector + 1) + 144;
         }
     }

@@ -1,11 +1,11 @@
 internal partial class Module1
 {
-	internal static unsafe int* dyy(std.IntVector* self, uint _Pos)
+	internal static unsafe int* IntVectorAtConst(std.IntVector* self, uint _Pos)
 	{
 		return (int*)(*(int*)self + (int)(_Pos * 4u));
 	}
 
-	internal static unsafe std.FrameVector* blt(std.FrameVector* self)
+	internal static unsafe std.FrameVector* ConstructFrameVector(std.FrameVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -13,12 +13,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe MDObjectFrame* dzi(std.FrameVector* self, uint _Pos)
+	internal static unsafe MDObjectFrame* FrameVectorAt(std.FrameVector* self, uint _Pos)
 	{
 		return (MDObjectFrame*)(*(int*)self + (int)(_Pos * 48u));
 	}
 
-	internal static unsafe void dfz(std.FrameVector* self, MDObjectFrame* _Val)
+	internal static unsafe void FrameVectorPushBack(std.FrameVector* self, MDObjectFrame* _Val)
 	{
 		uint end = (uint)(*(int*)((nint)self + 4));
 		bool inside = !((nuint)_Val >= end) && !((uint)(*(int*)self) > (nuint)_Val);
@@ -27,7 +27,7 @@ internal partial class Module1
 			nint index = ((nint)_Val - *(int*)self) / 48;
 			if ((int)end == *(int*)((nint)self + 8))
 			{
-				dgb(self, 1u);
+				ReserveFrames(self, 1u);
 			}
 			MDObjectFrame* source = (MDObjectFrame*)(index * 48 + *(int*)self);
 			MDObjectFrame* target = (MDObjectFrame*)(*(int*)((nint)self + 4));
@@ -53,7 +53,7 @@ internal partial class Module1
 		{
 			if ((int)end == *(int*)((nint)self + 8))
 			{
-				dgb(self, 1u);
+				ReserveFrames(self, 1u);
 			}
 			void* place = (void*)(*(int*)((nint)self + 4));
 			MDObjectFrame* target = (MDObjectFrame*)place;
@@ -78,41 +78,41 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool dga(std.FrameVector* self, MDObjectFrame* _Ptr)
+	internal static unsafe bool FrameVectorInside(std.FrameVector* self, MDObjectFrame* _Ptr)
 	{
 		return !((nuint)_Ptr >= (uint)(*(int*)((nint)self + 4))) && !((uint)(*(int*)self) > (nuint)_Ptr);
 	}
 
-	internal static unsafe void dgc(std.FrameVector* self, MDObjectFrame* first, MDObjectFrame* last)
+	internal static unsafe void OrphanFrameRange(std.FrameVector* self, MDObjectFrame* first, MDObjectFrame* last)
 	{
 	}
 
-	internal static unsafe void dgb(std.FrameVector* self, uint _Count)
+	internal static unsafe void ReserveFrames(std.FrameVector* self, uint _Count)
 	{
 		uint size = (uint)((*(int*)((nint)self + 4) - *(int*)self) / 48);
 		if ((uint)((*(int*)((nint)self + 8) - *(int*)((nint)self + 4)) / 48) < _Count)
 		{
-			uint capacity = dgf(self, size + _Count);
+			uint capacity = GrowFrameCapacity(self, size + _Count);
 			MDObjectFrame* block = AllocateFrames((std.FrameAllocator*)((nint)self + 12), capacity);
-			dgl(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)), block);
+			UncheckedMoveFrames(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)), block);
 			if (*(int*)self != 0)
 			{
 				DestroyFrameRange(self, (MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((nint)self + 4)));
 				delete((void*)(*(int*)self));
 			}
-			dtx((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			*(int*)((nint)self + 8) = (int)block + (int)(capacity * 48u);
 			*(int*)((nint)self + 4) = (int)block + (int)(size * 48u);
 			*(int*)self = (int)block;
 		}
 	}
 
-	internal static unsafe std.FrameAllocator* bmc(std.FrameAllocator* self)
+	internal static unsafe std.FrameAllocator* ConstructFrameAllocator(std.FrameAllocator* self)
 	{
 		return self;
 	}
 
-	internal static unsafe uint dgf(std.FrameVector* self, uint _Count)
+	internal static unsafe uint GrowFrameCapacity(std.FrameVector* self, uint _Count)
 	{
 		uint grown;
 		uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) / 48);
@@ -133,102 +133,102 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.FrameIterator* dgg(std.FrameIterator* self, int _Off)
+	internal static unsafe std.FrameIterator* AdvanceFrameIterator(std.FrameIterator* self, int _Off)
 	{
 		*(int*)self = *(int*)self + _Off * 48;
 		return self;
 	}
 
-	internal static unsafe std.FrameConstIterator* dgh(std.FrameConstIterator* self, int _Off)
+	internal static unsafe std.FrameConstIterator* AdvanceFrameConstIterator(std.FrameConstIterator* self, int _Off)
 	{
 		*(int*)self = *(int*)self + _Off * 48;
 		return self;
 	}
 
-	internal static unsafe void dgj(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al)
+	internal static unsafe void UninitializedFillFrames(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
-		dgr(_First, _Count, _Pval, _Al, 0, tag);
+		UninitializedFillFrames(_First, _Count, _Pval, _Al, 0, tag);
 	}
 
-	internal static unsafe MDObjectFrame* dgk(MDObjectFrame* _Val)
+	internal static unsafe MDObjectFrame* AddressOfFrame(MDObjectFrame* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe MDObjectFrame* dgl(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	internal static unsafe MDObjectFrame* UncheckedMoveFrames(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
-		return dgz(_First, _Last, _Ptr, (std.FrameAllocator*)((nint)self + 12), 0, tag);
+		return UninitializedMoveFrames(_First, _Last, _Ptr, (std.FrameAllocator*)((nint)self + 12), 0, tag);
 	}
 
-	internal static unsafe int dgm(std.FrameIterator* self, std.FrameConstIterator* _Right)
+	internal static unsafe int FrameIteratorDifference(std.FrameIterator* self, std.FrameConstIterator* _Right)
 	{
 		return (*(int*)self - *(int*)_Right) / 48;
 	}
 
-	internal static unsafe int dgn(std.FrameConstIterator* self, std.FrameConstIterator* _Right)
+	internal static unsafe int FrameConstIteratorDifference(std.FrameConstIterator* self, std.FrameConstIterator* _Right)
 	{
 		return (*(int*)self - *(int*)_Right) / 48;
 	}
 
-	internal static unsafe MDObjectFrame* dgq(MDObjectFrame* self)
+	internal static unsafe MDObjectFrame* FrameValueType(MDObjectFrame* self)
 	{
 		return null;
 	}
 
-	internal static unsafe MDObjectFrame* dgs(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
+	internal static unsafe MDObjectFrame* UninitializedMoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default;
-		return dgz(_First, _Last, _Dest, _Al, 0, tag);
+		return UninitializedMoveFrames(_First, _Last, _Dest, _Al, 0, tag);
 	}
 
-	internal static unsafe MDObjectFrame* dgt(std.FrameIterator* self)
+	internal static unsafe MDObjectFrame* DereferenceFrameIterator(std.FrameIterator* self)
 	{
 		return (MDObjectFrame*)(*(int*)self);
 	}
 
-	internal static unsafe void dgr(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe void UninitializedFillFrames(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while (_Count > 0u)
 		{
-			dbw(_Al, _First, _Pval);
+			ConstructFrameFromRef(_Al, _First, _Pval);
 			_First = (MDObjectFrame*)((nint)_First + 48);
 			_Count = _Count - 1u;
 		}
 	}
 
-	internal static unsafe MDObjectFrame* dgz(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe MDObjectFrame* UninitializedMoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
-			dyw(_Al, _Dest, _First);
+			MoveConstructFrame(_Al, _Dest, _First);
 			_Dest = (MDObjectFrame*)((nint)_Dest + 48);
 			_First = (MDObjectFrame*)((nint)_First + 48);
 		}
 		return _Dest;
 	}
 
-	internal static unsafe void dgv(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void SortFrames(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		if (1 >= ((nint)_Last - (nint)_First) / 48)
 		{
 			return;
 		}
-		dhf(_First, _Last, _Pred, 0, 0);
+		IntroSortFrames(_First, _Last, _Pred, 0, 0);
 	}
 
-	internal static unsafe void dgw(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void SortFrameHeap(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
-		dhg(_First, _Last, _Pred);
+		SortFrameHeapImpl(_First, _Last, _Pred);
 	}
 
-	internal static unsafe void dgx(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void InsertionSortFrames(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
-		dhh(_First, _Last, _Pred, 0);
+		InsertionSortFramesImpl(_First, _Last, _Pred, 0);
 	}
 
-	internal static unsafe void dgy(std.FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+	internal static unsafe void MoveConstructFrameValue(std.FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
 	{
 		MDObjectFrame* target = _Pdest;
 		bool constructed = false;
@@ -249,7 +249,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyw(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+	internal static unsafe void MoveConstructFrame(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
 	{
 		MDObjectFrame* target = _Ptr;
 		bool constructed = false;
@@ -270,7 +270,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dha(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void MedianOfNineFrames(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		int offset;
 		MDObjectFrame* upperMid;
@@ -282,41 +282,41 @@ internal partial class Module1
 			step = (uint)((count + 1) / 8);
 			doubleOffset = (int)step * 96;
 			offset = (int)step * 48;
-			dhj(_First, (MDObjectFrame*)((nint)_First + offset), (MDObjectFrame*)(doubleOffset + (nint)_First), _Pred);
-			dhj((MDObjectFrame*)((nint)_Mid - offset), _Mid, (MDObjectFrame*)(offset + (nint)_Mid), _Pred);
+			MedianOfThreeFrames(_First, (MDObjectFrame*)((nint)_First + offset), (MDObjectFrame*)(doubleOffset + (nint)_First), _Pred);
+			MedianOfThreeFrames((MDObjectFrame*)((nint)_Mid - offset), _Mid, (MDObjectFrame*)(offset + (nint)_Mid), _Pred);
 			upperMid = (MDObjectFrame*)((nint)_Last - offset);
-			dhj((MDObjectFrame*)((nint)_Last - doubleOffset), upperMid, _Last, _Pred);
-			dhj((MDObjectFrame*)((nint)_First + offset), _Mid, upperMid, _Pred);
+			MedianOfThreeFrames((MDObjectFrame*)((nint)_Last - doubleOffset), upperMid, _Last, _Pred);
+			MedianOfThreeFrames((MDObjectFrame*)((nint)_First + offset), _Mid, upperMid, _Pred);
 		}
 		else
 		{
-			dhj(_First, _Mid, _Last, _Pred);
+			MedianOfThreeFrames(_First, _Mid, _Last, _Pred);
 		}
 	}
 
-	internal static unsafe void dhb(MDObjectFrame* _Left, MDObjectFrame* _Right)
+	internal static unsafe void IterSwapFrames(MDObjectFrame* _Left, MDObjectFrame* _Right)
 	{
-		dhk(_Left, _Right);
+		SwapFrames(_Left, _Right);
 	}
 
-	internal static unsafe std.FramePointerPair* dhc(std.FramePointerPair* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	internal static unsafe std.FramePointerPair* ConstructFramePointerPair(std.FramePointerPair* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((nint)self + 4) = *(int*)_Val2;
 		return self;
 	}
 
-	internal static unsafe MDObjectFrame* dhd(MDObjectFrame* _Src)
+	internal static unsafe MDObjectFrame* UncheckedFrameIterator(MDObjectFrame* _Src)
 	{
 		return _Src;
 	}
 
-	internal static unsafe int* dhe(MDObjectFrame* self)
+	internal static unsafe int* FrameDistanceType(MDObjectFrame* self)
 	{
 		return null;
 	}
 
-	internal static unsafe void dhf(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int _Ideal, int __unnamed004)
+	internal static unsafe void IntroSortFrames(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int _Ideal, int __unnamed004)
 	{
 		MDObjectFrame value;
 		int count = (int)(((nint)_Last - (nint)_First) / 48);
@@ -326,17 +326,17 @@ internal partial class Module1
 			{
 				hole = hole - 1;
 				CopyObjectFrame(&value, (MDObjectFrame*)((nint)_First + hole * 48));
-				dho(_First, hole, count, &value, _Pred);
+				AdjustFrameHeap(_First, hole, count, &value, _Pred);
 			}
-			dhg(_First, _Last, _Pred);
+			SortFrameHeapImpl(_First, _Last, _Pred);
 		}
 		else if (1 < count)
 		{
-			dhh(_First, _Last, _Pred, 0);
+			InsertionSortFramesImpl(_First, _Last, _Pred, 0);
 		}
 	}
 
-	internal static unsafe void dhg(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void SortFrameHeapImpl(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		int remaining;
 		int byteCount = (int)((nint)_Last - (nint)_First);
@@ -348,13 +348,13 @@ internal partial class Module1
 		do
 		{
 			FramePredicates.FrameLess predicate = _Pred;
-			dhs(_First, _Last, predicate, 0);
+			PopFrameHeapImpl(_First, _Last, predicate, 0);
 			_Last = (MDObjectFrame*)((nint)_Last - 48);
 			remaining = remaining - 48;
 		} while (1 < remaining / 48);
 	}
 
-	internal static unsafe void dhh(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
+	internal static unsafe void InsertionSortFramesImpl(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
 	{
 		MDObjectFrame value;
 		if ((nint)_First == (nint)_Last)
@@ -366,7 +366,7 @@ internal partial class Module1
 			CopyObjectFrame(&value, next);
 			if (DateTimeLess((MDDateTime*)(&value), (MDDateTime*)_First))
 			{
-				dhq(_First, next, (MDObjectFrame*)((nint)next + 48));
+				MoveBackwardFrames(_First, next, (MDObjectFrame*)((nint)next + 48));
 				CopyObjectFrame(_First, &value);
 			}
 			else
@@ -382,28 +382,28 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe MDObjectFrame* dhi(MDObjectFrame* _Arg)
+	internal static unsafe MDObjectFrame* MoveFrame(MDObjectFrame* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe void dhj(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void MedianOfThreeFrames(MDObjectFrame* _First, MDObjectFrame* _Mid, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
 		if (DateTimeLess((MDDateTime*)_Mid, (MDDateTime*)_First))
 		{
-			dhk(_Mid, _First);
+			SwapFrames(_Mid, _First);
 		}
 		if (DateTimeLess((MDDateTime*)_Last, (MDDateTime*)_Mid))
 		{
-			dhk(_Last, _Mid);
+			SwapFrames(_Last, _Mid);
 		}
 		if (DateTimeLess((MDDateTime*)_Mid, (MDDateTime*)_First))
 		{
-			dhk(_Mid, _First);
+			SwapFrames(_Mid, _First);
 		}
 	}
 
-	internal static unsafe void dhk(MDObjectFrame* _Left, MDObjectFrame* _Right)
+	internal static unsafe void SwapFrames(MDObjectFrame* _Left, MDObjectFrame* _Right)
 	{
 		MDObjectFrame temp;
 		CopyObjectFrame(&temp, _Left);
@@ -411,24 +411,24 @@ internal partial class Module1
 		CopyObjectFrame(_Right, &temp);
 	}
 
-	internal static unsafe MDObjectFrame** dhl(MDObjectFrame** _Arg)
+	internal static unsafe MDObjectFrame** ForwardFramePointer(MDObjectFrame** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.FramePointerPairBase* dhm(std.FramePointerPairBase* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
+	internal static unsafe std.FramePointerPairBase* ConstructFramePointerPairBase(std.FramePointerPairBase* self, MDObjectFrame** _Val1, MDObjectFrame** _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		*(int*)((nint)self + 4) = *(int*)_Val2;
 		return self;
 	}
 
-	internal static unsafe MDObjectFrame* dhn(MDObjectFrame* _Arg)
+	internal static unsafe MDObjectFrame* ForwardHeapFrame(MDObjectFrame* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe void dho(MDObjectFrame* _First, int _Hole, int _Bottom, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
+	internal static unsafe void AdjustFrameHeap(MDObjectFrame* _First, int _Hole, int _Bottom, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
 	{
 		int child;
 		int top = _Hole;
@@ -452,15 +452,15 @@ internal partial class Module1
 			CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), (MDObjectFrame*)((nint)_First + _Bottom * 48 - 48));
 			_Hole = _Bottom - 1;
 		}
-		dhr(_First, _Hole, top, _Val, _Pred);
+		PushFrameHeap(_First, _Hole, top, _Val, _Pred);
 	}
 
-	internal static unsafe void dhp(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
+	internal static unsafe void PopFrameHeap(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred)
 	{
-		dhs(_First, _Last, _Pred, 0);
+		PopFrameHeapImpl(_First, _Last, _Pred, 0);
 	}
 
-	internal static unsafe MDObjectFrame* dhq(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
+	internal static unsafe MDObjectFrame* MoveBackwardFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
 	{
 		MDObjectFrame* source;
 		MDObjectFrame* target = _Dest;
@@ -474,7 +474,7 @@ internal partial class Module1
 		return target;
 	}
 
-	internal static unsafe void dhr(MDObjectFrame* _First, int _Hole, int _Top, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
+	internal static unsafe void PushFrameHeap(MDObjectFrame* _First, int _Hole, int _Top, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred)
 	{
 		int parent = (_Hole - 1) / 2;
 		while (_Top < _Hole)
@@ -491,15 +491,15 @@ internal partial class Module1
 		CopyObjectFrame((MDObjectFrame*)(_Hole * 48 + (nint)_First), _Val);
 	}
 
-	internal static unsafe void dhs(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
+	internal static unsafe void PopFrameHeapImpl(MDObjectFrame* _First, MDObjectFrame* _Last, FramePredicates.FrameLess _Pred, int __unnamed003)
 	{
 		MDObjectFrame value;
 		MDObjectFrame* last = (MDObjectFrame*)((nint)_Last - 48);
 		CopyObjectFrame(&value, last);
-		dht(_First, last, last, &value, _Pred, null);
+		PopFrameHeapInto(_First, last, last, &value, _Pred, null);
 	}
 
-	internal static unsafe MDObjectFrame* dhq(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe MDObjectFrame* MoveBackwardFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
@@ -510,51 +510,51 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void dht(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred, int* __unnamed005)
+	internal static unsafe void PopFrameHeapInto(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, MDObjectFrame* _Val, FramePredicates.FrameLess _Pred, int* __unnamed005)
 	{
 		CopyObjectFrame(_Dest, _First);
-		dho(_First, 0, (int)(((nint)_Last - (nint)_First) / 48), _Val, _Pred);
+		AdjustFrameHeap(_First, 0, (int)(((nint)_Last - (nint)_First) / 48), _Val, _Pred);
 	}
 
-	internal static unsafe int dhx(ChronologicMotionOverlap* self, int layer, int numGroup)
+	internal static unsafe int GetGroupStartFrame(ChronologicMotionOverlap* self, int layer, int numGroup)
 	{
-		return *(int*)((nint)brw(GetInstance(), layer, numGroup) + 24);
+		return *(int*)((nint)GetLayerObject(GetInstance(), layer, numGroup) + 24);
 	}
 
-	internal static unsafe sbyte* dhz(rapidxml.parse_error* self)
+	internal static unsafe sbyte* ParseErrorWhere(rapidxml.parse_error* self)
 	{
 		return (sbyte*)(*(int*)((nint)self + 12));
 	}
 
-	internal static unsafe void dib(rapidxml.parse_error* self)
+	internal static unsafe void DestroyParseError(rapidxml.parse_error* self)
 	{
-		dtv((std.exception*)self);
+		DestroyException((std.exception*)self);
 	}
 
-	internal static unsafe std.FrameVector* dic(MDObject* self)
+	internal static unsafe std.FrameVector* GetSecondFrames(MDObject* self)
 	{
 		return (std.FrameVector*)((nint)self + 120);
 	}
 
-	internal static unsafe void dig(rapidxml.XmlDocument* self)
+	internal static unsafe void DestroyXmlDocument(rapidxml.XmlDocument* self)
 	{
-		dkk((rapidxml.MemoryPool*)((nint)self + 48));
+		ClearMemoryPool((rapidxml.MemoryPool*)((nint)self + 48));
 	}
 
-	internal static unsafe void dih(std.IntMap* self)
+	internal static unsafe void DestroyIntMap(std.IntMap* self)
 	{
-		djq((std.IntMapTree*)self);
+		DestroyIntMapTree((std.IntMapTree*)self);
 	}
 
-	internal static unsafe VideoSummary.ResultCode dij(MDDataBase* self)
+	internal static unsafe VideoSummary.ResultCode BeginDatabaseLoad(MDDataBase* self)
 	{
 		*(int*)((nint)self + 65832) = 268;
-		*(int*)((nint)self + 65836) = (int)dtw(268u);
+		*(int*)((nint)self + 65836) = (int)malloc(268u);
 		*(int*)((nint)self + 65840) = 0;
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode dil(MDDataBase* self)
+	internal static unsafe VideoSummary.ResultCode EndDatabaseLoad(MDDataBase* self)
 	{
 		int result = (int)VideoSummary.ResultCode.xns_NO_ERROR;
 		if (*(int*)((nint)self + 65840) != 0)
@@ -562,14 +562,14 @@ internal partial class Module1
 			result = 5002;
 		}
 		*(int*)((nint)self + 65840) = 0;
-		djt((std.IntMapTree*)((nint)self + 65816));
+		ClearIntMap((std.IntMapTree*)((nint)self + 65816));
 		*(int*)((nint)self + 65832) = 0;
-		dtp((void*)*(int*)((nint)self + 65836));
+		free((void*)*(int*)((nint)self + 65836));
 		*(int*)((nint)self + 65836) = 0;
 		return (VideoSummary.ResultCode)result;
 	}
 
-	internal static unsafe void dim(MDDataBase* self, VideoSummary.xns_metadata_time_header_tag* metadata_header)
+	internal static unsafe void TimeHeaderToHostOrder(MDDataBase* self, VideoSummary.xns_metadata_time_header_tag* metadata_header)
 	{
 		uint field4;
 		uint field3;
@@ -588,7 +588,7 @@ internal partial class Module1
 		*(int*)((nint)metadata_header + 16) = (((int)field4 << 16) | ((int)field4 & 65280)) << 8 | ((int)(field4 >> 8) & 65280) | *(byte*)((nint)metadata_header + 19);
 	}
 
-	internal static unsafe void din(MDDataBase* self, VideoSummary.NvrFixedFrameMeta_tag* strNVR)
+	internal static unsafe void NvrFrameMetaToHostOrder(MDDataBase* self, VideoSummary.NvrFixedFrameMeta_tag* strNVR)
 	{
 		*(ushort*)strNVR = (ushort)((((int)(*(ushort*)strNVR)) << 8 & 65280) | *(byte*)((nint)strNVR + 1));
 		*(ushort*)((nint)strNVR + 2) = (ushort)((((int)(*(ushort*)((nint)strNVR + 2))) << 8 & 65280) | *(byte*)((nint)strNVR + 3));
@@ -615,38 +615,18 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void diq(MDFrame* self)
+	internal static unsafe void DestroyMDFrame(MDFrame* self)
 	{
 		DestroyDateTime((MDDateTime*)self);
 	}
 
-	internal static unsafe VideoSummary.ResultCode dir(MDDataBase* self, std.ObjectVector* resultEvents)
+	internal static unsafe VideoSummary.ResultCode FilterEventsByDefaultClasses(MDDataBase* self, std.ObjectVector* resultEvents)
 	{
-		diu(self, 5, resultEvents);
+		FilterEventsByClass(self, 5, resultEvents);
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode diu(MDDataBase* self, int filterExp, std.ObjectVector* resultEvents)
-	{
-		int begin;
-		int offset;
-		uint index = 0u;
-		begin = *(int*)resultEvents;
-		if (0u < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144))
-		{
-			offset = 0;
-			do
-			{
-				dfm((MDObject*)(offset + begin), filterExp);
-				index = index + 1u;
-				offset = offset + 144;
-				begin = *(int*)resultEvents;
-			} while (index < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144));
-		}
-		return VideoSummary.ResultCode.xns_NO_ERROR;
-	}
-
-	internal static unsafe VideoSummary.ResultCode div(MDDataBase* self, int th, std.ObjectVector* resultEvents)
+	internal static unsafe VideoSummary.ResultCode FilterEventsByClass(MDDataBase* self, int filterExp, std.ObjectVector* resultEvents)
 	{
 		int begin;
 		int offset;
@@ -657,7 +637,7 @@ internal partial class Module1
 			offset = 0;
 			do
 			{
-				dfn((MDObject*)(offset + begin), th);
+				FilterObjectByClass((MDObject*)(offset + begin), filterExp);
 				index = index + 1u;
 				offset = offset + 144;
 				begin = *(int*)resultEvents;
@@ -666,7 +646,7 @@ internal partial class Module1
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe VideoSummary.ResultCode diw(MDDataBase* self, int th, std.ObjectVector* resultEvents)
+	internal static unsafe VideoSummary.ResultCode FilterEventsBySize(MDDataBase* self, int th, std.ObjectVector* resultEvents)
 	{
 		int begin;
 		int offset;
@@ -677,7 +657,7 @@ internal partial class Module1
 			offset = 0;
 			do
 			{
-				dfo((MDObject*)(offset + begin), th);
+				FilterObjectBySize((MDObject*)(offset + begin), th);
 				index = index + 1u;
 				offset = offset + 144;
 				begin = *(int*)resultEvents;
@@ -686,25 +666,45 @@ internal partial class Module1
 		return VideoSummary.ResultCode.xns_NO_ERROR;
 	}
 
-	internal static unsafe rapidxml.XmlNode* diy(MDDataBase* self, rapidxml.XmlNode* vaNode, rapidxml.XmlNode* prevObj)
+	internal static unsafe VideoSummary.ResultCode FilterEventsByFrameCount(MDDataBase* self, int th, std.ObjectVector* resultEvents)
+	{
+		int begin;
+		int offset;
+		uint index = 0u;
+		begin = *(int*)resultEvents;
+		if (0u < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144))
+		{
+			offset = 0;
+			do
+			{
+				FilterObjectByFrameCount((MDObject*)(offset + begin), th);
+				index = index + 1u;
+				offset = offset + 144;
+				begin = *(int*)resultEvents;
+			} while (index < (uint)((*(int*)((nint)resultEvents + 4) - begin) / 144));
+		}
+		return VideoSummary.ResultCode.xns_NO_ERROR;
+	}
+
+	internal static unsafe rapidxml.XmlNode* NextObjectNode(MDDataBase* self, rapidxml.XmlNode* vaNode, rapidxml.XmlNode* prevObj)
 	{
 		if (prevObj == null)
 		{
-			rapidxml.XmlNode* frameNode = cjx(vaNode, MD_FRAME, 0u, true);
+			rapidxml.XmlNode* frameNode = FirstChildNode(vaNode, MD_FRAME, 0u, true);
 			if (frameNode == null)
 			{
 				return null;
 			}
-			return cjx(frameNode, MD_OBJECT, 0u, true);
+			return FirstChildNode(frameNode, MD_OBJECT, 0u, true);
 		}
-		return cjy(prevObj, MD_OBJECT, 0u, true);
+		return NextSiblingNode(prevObj, MD_OBJECT, 0u, true);
 	}
 
-	internal static unsafe void dja(rapidxml.XmlFile* self)
+	internal static unsafe void DestroyXmlFile(rapidxml.XmlFile* self)
 	{
 		if (*(int*)self != 0)
 		{
-			dtx((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
@@ -712,12 +712,12 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe void dje(MDDataBase* self, bool* apCancelFlag)
+	internal static unsafe void SetCancelFlag(MDDataBase* self, bool* apCancelFlag)
 	{
 		*(int*)((nint)self + 65872) = (int)apCancelFlag;
 	}
 
-	internal static unsafe rapidxml.XmlDocument* djl(rapidxml.XmlDocument* self)
+	internal static unsafe rapidxml.XmlDocument* ConstructXmlDocument(rapidxml.XmlDocument* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -740,7 +740,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void djm(rapidxml.XmlDocument* self)
+	internal static unsafe void ClearXmlDocument(rapidxml.XmlDocument* self)
 	{
 		rapidxml.XmlAttribute* attribute;
 		rapidxml.XmlNode* node = (rapidxml.XmlNode*)(*(int*)((nint)self + 24));
@@ -757,60 +757,60 @@ internal partial class Module1
 			attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)attribute + 24));
 		}
 		*(int*)((nint)self + 32) = 0;
-		dkk((rapidxml.MemoryPool*)((nint)self + 48));
+		ClearMemoryPool((rapidxml.MemoryPool*)((nint)self + 48));
 	}
 
-	internal static unsafe void djn(rapidxml.MemoryPool* self)
+	internal static unsafe void DestroyMemoryPool(rapidxml.MemoryPool* self)
 	{
-		dkk(self);
+		ClearMemoryPool(self);
 	}
 
-	internal static unsafe void djq(std.IntMapTree* self)
+	internal static unsafe void DestroyIntMapTree(std.IntMapTree* self)
 	{
-		djt(self);
-		dks((std.IntMapTreeVal*)self);
+		ClearIntMap(self);
+		FreeIntMapHead((std.IntMapTreeVal*)self);
 	}
 
-	internal static unsafe void djt(std.IntMapTree* self)
+	internal static unsafe void ClearIntMap(std.IntMapTree* self)
 	{
-		dkn(self, (std.IntMapNodeBase._Node*)(*(int*)dkq(self)));
+		EraseIntMapTree(self, (std.IntMapNodeBase._Node*)(*(int*)IntMapRoot(self)));
 		std.IntMapNodeBase._Node* head = (std.IntMapNodeBase._Node*)(*(int*)((nint)self + 4));
-		*(int*)dkq(self) = (int)head;
-		*(int*)dko(self) = (int)head;
-		*(int*)dkp(self) = (int)head;
+		*(int*)IntMapRoot(self) = (int)head;
+		*(int*)IntMapLeftmost(self) = (int)head;
+		*(int*)IntMapRightmost(self) = (int)head;
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe std.IntMapIterator* djs(std.IntMapTree* self, std.IntMapIterator* result)
+	internal static unsafe std.IntMapIterator* IntMapEnd(std.IntMapTree* self, std.IntMapIterator* result)
 	{
 		*(int*)result = *(int*)((nint)self + 4);
 		return result;
 	}
 
-	internal static unsafe std.IntMapIterator* djv(std.IntMapIterator* self)
+	internal static unsafe std.IntMapIterator* ConstructIntMapIterator(std.IntMapIterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.IntMapPair* djw(std.IntMapIterator* self)
+	internal static unsafe std.IntMapPair* DereferenceIntMapIterator(std.IntMapIterator* self)
 	{
 		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool djy(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
+	internal static unsafe bool IntMapConstIteratorEqual(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool djz(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
+	internal static unsafe bool IntMapConstIteratorNotEqual(std.IntMapConstIterator* self, std.IntMapConstIterator* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe std.StreamPosition* dkb(std.StreamPosition* self, long _Off)
+	internal static unsafe std.StreamPosition* ConstructStreamPos(std.StreamPosition* self, long _Off)
 	{
 		*(long*)self = _Off;
 		*(long*)((nint)self + 8) = 0L;
@@ -818,16 +818,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe sbyte* dkd(rapidxml.XmlFile* self)
+	internal static unsafe sbyte* XmlFileData(rapidxml.XmlFile* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal static unsafe void dke(std.CharVector* self)
+	internal static unsafe void DestroyCharVector(std.CharVector* self)
 	{
 		if (*(int*)self != 0)
 		{
-			dtx((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
@@ -835,7 +835,7 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe rapidxml.XmlNode* dkg(rapidxml.XmlNode* self, rapidxml.node_type type)
+	internal static unsafe rapidxml.XmlNode* ConstructXmlNode(rapidxml.XmlNode* self, rapidxml.node_type type)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -846,7 +846,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dkh(rapidxml.XmlNode* self)
+	internal static unsafe void RemoveAllChildNodes(rapidxml.XmlNode* self)
 	{
 		rapidxml.XmlNode* node = (rapidxml.XmlNode*)(*(int*)((nint)self + 24));
 		while (node != null)
@@ -857,7 +857,7 @@ internal partial class Module1
 		*(int*)((nint)self + 24) = 0;
 	}
 
-	internal static unsafe void dki(rapidxml.XmlNode* self)
+	internal static unsafe void RemoveAllAttributes(rapidxml.XmlNode* self)
 	{
 		rapidxml.XmlAttribute* attribute = (rapidxml.XmlAttribute*)(*(int*)((nint)self + 32));
 		while (attribute != null)
@@ -868,7 +868,7 @@ internal partial class Module1
 		*(int*)((nint)self + 32) = 0;
 	}
 
-	internal static unsafe rapidxml.MemoryPool* dkj(rapidxml.MemoryPool* self)
+	internal static unsafe rapidxml.MemoryPool* ConstructMemoryPool(rapidxml.MemoryPool* self)
 	{
 		sbyte* begin;
 		rapidxml.MemoryPool* staticMemory;
@@ -883,107 +883,107 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dkk(rapidxml.MemoryPool* self)
+	internal static unsafe void ClearMemoryPool(rapidxml.MemoryPool* self)
 	{
 		while (*(int*)self != (int)((nint)self + 12))
 		{
-			int previous = *(int*)dlj(self, (sbyte*)(*(int*)self));
+			int previous = *(int*)AlignPoolPointer(self, (sbyte*)(*(int*)self));
 			delete((void*)*(int*)self);
 			*(int*)self = previous;
 		}
-		dli(self);
+		InitMemoryPool(self);
 	}
 
-	internal static unsafe std.IntMapIterator* dkm(std.IntMapTree* self, std.IntMapIterator* result, int* _Keyval)
+	internal static unsafe std.IntMapIterator* IntMapLowerBoundIterator(std.IntMapTree* self, std.IntMapIterator* result, int* _Keyval)
 	{
-		*(int*)result = (int)dll(self, _Keyval);
+		*(int*)result = (int)IntMapLowerBound(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe void dkn(std.IntMapTree* self, std.IntMapNodeBase._Node* _Rootnode)
+	internal static unsafe void EraseIntMapTree(std.IntMapTree* self, std.IntMapNodeBase._Node* _Rootnode)
 	{
 		std.IntMapNodeBase._Node* node = _Rootnode;
 		while (*(sbyte*)((nint)node + 21) == 0)
 		{
-			dkn(self, (std.IntMapNodeBase._Node*)(*(int*)((nint)node + 8)));
+			EraseIntMapTree(self, (std.IntMapNodeBase._Node*)(*(int*)((nint)node + 8)));
 			node = (std.IntMapNodeBase._Node*)(*(int*)node);
 			delete((void*)_Rootnode);
 			_Rootnode = node;
 		}
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dko(std.IntMapTree* self)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapLeftmost(std.IntMapTree* self)
 	{
 		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dkp(std.IntMapTree* self)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapRightmost(std.IntMapTree* self)
 	{
 		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4) + 8);
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dkq(std.IntMapTree* self)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapRoot(std.IntMapTree* self)
 	{
 		return (std.IntMapNodeBase._Node**)(*(int*)((nint)self + 4) + 4);
 	}
 
-	internal static unsafe void dks(std.IntMapTreeVal* self)
+	internal static unsafe void FreeIntMapHead(std.IntMapTreeVal* self)
 	{
 		delete((void*)*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe int* dkt(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe int* IntMapNodeKey(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (int*)((nint)_Pnode + 12);
 	}
 
-	internal static unsafe std.IntMapPairAllocator* dku(std.IntMapPairAllocator* self)
+	internal static unsafe std.IntMapPairAllocator* ConstructIntMapAllocator(std.IntMapPairAllocator* self)
 	{
 		return self;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool dkv(std.IntKeyLess* self, int* _Left, int* _Right)
+	internal static unsafe bool IntMapKeyLess(std.IntKeyLess* self, int* _Left, int* _Right)
 	{
 		return *_Left < *_Right;
 	}
 
-	internal static unsafe std.IntMapIterator* djv(std.IntMapIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
+	internal static unsafe std.IntMapIterator* ConstructIntMapIterator(std.IntMapIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.IntMapPair* dkw(std.IntMapIterator* self)
+	internal static unsafe std.IntMapPair* IntMapIteratorArrow(std.IntMapIterator* self)
 	{
 		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.IntMapIterator* djx(std.IntMapIterator* self)
+	internal static unsafe std.IntMapIterator* IncrementIntMapIterator(std.IntMapIterator* self)
 	{
-		dmj((std.IntMapIteratorBase*)self);
+		IncrementIntMapIteratorBase((std.IntMapIteratorBase*)self);
 		return self;
 	}
 
-	internal static unsafe std.IntMapConstIterator* dkx(std.IntMapConstIterator* self)
+	internal static unsafe std.IntMapConstIterator* ConstructIntMapConstIterator(std.IntMapConstIterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node* dky(std.IntMapIteratorBase* self)
+	internal static unsafe std.IntMapNodeBase._Node* IntMapIteratorNode(std.IntMapIteratorBase* self)
 	{
 		return (std.IntMapNodeBase._Node*)(*(int*)self);
 	}
 
-	internal static unsafe std.IntMapPair* dkz(std.IntMapPair* self, int* _Val1, int* _Val2)
+	internal static unsafe std.IntMapPair* ConstructIntMapPair(std.IntMapPair* self, int* _Val1, int* _Val2)
 	{
 		*(int*)self = *_Val1;
 		*(int*)((nint)self + 4) = *_Val2;
 		return self;
 	}
 
-	internal static unsafe std.CharVector* dla(std.CharVector* self)
+	internal static unsafe std.CharVector* ConstructCharVector(std.CharVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -991,21 +991,21 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe sbyte* dlc(std.CharVector* self, uint _Pos)
+	internal static unsafe sbyte* CharVectorAt(std.CharVector* self, uint _Pos)
 	{
 		return (sbyte*)(*(int*)self + (int)_Pos);
 	}
 
-	internal static unsafe sbyte* dld(std.CharVector* self)
+	internal static unsafe sbyte* CharVectorFront(std.CharVector* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal static unsafe void dle(std.CharVector* self)
+	internal static unsafe void TidyCharVector(std.CharVector* self)
 	{
 		if (*(int*)self != 0)
 		{
-			dtx((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			delete((void*)*(int*)self);
 		}
 		*(int*)self = 0;
@@ -1013,11 +1013,11 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = 0;
 	}
 
-	internal static unsafe void dlf(std.CharVectorVal* self)
+	internal static unsafe void DestroyCharVectorVal(std.CharVectorVal* self)
 	{
 	}
 
-	internal static unsafe rapidxml.XmlBase* dlh(rapidxml.XmlBase* self)
+	internal static unsafe rapidxml.XmlBase* ConstructXmlBase(rapidxml.XmlBase* self)
 	{
 		*(int*)self = 0;
 		*(int*)((nint)self + 4) = 0;
@@ -1025,7 +1025,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dli(rapidxml.MemoryPool* self)
+	internal static unsafe void InitMemoryPool(rapidxml.MemoryPool* self)
 	{
 		sbyte* begin;
 		rapidxml.MemoryPool* staticMemory = (rapidxml.MemoryPool*)((nint)self + 12);
@@ -1035,139 +1035,139 @@ internal partial class Module1
 		*(int*)((nint)self + 8) = (int)((nint)self + 65548);
 	}
 
-	internal static unsafe sbyte* dlj(rapidxml.MemoryPool* self, sbyte* ptr)
+	internal static unsafe sbyte* AlignPoolPointer(rapidxml.MemoryPool* self, sbyte* ptr)
 	{
 		return (sbyte*)((-((nint)ptr & 3) & 3) + (nint)ptr);
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node* dll(std.IntMapTree* self, int* _Keyval)
+	internal static unsafe std.IntMapNodeBase._Node* IntMapLowerBound(std.IntMapTree* self, int* _Keyval)
 	{
 		std.IntMapNodeBase._Node* where = (std.IntMapNodeBase._Node*)(*(int*)((nint)self + 4));
-		std.IntMapNodeBase._Node* node = (std.IntMapNodeBase._Node*)(*(int*)dkq(self));
-		while (*dln(node) == 0)
+		std.IntMapNodeBase._Node* node = (std.IntMapNodeBase._Node*)(*(int*)IntMapRoot(self));
+		while (*IntMapNodeIsNil(node) == 0)
 		{
-			if (dkv((std.IntKeyLess*)self, dkt(node), _Keyval))
+			if (IntMapKeyLess((std.IntKeyLess*)self, IntMapNodeKey(node), _Keyval))
 			{
-				node = (std.IntMapNodeBase._Node*)(*(int*)dlq(node));
+				node = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeRight(node));
 			}
 			else
 			{
 				where = node;
-				node = (std.IntMapNodeBase._Node*)(*(int*)dlo(node));
+				node = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeLeft(node));
 			}
 		}
 		return where;
 	}
 
-	internal static unsafe sbyte* dln(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe sbyte* IntMapNodeIsNil(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dlo(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapNodeLeft(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (std.IntMapNodeBase._Node**)_Pnode;
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dlp(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapNodeParent(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (std.IntMapNodeBase._Node**)((nint)_Pnode + 4);
 	}
 
-	internal static unsafe std.IntMapNodeBase._Node** dlq(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe std.IntMapNodeBase._Node** IntMapNodeRight(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (std.IntMapNodeBase._Node**)((nint)_Pnode + 8);
 	}
 
-	internal static unsafe std.IntMapPair* dlr(std.IntMapNodeBase._Node* _Pnode)
+	internal static unsafe std.IntMapPair* IntMapNodeValue(std.IntMapNodeBase._Node* _Pnode)
 	{
 		return (std.IntMapPair*)((nint)_Pnode + 12);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe std.IntMapPairAllocator* dku(std.IntMapPairAllocator* self, std.IntMapPairAllocator* other)
+	internal static unsafe std.IntMapPairAllocator* ConstructIntMapAllocator(std.IntMapPairAllocator* self, std.IntMapPairAllocator* other)
 	{
 		return self;
 	}
 
-	internal static unsafe void dls(std.IntMapNodeAllocator* self, std.IntMapNodeBase._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateIntMapNode(std.IntMapNodeAllocator* self, std.IntMapNodeBase._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.IntMapConstIterator* dkx(std.IntMapConstIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
+	internal static unsafe std.IntMapConstIterator* ConstructIntMapConstIterator(std.IntMapConstIterator* self, std.IntMapNodeBase._Node* _Pnode, std.IntMapTreeVal* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.IntMapPair* dlt(std.IntMapConstIterator* self)
+	internal static unsafe std.IntMapPair* DereferenceIntMapConstIterator(std.IntMapConstIterator* self)
 	{
 		return (std.IntMapPair*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.IntMapConstIterator* dlu(std.IntMapConstIterator* self)
+	internal static unsafe std.IntMapConstIterator* IncrementIntMapConstIterator(std.IntMapConstIterator* self)
 	{
-		dmj((std.IntMapIteratorBase*)self);
+		IncrementIntMapIteratorBase((std.IntMapIteratorBase*)self);
 		return self;
 	}
 
-	internal static unsafe std.IntMapIteratorBase* dlv(std.IntMapIteratorBase* self)
+	internal static unsafe std.IntMapIteratorBase* ConstructIntMapIteratorBase(std.IntMapIteratorBase* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.IntMapPairBase* dlw(std.IntMapPairBase* self, int* _Val1, int* _Val2)
+	internal static unsafe std.IntMapPairBase* ConstructIntMapPairBase(std.IntMapPairBase* self, int* _Val1, int* _Val2)
 	{
 		*(int*)self = *_Val1;
 		*(int*)((nint)self + 4) = *_Val2;
 		return self;
 	}
 
-	internal static unsafe std.CharIterator* dlx(std.CharVector* self, std.CharIterator* result)
+	internal static unsafe std.CharIterator* CharVectorBegin(std.CharVector* self, std.CharIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal static unsafe std.CharIterator* dly(std.CharVector* self, std.CharIterator* result)
+	internal static unsafe std.CharIterator* CharVectorEnd(std.CharVector* self, std.CharIterator* result)
 	{
 		*(int*)result = *(int*)((nint)self + 4);
 		return result;
 	}
 
-	internal static unsafe uint dlz(std.CharVector* self)
+	internal static unsafe uint CharVectorSize(std.CharVector* self)
 	{
 		return (uint)(*(int*)((nint)self + 4) - *(int*)self);
 	}
 
-	internal static unsafe void dmb(std.CharVector* self, sbyte* _First, sbyte* _Last)
+	internal static unsafe void DestroyCharRange(std.CharVector* self, sbyte* _First, sbyte* _Last)
 	{
 	}
 
-	internal static unsafe void dmj(std.IntMapIteratorBase* self)
+	internal static unsafe void IncrementIntMapIteratorBase(std.IntMapIteratorBase* self)
 	{
-		std.IntMapNodeBase._Node* node = dky(self);
-		if (*dln(node) != 0)
+		std.IntMapNodeBase._Node* node = IntMapIteratorNode(self);
+		if (*IntMapNodeIsNil(node) != 0)
 		{
 			return;
 		}
-		std.IntMapNodeBase._Node* next = (std.IntMapNodeBase._Node*)(*(int*)dlq(node));
-		if (*dln(next) == 0)
+		std.IntMapNodeBase._Node* next = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeRight(node));
+		if (*IntMapNodeIsNil(next) == 0)
 		{
-			while (*dln((std.IntMapNodeBase._Node*)(*(int*)dlo(next))) == 0)
+			while (*IntMapNodeIsNil((std.IntMapNodeBase._Node*)(*(int*)IntMapNodeLeft(next))) == 0)
 			{
-				next = (std.IntMapNodeBase._Node*)(*(int*)dlo(next));
+				next = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeLeft(next));
 			}
 			*(int*)self = (int)next;
 			return;
 		}
-		next = (std.IntMapNodeBase._Node*)(*(int*)dlp(node));
-		while (*dln(next) == 0 && (int)node == *(int*)dlq(next))
+		next = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeParent(node));
+		while (*IntMapNodeIsNil(next) == 0 && (int)node == *(int*)IntMapNodeRight(next))
 		{
 			node = next;
-			next = (std.IntMapNodeBase._Node*)(*(int*)dlp(node));
+			next = (std.IntMapNodeBase._Node*)(*(int*)IntMapNodeParent(node));
 		}
 		*(int*)self = (int)next;
 	}

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
 
-    internal static void dbw(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
+    internal static void ConstructFrameFromRef(std.FrameAllocator* self, MDObjectFrame* _Ptr, MDObjectFrame* _Val)
     {
         MDObjectFrame* target;
         bool constructed;
@@ -28,7 +28,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* bkh(MotionRect *self)
+    internal static MotionRect* ConstructEmptyMotionRect(MotionRect *self)
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 12) = 0;
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void dbx(MotionRect* self, int l, int r, int t, int b)
+    internal static void SetMotionRect(MotionRect* self, int l, int r, int t, int b)
     {
         *(int*)self = l;
         *(int*)((byte*)self + 4) = r;
@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dby(MotionRect* self, MotionRect* r2)
+    internal static bool MotionRectsIntersect(MotionRect* self, MotionRect* r2)
     {
         int intersects;
 
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
         return (byte)intersects != 0;
     }
 
-    internal static void dbz(MotionRect* self, MotionRect* r2)
+    internal static void UnionWithMotionRect(MotionRect* self, MotionRect* r2)
     {
         int bottom;
         int otherLeft;
@@ -138,36 +138,36 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 16) = (*(int*)((byte*)self + 12) - *(int*)((byte*)self + 8)) * (*(int*)((byte*)self + 4) - *(int*)self);
     }
 
-    internal static int dca(MotionRect* self)
+    internal static int GetMotionRectArea(MotionRect* self)
     {
         return *(int*)((byte*)self + 16);
     }
 
-    internal static void dcc(CMotionOverlap* self)
+    internal static void DestructMotionOverlap(CMotionOverlap* self)
     {
-        dtp((void*)(*(int*)((byte*)self + 68)));
+        free((void*)(*(int*)((byte*)self + 68)));
         *(int*)((byte*)self + 68) = 0;
-        dcw((std.MotionRectVector*)self);
+        DestructMotionRectVector((std.MotionRectVector*)self);
     }
 
-    internal static int dcf(CMotionOverlap* self, int layer, int numGroup)
+    internal static int GetGroupStartFrame(CMotionOverlap* self, int layer, int numGroup)
     {
         MDObject* groupObject;
         int startFrame;
 
         if (numGroup <= 3)
         {
-            groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, 0);
+            groupObject = GetLayerObject((DataManager*)*(int*)((byte*)self + 60), layer, 0);
         }
         else
         {
-            groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, numGroup - 3);
+            groupObject = GetLayerObject((DataManager*)*(int*)((byte*)self + 60), layer, numGroup - 3);
         }
         startFrame = *(int*)((byte*)groupObject + 24);
         return startFrame;
     }
 
-    internal static int dcg(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
+    internal static int MarkMotionRectCells(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
     {
         int* cell;
         int columnsLeft;
@@ -214,7 +214,7 @@ internal unsafe partial class Module1
         return overlaps;
     }
 
-    internal static int dch(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
+    internal static int CountOverlappedCells(CMotionOverlap* self, int id, int* buf, MotionRect* rect)
     {
         int rowStart;
         int index;
@@ -259,12 +259,12 @@ internal unsafe partial class Module1
         return overlaps;
     }
 
-    internal static int dci(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    internal static int PlaceEventAfterGroup(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
     {
         int endFrame = 0;
         std.MotionRectVector* boxes = null;
         int lastEnd = 0;
-        MDObject* lastObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, numInGroup - 1);
+        MDObject* lastObject = GetLayerObject((DataManager*)*(int*)((byte*)self + 60), layer, numInGroup - 1);
         lastEnd = *(int*)((byte*)lastObject + 28);
         *(int*)((byte*)newEvent + 24) = lastEnd;
         boxes = (std.MotionRectVector*)(newEventNum * 16 + (byte*)commonBoundBoxList);
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
         return endFrame;
     }
 
-    internal static int dcj(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
+    internal static int PlaceEventOverlappingGroup(CMotionOverlap* self, int layer, int startFrame, int numInGroup, std.MotionRectVector* commonBoundBoxList, MDObject* newEvent, int newEventNum)
     {
         std.MotionRectVector* newBoxes = null;
         int eventsInFrame = 0;
@@ -301,7 +301,7 @@ internal unsafe partial class Module1
                     boxes = commonBoundBoxList;
                     do
                     {
-                        MDObject* groupObject = brw((DataManager*)*(int*)((byte*)self + 60), layer, member);
+                        MDObject* groupObject = GetLayerObject((DataManager*)*(int*)((byte*)self + 60), layer, member);
                         uint memberOffset = (uint)(frame - *(int*)((byte*)groupObject + 24));
                         memberLength = (*(int*)((byte*)boxes + 4) - *(int*)boxes) / 20;
                         if (memberOffset >= (uint)memberLength)
@@ -372,7 +372,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dck(CMotionOverlap* self, int* numEventsInFrame)
+    internal static bool AddEventExceedsMax(CMotionOverlap* self, int* numEventsInFrame)
     {
         bool tooMany = false;
         *numEventsInFrame = *numEventsInFrame + 1;
@@ -383,7 +383,7 @@ internal unsafe partial class Module1
         return tooMany;
     }
 
-    internal static void dco(CMotionOverlap* self, float percent)
+    internal static void SetOverlapShare(CMotionOverlap* self, float percent)
     {
         *(float*)((byte*)self + 56) = percent;
         if (percent < 0.20000000298023224)
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dcp(CMotionOverlap* self, int newValue)
+    internal static void SetMaxEventsPerFrame(CMotionOverlap* self, int newValue)
     {
         *(int*)((byte*)self + 52) = newValue;
         if (newValue > 16)
@@ -405,7 +405,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static VideoSummary.ResultCode dcq(CMotionOverlap* self, DataManager* dataManager)
+    internal static VideoSummary.ResultCode InitMotionOverlap(CMotionOverlap* self, DataManager* dataManager)
     {
         VideoSummary.ResultCode result;
         uint byteCount;
@@ -413,7 +413,7 @@ internal unsafe partial class Module1
 
         result = default(VideoSummary.ResultCode);
         *(int*)((byte*)self + 60) = (int)dataManager;
-        dtp((void*)(*(int*)((byte*)self + 68)));
+        free((void*)(*(int*)((byte*)self + 68)));
         *(int*)((byte*)self + 68) = 0;
         cellCount = *(int*)((byte*)self + 48) * *(int*)((byte*)self + 44);
         *(int*)((byte*)self + 72) = cellCount;
@@ -427,7 +427,7 @@ internal unsafe partial class Module1
             {
                 byteCount = 4294967295u;
             }
-            *(int*)((byte*)self + 68) = (int)dtw(byteCount);
+            *(int*)((byte*)self + 68) = (int)malloc(byteCount);
         }
         else
         {
@@ -436,29 +436,29 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void dcu(CMotionOverlap* self, int n)
+    internal static void ReserveMotionRectCapacity(CMotionOverlap* self, int n)
     {
         uint size;
         MotionRect* memory;
 
-        if (ddm((std.MotionRectVector*)self) < (uint)n)
+        if (MotionRectVectorCapacity((std.MotionRectVector*)self) < (uint)n)
         {
-            memory = ddv((std.MotionRectAllocator*)((byte*)self + 12), (uint)n);
-            dee((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
-            size = dcx((std.MotionRectVector*)self);
+            memory = AllocateMotionRects((std.MotionRectAllocator*)((byte*)self + 12), (uint)n);
+            UncheckedMoveMotionRects((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)), memory);
+            size = MotionRectVectorSize((std.MotionRectVector*)self);
             if (*(int*)self != 0)
             {
-                ddh((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
-                dds((std.MotionRectAllocator*)((byte*)self + 12), (MotionRect*)(*(int*)self), ddm((std.MotionRectVector*)self));
+                DestroyMotionRectRange((std.MotionRectVector*)self, (MotionRect*)(*(int*)self), (MotionRect*)(*(int*)((byte*)self + 4)));
+                DeallocateMotionRects((std.MotionRectAllocator*)((byte*)self + 12), (MotionRect*)(*(int*)self), MotionRectVectorCapacity((std.MotionRectVector*)self));
             }
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             *(int*)((byte*)self + 8) = (int)((byte*)memory + n * 20);
             *(int*)((byte*)self + 4) = (int)((byte*)memory + (int)(size * 20u));
             *(int*)self = (int)memory;
         }
     }
 
-    internal static std.MotionRectVector* dcv(std.MotionRectVector* self)
+    internal static std.MotionRectVector* ConstructMotionRectVector(std.MotionRectVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -466,11 +466,11 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void dcw(std.MotionRectVector* self)
+    internal static void DestructMotionRectVector(std.MotionRectVector* self)
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             delete((void*)(*(int*)self));
         }
         *(int*)self = 0;
@@ -478,7 +478,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static uint dcx(std.MotionRectVector* self)
+    internal static uint MotionRectVectorSize(std.MotionRectVector* self)
     {
         uint count;
 
@@ -486,12 +486,12 @@ internal unsafe partial class Module1
         return count;
     }
 
-    internal static MotionRect* dcy(std.MotionRectVector* self, uint _Pos)
+    internal static MotionRect* MotionRectVectorAt(std.MotionRectVector* self, uint _Pos)
     {
         return (MotionRect*)((int)(_Pos * 20u) + *(int*)self);
     }
 
-    internal static void dcz(std.MotionRectVector* self, MotionRect* _Val)
+    internal static void MotionRectVectorPushBack(std.MotionRectVector* self, MotionRect* _Val)
     {
         void* slot;
         MotionRect* target;
@@ -512,7 +512,7 @@ internal unsafe partial class Module1
             int index = ((int)_Val - *(int*)self) / 20;
             if ((int)end == *(int*)((byte*)self + 8))
             {
-                ddf(self, 1u);
+                ReserveMotionRects(self, 1u);
             }
             source = (MotionRect*)(index * 20 + *(int*)self);
             target = (MotionRect*)(*(int*)((byte*)self + 4));
@@ -541,7 +541,7 @@ internal unsafe partial class Module1
         {
             if ((int)end == *(int*)((byte*)self + 8))
             {
-                ddf(self, 1u);
+                ReserveMotionRects(self, 1u);
             }
             slot = (void*)(*(int*)((byte*)self + 4));
             slotRect = (MotionRect*)slot;
@@ -567,20 +567,20 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.MotionRectIterator* ddb(std.MotionRectVector* self, std.MotionRectIterator* result)
+    internal static std.MotionRectIterator* MotionRectVectorBegin(std.MotionRectVector* self, std.MotionRectIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static std.MotionRectIterator* ddc(std.MotionRectVector* self, std.MotionRectIterator* result)
+    internal static std.MotionRectIterator* MotionRectVectorEnd(std.MotionRectVector* self, std.MotionRectIterator* result)
     {
         *(int*)result = *(int*)((byte*)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dde(std.MotionRectVector* self, MotionRect* _Ptr)
+    internal static bool MotionRectVectorInside(std.MotionRectVector* self, MotionRect* _Ptr)
     {
         int inside;
         if (!((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr))
@@ -594,19 +594,19 @@ internal unsafe partial class Module1
         return (byte)inside != 0;
     }
 
-    internal static void ddf(std.MotionRectVector* self, uint _Count)
+    internal static void ReserveMotionRects(std.MotionRectVector* self, uint _Count)
     {
-        if (ddm(self) < dcx(self) + _Count)
+        if (MotionRectVectorCapacity(self) < MotionRectVectorSize(self) + _Count)
         {
-            dcu((CMotionOverlap*)self, (int)ddq(self, dcx(self) + _Count));
+            ReserveMotionRectCapacity((CMotionOverlap*)self, (int)GrowMotionRectCapacity(self, MotionRectVectorSize(self) + _Count));
         }
     }
 
-    internal static void ddg(std.MotionRectVector* self)
+    internal static void TidyMotionRectVector(std.MotionRectVector* self)
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             delete((void*)(*(int*)self));
         }
         *(int*)self = 0;
@@ -614,11 +614,11 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static void ddh(std.MotionRectVector* self, MotionRect* first, MotionRect* last)
+    internal static void DestroyMotionRectRange(std.MotionRectVector* self, MotionRect* first, MotionRect* last)
     {
     }
 
-    internal static std.MotionRectVectorVal* ddi(std.MotionRectVectorVal* self, std.MotionRectAllocator* _Al)
+    internal static std.MotionRectVectorVal* ConstructMotionRectVectorVal(std.MotionRectVectorVal* self, std.MotionRectAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -626,38 +626,38 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ddj(std.MotionRectVectorVal* self)
+    internal static void DestroyMotionRectVectorVal(std.MotionRectVectorVal* self)
     {
     }
 
-    internal static std.MotionRectAllocator* ddk(std.MotionRectAllocator* self)
+    internal static std.MotionRectAllocator* InitMotionRectAllocator(std.MotionRectAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static std.MotionRectAllocator* ddk(std.MotionRectAllocator* self, std.MotionRectAllocator* other)
+    internal static std.MotionRectAllocator* InitMotionRectAllocator(std.MotionRectAllocator* self, std.MotionRectAllocator* other)
     {
         return self;
     }
 
-    internal static uint ddm(std.MotionRectVector* self)
+    internal static uint MotionRectVectorCapacity(std.MotionRectVector* self)
     {
         uint capacity;
         capacity = (uint)(((*(int*)((byte*)self + 8) - *(int*)self) / 20));
         return capacity;
     }
 
-    internal static uint ddo(std.MotionRectVector* self)
+    internal static uint MotionRectVectorMaxSize(std.MotionRectVector* self)
     {
         return 214748364u;
     }
 
-    internal static void ddp(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last)
+    internal static void OrphanMotionRectRange(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last)
     {
     }
 
-    internal static uint ddq(std.MotionRectVector* self, uint _Count)
+    internal static uint GrowMotionRectCapacity(std.MotionRectVector* self, uint _Count)
     {
         uint grown = 0;
         uint half;
@@ -681,56 +681,56 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void dds(std.MotionRectAllocator* self, MotionRect* _Ptr, uint __unnamed001)
+    internal static void DeallocateMotionRects(std.MotionRectAllocator* self, MotionRect* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static std.MotionRectIterator* ddt(std.MotionRectIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    internal static std.MotionRectIterator* ConstructMotionRectIterator(std.MotionRectIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddu(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
+    internal static bool MotionRectIteratorNotEqual(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
     {
         bool equal = *(int*)self == *(int*)_Right;
         return !equal;
     }
 
-    internal static MotionRect* ddv(std.MotionRectAllocator* self, uint _Count)
+    internal static MotionRect* AllocateMotionRects(std.MotionRectAllocator* self, uint _Count)
     {
-        return deg(_Count, 0);
+        return AllocateMotionRectBlock(_Count, 0);
     }
 
-    internal static uint ddw(std.MotionRectAllocator* self)
+    internal static uint MotionRectAllocatorMaxSize(std.MotionRectAllocator* self)
     {
         return 214748364u;
     }
 
-    internal static std.MotionRectConstIterator* ddx(std.MotionRectConstIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
+    internal static std.MotionRectConstIterator* ConstructMotionRectConstIterator(std.MotionRectConstIterator* self, MotionRect* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddy(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
+    internal static bool MotionRectIteratorEqual(std.MotionRectConstIterator* self, std.MotionRectConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static void ddz(std.MotionRectConstIterator* self, std.MotionRectConstIterator* other)
+    internal static void CheckMotionRectIteratorCompat(std.MotionRectConstIterator* self, std.MotionRectConstIterator* other)
     {
     }
 
-    internal static MotionRect* dea(MotionRect* _Val)
+    internal static MotionRect* MotionRectAddress(MotionRect* _Val)
     {
         return _Val;
     }
 
-    internal static void deb(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void ConstructMotionRectValue(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         bool constructed;
@@ -757,7 +757,7 @@ internal unsafe partial class Module1
 
     }
 
-    internal static void dec(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void MoveConstructMotionRectValue(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         void* place = _Pdest;
@@ -783,18 +783,18 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* dee(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
+    internal static MotionRect* UncheckedMoveMotionRects(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        MotionRect* result = deq(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, tag);
+        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, tag);
         return result;
     }
 
-    internal static void def(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al)
+    internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al)
     {
     }
 
-    internal static MotionRect* deg(uint _Count, int __unnamed001)
+    internal static MotionRect* AllocateMotionRectBlock(uint _Count, int __unnamed001)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -804,7 +804,7 @@ internal unsafe partial class Module1
         return (MotionRect*)memory;
     }
 
-    internal static void deh(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void ConstructMotionRect(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         void* place = _Ptr;
@@ -830,12 +830,12 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* dei(MotionRect* _Arg)
+    internal static MotionRect* ForwardMotionRect(MotionRect* _Arg)
     {
         return _Arg;
     }
 
-    internal static void dej(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void ConstructMotionRectFromRef(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         target = _Ptr;
@@ -860,28 +860,28 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* dek(MotionRect* _Arg)
+    internal static MotionRect* ForwardMotionRectFromRef(MotionRect* _Arg)
     {
         return _Arg;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag del(MotionRect* first, MotionRect* last)
+    internal static std._Nonscalar_ptr_iterator_tag MotionRectPointerCategory(MotionRect* first, MotionRect* last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static MotionRect* dem(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al)
+    internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        MotionRect* result = deq(_First, _Last, _Dest, _Al, 0, tag);
+        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Dest, _Al, 0, tag);
         return result;
     }
 
-    internal static void def(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    internal static void den(MotionRect* _Ptr, MotionRect* _Val)
+    internal static void PlaceMotionRect(MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         void* place = _Ptr;
@@ -907,17 +907,17 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* deo(MotionRect* _Arg)
+    internal static MotionRect* ForwardPlacedMotionRect(MotionRect* _Arg)
     {
         return _Arg;
     }
 
-    internal static MotionRect* dep(MotionRect* self)
+    internal static MotionRect* MotionRectValueType(MotionRect* self)
     {
         return null;
     }
 
-    internal static MotionRect* deq(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
     {
         MotionRect* source = _First;
         MotionRect* target = _Dest;
@@ -925,7 +925,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                dec(_Al, target, source);
+                MoveConstructMotionRectValue(_Al, target, source);
                 target = (MotionRect*)((byte*)target + 20);
                 source = (MotionRect*)((byte*)source + 20);
             }
@@ -934,15 +934,15 @@ internal unsafe partial class Module1
         return target;
     }
 
-    internal static void der(std.MotionRectAllocator* _Alval, MotionRect* _Pdest)
+    internal static void DestroyMotionRectValue(std.MotionRectAllocator* _Alval, MotionRect* _Pdest)
     {
     }
 
-    internal static void des(std.MotionRectAllocator* self, MotionRect* _Ptr)
+    internal static void DestroyMotionRect(std.MotionRectAllocator* self, MotionRect* _Ptr)
     {
     }
 
-    internal static void det(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
+    internal static void ConstructMotionRectValueFromRef(std.MotionRectAllocator* _Alval, MotionRect* _Pdest, MotionRect* _Src)
     {
         MotionRect* target;
         target = _Pdest;
@@ -967,12 +967,12 @@ internal unsafe partial class Module1
 
     }
 
-    internal static void deu(MotionRect* _Ptr)
+    internal static void DestroyMotionRectAt(MotionRect* _Ptr)
     {
 
     }
 
-    internal static void dzm(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
+    internal static void MoveConstructMotionRect(std.MotionRectAllocator* self, MotionRect* _Ptr, MotionRect* _Val)
     {
         MotionRect* target;
         target = _Ptr;
@@ -997,30 +997,30 @@ internal unsafe partial class Module1
 
     }
 
-    internal static MotionRect* dev(MotionRect* _Arg)
+    internal static MotionRect* ForwardMotionRectRvalue(MotionRect* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dew(MDInterval* self, MDInterval* r)
+    internal static bool IntervalEqual(MDInterval* self, MDInterval* r)
     {
         return *(long*)self == *(long*)r;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dex(MDInterval* self, MDInterval* r)
+    internal static bool IntervalGreater(MDInterval* self, MDInterval* r)
     {
         return *(long*)self > *(long*)r;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dey(MDInterval* self, MDInterval* r)
+    internal static bool IntervalLessOrEqual(MDInterval* self, MDInterval* r)
     {
         return *(long*)self <= *(long*)r;
     }
 
-    internal static _groupEvent* blr(_groupEvent* self)
+    internal static _groupEvent* ConstructGroupEvent(_groupEvent* self)
     {
         ConstructInterval((MDInterval*)((byte*)self + 8));
         ConstructInterval((MDInterval*)((byte*)self + 16));
@@ -1029,13 +1029,13 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static int dez(MDObject* self)
+    internal static int GetFrameCount(MDObject* self)
     {
         return (*(int*)((byte*)self + 104 + 4) - *(int*)((byte*)self + 104)) / 48;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfb(MDObject* self, MDObjectFrame* frame)
+    internal static bool AddFrame(MDObject* self, MDObjectFrame* frame)
     {
         int index;
         float height;
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
                 return false;
             }
         }
-        dfz((std.FrameVector*)((byte*)self + 104), frame);
+        FrameVectorPushBack((std.FrameVector*)((byte*)self + 104), frame);
         *(int*)((byte*)self + 80) = *(int*)((byte*)self + 80) + 1;
         width = (float)((double)(*(float*)((byte*)frame + 16 + 4)) - (double)(*(float*)((byte*)frame + 16)));
         if ((double)width > (double)(*(float*)((byte*)self + 84)))
@@ -1082,12 +1082,12 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfi(FramePredicates.FrameLess* comparer, MDObjectFrame* left, MDObjectFrame* right)
+    internal static bool CompareFrames(FramePredicates.FrameLess* comparer, MDObjectFrame* left, MDObjectFrame* right)
     {
         return DateTimeLess((MDDateTime*)left, (MDDateTime*)right);
     }
 
-    internal static MDObjectFrame* dfl(MDObject* self, MDDateTime* dt, int* index)
+    internal static MDObjectFrame* FindSecondFrameAtOrBefore(MDObject* self, MDDateTime* dt, int* index)
     {
         int current = 0;
         MDObjectFrame* found = null;
@@ -1125,10 +1125,10 @@ internal unsafe partial class Module1
         return found;
     }
 
-    internal static void dfm(MDObject* self, int classMask)
+    internal static void FilterObjectByClass(MDObject* self, int classMask)
     {
         bool noMatch = true;
-        for (int index = 0; index < dez(self); index++)
+        for (int index = 0; index < GetFrameCount(self); index++)
         {
             if ((*(int*)(index * 48 + *(int*)((byte*)self + 104) + 36) & classMask) != 0)
             {
@@ -1138,18 +1138,18 @@ internal unsafe partial class Module1
         SetFilteredFlag(self, noMatch);
     }
 
-    internal static void dfn(MDObject* self, int th)
+    internal static void FilterObjectBySize(MDObject* self, int th)
     {
         SetFilteredFlag(self, *(int*)((byte*)self + 92) < th || *(int*)((byte*)self + 96) < th);
     }
 
-    internal static void dfo(MDObject* self, int th)
+    internal static void FilterObjectByFrameCount(MDObject* self, int th)
     {
-        SetFilteredFlag(self, dez(self) < th);
+        SetFilteredFlag(self, GetFrameCount(self) < th);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfr(MDObject* self, rapidxml.XmlNode* @object, std.FrameVector* frames)
+    internal static bool ReadObjectFromXml(MDObject* self, rapidxml.XmlNode* @object, std.FrameVector* frames)
     {
         int offset;
         rapidxml.XmlNode* node = null;
@@ -1162,10 +1162,10 @@ internal unsafe partial class Module1
         parsed = 0;
         if (count > 0)
         {
-            dfy(frames, (uint)count);
+            ResizeFrameVector(frames, (uint)count);
             *(float*)((byte*)self + 84) = MDFloatValue(@object, MD_AT_MAX_WIDTH);
             *(float*)((byte*)self + 88) = MDFloatValue(@object, MD_AT_MAX_HEIGHT);
-            node = cjx(@object, MD_FRAME, 0u, true);
+            node = FirstChildNode(@object, MD_FRAME, 0u, true);
             if (node != null)
             {
                 offset = 0;
@@ -1176,7 +1176,7 @@ internal unsafe partial class Module1
                         return false;
                     }
                     frame = (MDObjectFrame*)(offset + *(int*)frames);
-                    if (!cju(frame, node))
+                    if (!SetFromXml(frame, node))
                     {
                         return false;
                     }
@@ -1190,7 +1190,7 @@ internal unsafe partial class Module1
         return parsed == count;
     }
 
-    internal static void dft(MDObject* self, int* w, int* h, int wImg, int hImg)
+    internal static void RoundSizeToMultipleOfEight(MDObject* self, int* w, int* h, int wImg, int hImg)
     {
         int lowerHeight = 0;
         int roundedHeight = 0;
@@ -1233,7 +1233,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfv(MDObject* self, int widthOut, int heightOut)
+    internal static void ComputeSizeInPixels(MDObject* self, int widthOut, int heightOut)
     {
         int lowerHeight = 0;
         int roundedHeight = 0;
@@ -1278,7 +1278,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfw(MDObject* self, float* maxWidth, float* maxHeight, float horizSide, float vertSide)
+    internal static void UpdateMaxSize(MDObject* self, float* maxWidth, float* maxHeight, float horizSide, float vertSide)
     {
         if ((double)(*maxWidth) < (double)horizSide)
         {
@@ -1290,7 +1290,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfy(std.FrameVector* self, uint _Newsize)
+    internal static void ResizeFrameVector(std.FrameVector* self, uint _Newsize)
     {
         uint size = (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 48);
         if (_Newsize < size)
@@ -1301,9 +1301,9 @@ internal unsafe partial class Module1
         }
         else if (size < _Newsize)
         {
-            dgb(self, _Newsize - size);
+            ReserveFrames(self, _Newsize - size);
             MDObjectFrame value = default;
-            dgj((MDObjectFrame*)(*(int*)((byte*)self + 4)), _Newsize - size, &value, (std.FrameAllocator*)((byte*)self + 12));
+            UninitializedFillFrames((MDObjectFrame*)(*(int*)((byte*)self + 4)), _Newsize - size, &value, (std.FrameAllocator*)((byte*)self + 12));
             *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)((_Newsize - size) * 48u);
         }
     }

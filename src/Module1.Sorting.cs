@@ -15,19 +15,19 @@ internal static unsafe partial class Module1
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void dxg(_Container_base0* p0, _Container_base0* p1);
+	internal static extern void _Swap_all(_Container_base0* p0, _Container_base0* p1);
 
 	[DllImport("msvcr100.dll", EntryPoint = "new", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* @new(uint p0);
 
-	[DllImport("msvcr100.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void* dtw(uint p0);
+	internal static extern void* malloc(uint p0);
 
-	[DllImport("msvcr100.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void dtp(void* p0);
+	internal static extern void free(void* p0);
 
 	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -75,7 +75,7 @@ internal static unsafe partial class Module1
 
 	[DllImport("msvcr100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void dtv(exception* p0);
+	internal static extern void DestroyException(exception* p0);
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -83,29 +83,29 @@ internal static unsafe partial class Module1
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CharCodecvt* cef(locale* p0);
+	internal static extern CharCodecvt* use_facet(locale* p0);
 
 	[DllImport("msvcp100.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool duf(codecvt_base* p0);
+	internal static extern bool always_noconv(codecvt_base* p0);
 
-	internal static int aya;
+	internal static int g_nInitialVectorSize;
 
-	internal static DataManager* ays;
+	internal static DataManager* g_pDataManager;
 
 	internal static int g_nMaxWorkingSetMem;
 
 	internal static int g_nMaxVirtualMem;
 
-	internal static uint cyg(FrameVector* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
+	internal static uint FrameVectorCapacity(FrameVector* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
 
-	internal static void cyh(ObjectVector* a, ObjectVector* _Right)
+	internal static void ObjectVectorAssignRvalue(ObjectVector* a, ObjectVector* _Right)
 	{
 		if (a != _Right)
 		{
-			cpk(a);
-			dxg((_Container_base0*)a, (_Container_base0*)_Right);
+			TidyObjectVector(a);
+			_Swap_all((_Container_base0*)a, (_Container_base0*)_Right);
 			*(int*)a = *(int*)_Right;
 			*(int*)((long)a + 4L) = *(int*)((long)_Right + 4L);
 			*(int*)((long)a + 8L) = *(int*)((long)_Right + 8L);
@@ -115,33 +115,33 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static ObjectConstIterator* cob(ObjectVector* a, ObjectConstIterator* b)
+	internal static ObjectConstIterator* ObjectVectorBegin(ObjectVector* a, ObjectConstIterator* b)
 	{
 		*(int*)b = *(int*)a;
 		return b;
 	}
 
-	internal static ObjectConstIterator* coc(ObjectVector* a, ObjectConstIterator* b)
+	internal static ObjectConstIterator* ObjectVectorEnd(ObjectVector* a, ObjectConstIterator* b)
 	{
 		*(int*)b = *(int*)((long)a + 4L);
 		return b;
 	}
 
-	internal static ObjectAllocator* cyj(ObjectVector* a, ObjectAllocator* b) => b;
+	internal static ObjectAllocator* ObjectVectorGetAllocator(ObjectVector* a, ObjectAllocator* b) => b;
 
-	internal static ObjectIterator* cyk(ObjectIterator* a)
+	internal static ObjectIterator* IncrementObjectIterator(ObjectIterator* a)
 	{
 		*(int*)a += 144;
 		return a;
 	}
 
-	internal static ObjectConstIterator* cyl(ObjectConstIterator* a)
+	internal static ObjectConstIterator* IncrementObjectConstIterator(ObjectConstIterator* a)
 	{
 		*(int*)a += 144;
 		return a;
 	}
 
-	internal static FileInfoPointerPair* cym(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static FileInfoPointerPair* UnguardedPartitionFileInfos(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* b;
 		VideoSummary.tagMDFileInfo* f;
@@ -150,7 +150,7 @@ internal static unsafe partial class Module1
 		VideoSummary.tagMDFileInfo* j;
 		VideoSummary.tagMDFileInfo* l;
 		VideoSummary.tagMDFileInfo* p = (VideoSummary.tagMDFileInfo*)((((long)_Last - (long)_First >> 5) / 2L << 5) + (long)_First);
-		czs(_First, p, (VideoSummary.tagMDFileInfo*)((long)_Last - 32L), _Pred);
+		MedianOfNineFileInfos(_First, p, (VideoSummary.tagMDFileInfo*)((long)_Last - 32L), _Pred);
 		b = p;
 		f = (VideoSummary.tagMDFileInfo*)((long)p + 32L);
 		if (_First < p)
@@ -206,7 +206,7 @@ internal static unsafe partial class Module1
 						}
 						VideoSummary.tagMDFileInfo* w = f;
 						f = (VideoSummary.tagMDFileInfo*)((long)f + 32L);
-						dav(w, h);
+						SwapFileInfos(w, h);
 					}
 					h = (VideoSummary.tagMDFileInfo*)((long)h + 32L);
 					if (h >= _Last)
@@ -229,7 +229,7 @@ internal static unsafe partial class Module1
 						}
 						b = (VideoSummary.tagMDFileInfo*)((long)b - 32L);
 						r = (VideoSummary.tagMDFileInfo*)((long)r - 32L);
-						dav(b, (VideoSummary.tagMDFileInfo*)((long)j - 8L));
+						SwapFileInfos(b, (VideoSummary.tagMDFileInfo*)((long)j - 8L));
 					}
 					i = (VideoSummary.tagMDFileInfo*)((long)i - 32L);
 					j = (VideoSummary.tagMDFileInfo*)((long)j - 32L);
@@ -247,14 +247,14 @@ internal static unsafe partial class Module1
 				}
 				if (f != h)
 				{
-					dav(b, f);
+					SwapFileInfos(b, f);
 				}
 				f = (VideoSummary.tagMDFileInfo*)((long)f + 32L);
 				VideoSummary.tagMDFileInfo* v = h;
 				VideoSummary.tagMDFileInfo* x = b;
 				b = (VideoSummary.tagMDFileInfo*)((long)b + 32L);
 				h = (VideoSummary.tagMDFileInfo*)((long)h + 32L);
-				dav(x, v);
+				SwapFileInfos(x, v);
 				continue;
 			}
 			if (h == _Last)
@@ -263,14 +263,14 @@ internal static unsafe partial class Module1
 				b = (VideoSummary.tagMDFileInfo*)((long)b - 32L);
 				if (i != b)
 				{
-					dav(i, b);
+					SwapFileInfos(i, b);
 				}
 				f = (VideoSummary.tagMDFileInfo*)((long)f - 32L);
-				dav(b, f);
+				SwapFileInfos(b, f);
 				continue;
 			}
 			i = (VideoSummary.tagMDFileInfo*)((long)i - 32L);
-			dav(h, i);
+			SwapFileInfos(h, i);
 			h = (VideoSummary.tagMDFileInfo*)((long)h + 32L);
 		}
 		*(int*)a = (int)b;
@@ -278,43 +278,43 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void cyn(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void SortFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		if (32L < ((long)_Last - (long)_First & -32L))
 		{
-			czx(_First, _Last, _Pred, 0, 0);
+			IntroSortFileInfos(_First, _Last, _Pred, 0, 0);
 		}
 	}
 
-	internal static void cyo(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void SortFileInfoHeap(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
-		czy(_First, _Last, _Pred);
+		SortFileInfoHeapImpl(_First, _Last, _Pred);
 	}
 
-	internal static void cyp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void InsertionSortFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
-		czz(_First, _Last, _Pred, 0);
+		InsertionSortFileInfosImpl(_First, _Last, _Pred, 0);
 	}
 
-	internal static void cyr(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
+	internal static void SortObjects(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		if (1L < ((long)_Last - (long)_First) / 144L)
 		{
-			daf(_First, _Last, _Pred, 0, 0);
+			IntroSortObjects(_First, _Last, _Pred, 0, 0);
 		}
 	}
 
-	internal static void cys(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
+	internal static void SortObjectHeap(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
-		dag(_First, _Last, _Pred);
+		SortObjectHeapImpl(_First, _Last, _Pred);
 	}
 
-	internal static void cyt(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
+	internal static void InsertionSortObjects(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
-		dah(_First, _Last, _Pred, 0);
+		InsertionSortObjectsImpl(_First, _Last, _Pred, 0);
 	}
 
-	internal static void cyu(int* _Dest, uint _Count, int* _Val)
+	internal static void FillInts(int* _Dest, uint _Count, int* _Val)
 	{
 		while (_Count > 0)
 		{
@@ -324,40 +324,40 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void cyv(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
+	internal static void ConstructFileInfoValueFromRef(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
 	{
-		czp(_Alval, _Pdest, _Src);
+		ConstructFileInfoValue(_Alval, _Pdest, _Src);
 	}
 
-	internal static MDObjectFrame* cyx(MDObjectFrame* _Arg) => _Arg;
+	internal static MDObjectFrame* ForwardFrameRef(MDObjectFrame* _Arg) => _Arg;
 
-	internal static MDObject* cyy(MDObject* _Arg) => _Arg;
+	internal static MDObject* ForwardObjectRef(MDObject* _Arg) => _Arg;
 
-	internal static ObjectVector* cyz(ObjectVector* _Arg) => _Arg;
+	internal static ObjectVector* ForwardChunkRef(ObjectVector* _Arg) => _Arg;
 
-	internal static VideoSummary.tagMDFileInfo* cza(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
+	internal static VideoSummary.tagMDFileInfo* ForwardFileInfoRef(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static int* czb(int* _First, int* _Last, int* _Dest, IntAllocator* _0, int* _1, _Scalar_ptr_iterator_tag _2)
+	internal static int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, IntAllocator* _0, int* _1, _Scalar_ptr_iterator_tag _2)
 	{
 		uint a = (uint)(int)((long)((long)_Last - (long)_First >> 2) * 4);
 		return (int*)((long)memmove(_Dest, _First, a) + (int)a);
 	}
 
-	internal static ObjectVector* czc(ObjectVector* a) => null;
+	internal static ObjectVector* ChunkValueType(ObjectVector* a) => null;
 
-	internal static void cze(ChunkAllocator* _Alval, ObjectVector* _Pdest)
+	internal static void DestroyChunkValue(ChunkAllocator* _Alval, ObjectVector* _Pdest)
 	{
-		cpk(_Pdest);
+		TidyObjectVector(_Pdest);
 	}
 
-	internal static MDDateTime* czg(MDDateTime* a) => null;
+	internal static MDDateTime* DateTimeValueType(MDDateTime* a) => null;
 
-	internal static void czi(DateTimeAllocator* _Alval, MDDateTime* _Pdest)
+	internal static void DestroyDateTimeValue(DateTimeAllocator* _Alval, MDDateTime* _Pdest)
 	{
 		DestroyDateTime(_Pdest);
 	}
 
-	internal static MDObjectFrame* czj(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
+	internal static MDObjectFrame* MoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest)
 	{
 		MDObjectFrame* a;
 		MDObjectFrame* b = _Dest;
@@ -369,29 +369,29 @@ internal static unsafe partial class Module1
 		return b;
 	}
 
-	internal static MDObjectFrame* czk(FrameVector* a, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	internal static MDObjectFrame* UncheckedCopyFrames(FrameVector* a, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return dbl(_First, _Last, _Ptr, (FrameAllocator*)((long)a + 12L), tag);
+		return UninitializedCopyFrames(_First, _Last, _Ptr, (FrameAllocator*)((long)a + 12L), tag);
 	}
 
-	internal static MDObject* czl(ObjectVector* a, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
+	internal static MDObject* UncheckedCopyObjects(ObjectVector* a, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return dbn(_First, _Last, _Ptr, (ObjectAllocator*)((long)a + 12L), tag);
+		return UninitializedCopyObjects(_First, _Last, _Ptr, (ObjectAllocator*)((long)a + 12L), tag);
 	}
 
-	internal static ObjectVector* czm(ObjectVector* _Arg) => _Arg;
+	internal static ObjectVector* ForwardChunkRvalue(ObjectVector* _Arg) => _Arg;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool czn(ObjectAllocator* _Left, ObjectAllocator* _Right) => false;
+	internal static bool ObjectAllocatorNotEqual(ObjectAllocator* _Left, ObjectAllocator* _Right) => false;
 
-	internal static void czo(ChunkAllocator* a, ObjectVector* _Ptr)
+	internal static void DestroyChunk(ChunkAllocator* a, ObjectVector* _Ptr)
 	{
-		cpk(_Ptr);
+		TidyObjectVector(_Ptr);
 	}
 
-	internal static void czp(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
+	internal static void ConstructFileInfoValue(FileInfoAllocator* _Alval, VideoSummary.tagMDFileInfo* _Pdest, VideoSummary.tagMDFileInfo* _Src)
 	{
 		VideoSummary.tagMDFileInfo* a = _Pdest;
 		bool b = false;
@@ -399,7 +399,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				cxx(_Pdest, _Src);
+				AssignFileInfo(_Pdest, _Src);
 			}
 			b = true;
 		}
@@ -412,12 +412,12 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void czr(DateTimeAllocator* a, MDDateTime* _Ptr)
+	internal static void AllocatorDestroyDateTime(DateTimeAllocator* a, MDDateTime* _Ptr)
 	{
 		DestroyDateTime(_Ptr);
 	}
 
-	internal static void czs(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void MedianOfNineFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		int a;
 		VideoSummary.tagMDFileInfo* b;
@@ -429,35 +429,35 @@ internal static unsafe partial class Module1
 			h = (uint)((i + 1) / 8);
 			f = (int)(h * 64);
 			a = (int)(h * 32);
-			dau(_First, (VideoSummary.tagMDFileInfo*)((long)_First + a), (VideoSummary.tagMDFileInfo*)(f + (long)_First), _Pred);
-			dau((VideoSummary.tagMDFileInfo*)((long)_Mid - a), _Mid, (VideoSummary.tagMDFileInfo*)(a + (long)_Mid), _Pred);
+			MedianOfThreeFileInfos(_First, (VideoSummary.tagMDFileInfo*)((long)_First + a), (VideoSummary.tagMDFileInfo*)(f + (long)_First), _Pred);
+			MedianOfThreeFileInfos((VideoSummary.tagMDFileInfo*)((long)_Mid - a), _Mid, (VideoSummary.tagMDFileInfo*)(a + (long)_Mid), _Pred);
 			b = (VideoSummary.tagMDFileInfo*)((long)_Last - a);
-			dau((VideoSummary.tagMDFileInfo*)((long)_Last - f), b, _Last, _Pred);
-			dau((VideoSummary.tagMDFileInfo*)((long)_First + a), _Mid, b, _Pred);
+			MedianOfThreeFileInfos((VideoSummary.tagMDFileInfo*)((long)_Last - f), b, _Last, _Pred);
+			MedianOfThreeFileInfos((VideoSummary.tagMDFileInfo*)((long)_First + a), _Mid, b, _Pred);
 		}
 		else
 		{
-			dau(_First, _Mid, _Last, _Pred);
+			MedianOfThreeFileInfos(_First, _Mid, _Last, _Pred);
 		}
 	}
 
-	internal static void czt(VideoSummary.tagMDFileInfo* _Left, VideoSummary.tagMDFileInfo* _Right)
+	internal static void IterSwapFileInfos(VideoSummary.tagMDFileInfo* _Left, VideoSummary.tagMDFileInfo* _Right)
 	{
-		dav(_Left, _Right);
+		SwapFileInfos(_Left, _Right);
 	}
 
-	internal static FileInfoPointerPair* czu(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPair* ConstructFileInfoPointerPair(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
 		return a;
 	}
 
-	internal static VideoSummary.tagMDFileInfo* czv(VideoSummary.tagMDFileInfo* _Src) => _Src;
+	internal static VideoSummary.tagMDFileInfo* UncheckedFileInfoIterator(VideoSummary.tagMDFileInfo* _Src) => _Src;
 
-	internal static int* czw(VideoSummary.tagMDFileInfo* a) => null;
+	internal static int* FileInfoDistanceType(VideoSummary.tagMDFileInfo* a) => null;
 
-	internal static void czx(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _Ideal, int _4)
+	internal static void IntroSortFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _Ideal, int _4)
 	{
 		FileInfoPointerPair a;
 		VideoSummary.tagMDFileInfo b;
@@ -466,19 +466,19 @@ internal static unsafe partial class Module1
 		int i;
 		while (32 < (i = (int)((long)_Last - (long)_First >> 5)) && 0 < _Ideal)
 		{
-			cym(&a, _First, _Last, _Pred);
+			UnguardedPartitionFileInfos(&a, _First, _Last, _Pred);
 			f = (VideoSummary.tagMDFileInfo*)(*(int*)&a);
 			h = (VideoSummary.tagMDFileInfo*)(*(int*)((long)&a + 4L));
 			_Ideal /= 2;
 			_Ideal += _Ideal / 2;
 			if ((long)f - (long)_First < (long)_Last - (long)h)
 			{
-				czx(_First, f, _Pred, _Ideal, 0);
+				IntroSortFileInfos(_First, f, _Pred, _Ideal, 0);
 				_First = h;
 			}
 			else
 			{
-				czx(h, _Last, _Pred, _Ideal, 0);
+				IntroSortFileInfos(h, _Last, _Pred, _Ideal, 0);
 				_Last = f;
 			}
 		}
@@ -487,18 +487,18 @@ internal static unsafe partial class Module1
 			for (int l = i / 2; 0 < l; )
 			{
 				l--;
-				cxx(&b, (VideoSummary.tagMDFileInfo*)((long)_First + (l << 5)));
-				daz(_First, l, i, &b, _Pred);
+				AssignFileInfo(&b, (VideoSummary.tagMDFileInfo*)((long)_First + (l << 5)));
+				AdjustFileInfoHeap(_First, l, i, &b, _Pred);
 			}
-			czy(_First, _Last, _Pred);
+			SortFileInfoHeapImpl(_First, _Last, _Pred);
 		}
 		else if (1 < i)
 		{
-			czz(_First, _Last, _Pred, 0);
+			InsertionSortFileInfosImpl(_First, _Last, _Pred, 0);
 		}
 	}
 
-	internal static void czy(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void SortFileInfoHeapImpl(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		int a;
 		int b = (int)((long)_Last - (long)_First);
@@ -508,7 +508,7 @@ internal static unsafe partial class Module1
 			do
 			{
 				FileInfoLess _Pred2 = _Pred;
-				dbp(_First, _Last, _Pred2, (int*)(long)0);
+				PopFileInfoHeapImpl(_First, _Last, _Pred2, (int*)(long)0);
 				_Last = (VideoSummary.tagMDFileInfo*)((long)_Last - 32L);
 				a -= 32;
 			}
@@ -516,7 +516,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void czz(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _3)
+	internal static void InsertionSortFileInfosImpl(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _3)
 	{
 		VideoSummary.tagMDFileInfo a;
 		VideoSummary.tagMDFileInfo* b;
@@ -526,27 +526,27 @@ internal static unsafe partial class Module1
 		{
 			for (b = (VideoSummary.tagMDFileInfo*)((long)_First + 32L); b != _Last; b = (VideoSummary.tagMDFileInfo*)((long)b + 32L))
 			{
-				cxx(&a, b);
+				AssignFileInfo(&a, b);
 				if (DateTimeLess((MDDateTime*)((long)&a + 8L), (MDDateTime*)((long)_First + 8L)))
 				{
-					dbb(_First, b, (VideoSummary.tagMDFileInfo*)((long)b + 32L));
-					cxx(_First, &a);
+					MoveBackwardFileInfos(_First, b, (VideoSummary.tagMDFileInfo*)((long)b + 32L));
+					AssignFileInfo(_First, &a);
 				}
 				else
 				{
 					f = b;
 					for (h = (VideoSummary.tagMDFileInfo*)((long)b - 32L); DateTimeLess((MDDateTime*)((long)&a + 8L), (MDDateTime*)((long)h + 8L)); h = (VideoSummary.tagMDFileInfo*)((long)h - 32L))
 					{
-						cxx(f, h);
+						AssignFileInfo(f, h);
 						f = h;
 					}
-					cxx(f, &a);
+					AssignFileInfo(f, &a);
 				}
 			}
 		}
 	}
 
-	internal static void daa(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
+	internal static void MedianOfNineObjects(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
 	{
 		int a;
 		MDObject* b;
@@ -558,30 +558,30 @@ internal static unsafe partial class Module1
 			h = (uint)((i + 1) / 8);
 			f = (int)(h * 288);
 			a = (int)(h * 144);
-			dbc(_First, (MDObject*)((long)_First + a), (MDObject*)(f + (long)_First), _Pred);
-			dbc((MDObject*)((long)_Mid - a), _Mid, (MDObject*)(a + (long)_Mid), _Pred);
+			MedianOfThreeObjects(_First, (MDObject*)((long)_First + a), (MDObject*)(f + (long)_First), _Pred);
+			MedianOfThreeObjects((MDObject*)((long)_Mid - a), _Mid, (MDObject*)(a + (long)_Mid), _Pred);
 			b = (MDObject*)((long)_Last - a);
-			dbc((MDObject*)((long)_Last - f), b, _Last, _Pred);
-			dbc((MDObject*)((long)_First + a), _Mid, b, _Pred);
+			MedianOfThreeObjects((MDObject*)((long)_Last - f), b, _Last, _Pred);
+			MedianOfThreeObjects((MDObject*)((long)_First + a), _Mid, b, _Pred);
 		}
 		else
 		{
-			dbc(_First, _Mid, _Last, _Pred);
+			MedianOfThreeObjects(_First, _Mid, _Last, _Pred);
 		}
 	}
 
-	internal static ObjectPointerPair* dac(ObjectPointerPair* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPair* ConstructObjectPointerPair(ObjectPointerPair* a, MDObject** _Val1, MDObject** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
 		return a;
 	}
 
-	internal static MDObject* dad(MDObject* _Src) => _Src;
+	internal static MDObject* UncheckedObjectIterator(MDObject* _Src) => _Src;
 
-	internal static int* dae(MDObject* a) => null;
+	internal static int* ObjectDistanceType(MDObject* a) => null;
 
-	internal static void daf(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _Ideal, int _4)
+	internal static void IntroSortObjects(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _Ideal, int _4)
 	{
 		MDObject a;
 		int b = (int)(((long)_Last - (long)_First) / 144L);
@@ -590,33 +590,33 @@ internal static unsafe partial class Module1
 			for (int f = b / 2; 0 < f; )
 			{
 				f--;
-				blq(&a, (MDObject*)((long)_First + f * 144));
-				dbh(_First, f, b, &a, _Pred);
-				brl(&a);
+				ConstructObject(&a, (MDObject*)((long)_First + f * 144));
+				AdjustObjectHeap(_First, f, b, &a, _Pred);
+				DestroyObject(&a);
 			}
-			dag(_First, _Last, _Pred);
+			SortObjectHeapImpl(_First, _Last, _Pred);
 		}
 		else if (1 < b)
 		{
-			dah(_First, _Last, _Pred, 0);
+			InsertionSortObjectsImpl(_First, _Last, _Pred, 0);
 		}
 	}
 
-	internal static void dag(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
+	internal static void SortObjectHeapImpl(MDObject* _First, MDObject* _Last, ObjectLess _Pred)
 	{
 		MDObject a;
 		MDObject* b;
 		while (1L < ((long)_Last - (long)_First) / 144L)
 		{
 			b = (MDObject*)((long)_Last - 144L);
-			blq(&a, b);
-			dbu(_First, b, b, &a, _Pred, (int*)(long)0);
-			brl(&a);
+			ConstructObject(&a, b);
+			PopObjectHeapInto(_First, b, b, &a, _Pred, (int*)(long)0);
+			DestroyObject(&a);
 			_Last = b;
 		}
 	}
 
-	internal static void dah(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _3)
+	internal static void InsertionSortObjectsImpl(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _3)
 	{
 		MDObject a;
 		MDObject* b;
@@ -626,30 +626,30 @@ internal static unsafe partial class Module1
 		{
 			for (b = (MDObject*)((long)_First + 144L); b != _Last; b = (MDObject*)((long)b + 144L))
 			{
-				blq(&a, b);
-				if (DateTimeLess((MDDateTime*)dzn(&a, 0), (MDDateTime*)dzn(_First, 0)))
+				ConstructObject(&a, b);
+				if (DateTimeLess((MDDateTime*)GetFrameAt(&a, 0), (MDDateTime*)GetFrameAt(_First, 0)))
 				{
-					dbj(_First, b, (MDObject*)((long)b + 144L));
-					cxw(_First, &a);
+					MoveBackwardObjects(_First, b, (MDObject*)((long)b + 144L));
+					AssignObject(_First, &a);
 				}
 				else
 				{
 					f = b;
-					for (h = (MDObject*)((long)b - 144L); DateTimeLess((MDDateTime*)dzn(&a, 0), (MDDateTime*)dzn(h, 0)); h = (MDObject*)((long)h - 144L))
+					for (h = (MDObject*)((long)b - 144L); DateTimeLess((MDDateTime*)GetFrameAt(&a, 0), (MDDateTime*)GetFrameAt(h, 0)); h = (MDObject*)((long)h - 144L))
 					{
-						cxw(f, h);
+						AssignObject(f, h);
 						f = h;
 					}
-					cxw(f, &a);
+					AssignObject(f, &a);
 				}
-				brl(&a);
+				DestroyObject(&a);
 			}
 		}
 	}
 
-	internal static VideoSummary.tagMDFileInfo* dai(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
+	internal static VideoSummary.tagMDFileInfo* MoveFileInfo(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static void daj(ChunkAllocator* _Alval, ObjectVector* _Pdest, ObjectVector* _Src)
+	internal static void MoveConstructChunkValue(ChunkAllocator* _Alval, ObjectVector* _Pdest, ObjectVector* _Src)
 	{
 		ObjectVector* a = _Pdest;
 		bool b = false;
@@ -657,7 +657,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				dzl(_Pdest, _Src);
+				MoveConstructObjectVector(_Pdest, _Src);
 			}
 			b = true;
 		}
@@ -670,7 +670,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dak(DateTimeAllocator* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
+	internal static void MoveConstructDateTimeValue(DateTimeAllocator* _Alval, MDDateTime* _Pdest, MDDateTime* _Src)
 	{
 		MDDateTime* a = _Pdest;
 		bool b = false;
@@ -691,7 +691,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static MDObjectFrame* czj(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static MDObjectFrame* MoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, _Nonscalar_ptr_iterator_tag _3)
 	{
 		if (_First != _Last)
 		{
@@ -706,36 +706,36 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObjectFrame* dal(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al)
+	internal static MDObjectFrame* UninitializedCopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return dbl(_First, _Last, _Dest, _Al, tag2);
+		return UninitializedCopyFrames(_First, _Last, _Dest, _Al, tag2);
 	}
 
-	internal static MDObject* dam(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al)
+	internal static MDObject* UninitializedCopyObjects(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return dbn(_First, _Last, _Dest, _Al, tag2);
+		return UninitializedCopyObjects(_First, _Last, _Dest, _Al, tag2);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool dan(ObjectAllocator* a, ObjectAllocator* b) => true;
+	internal static bool ObjectAllocatorEqual(ObjectAllocator* a, ObjectAllocator* b) => true;
 
-	internal static void dao(ObjectVector* _Ptr)
+	internal static void DestroyChunkAt(ObjectVector* _Ptr)
 	{
-		cpk(_Ptr);
+		TidyObjectVector(_Ptr);
 	}
 
-	internal static void daq(MDDateTime* _Ptr)
+	internal static void DestroyDateTimeAt(MDDateTime* _Ptr)
 	{
 		DestroyDateTime(_Ptr);
 	}
 
-	internal static void* dar(ObjectVector* a, uint b)
+	internal static void* DestroyObjectVector(ObjectVector* a, uint b)
 	{
-		cpk(a);
+		TidyObjectVector(a);
 		if ((b & 1) != 0)
 		{
 			delete(a);
@@ -743,7 +743,7 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void* dat(MDDateTime* a, uint b)
+	internal static void* DestroyDateTime(MDDateTime* a, uint b)
 	{
 		DestroyDateTime(a);
 		if ((b & 1) != 0)
@@ -753,7 +753,7 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void dzj(ChunkAllocator* a, ObjectVector* _Ptr, ObjectVector* _Val)
+	internal static void MoveConstructChunk(ChunkAllocator* a, ObjectVector* _Ptr, ObjectVector* _Val)
 	{
 		ObjectVector* b = _Ptr;
 		bool f = false;
@@ -761,7 +761,7 @@ internal static unsafe partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				dzl(_Ptr, _Val);
+				MoveConstructObjectVector(_Ptr, _Val);
 			}
 			f = true;
 		}
@@ -774,7 +774,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dzk(DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal static void MoveConstructDateTime(DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* b = _Ptr;
 		bool f = false;
@@ -795,15 +795,15 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static ObjectVector* dzl(ObjectVector* a, ObjectVector* _Right)
+	internal static ObjectVector* MoveConstructObjectVector(ObjectVector* a, ObjectVector* _Right)
 	{
 		*(int*)a = 0;
 		*(int*)((long)a + 4L) = 0;
 		*(int*)((long)a + 8L) = 0;
 		if (a != _Right)
 		{
-			cpk(a);
-			dxg((_Container_base0*)a, (_Container_base0*)_Right);
+			TidyObjectVector(a);
+			_Swap_all((_Container_base0*)a, (_Container_base0*)_Right);
 			*(int*)a = *(int*)_Right;
 			*(int*)((long)a + 4L) = *(int*)((long)_Right + 4L);
 			*(int*)((long)a + 8L) = *(int*)((long)_Right + 8L);
@@ -814,43 +814,43 @@ internal static unsafe partial class Module1
 		return a;
 	}
 
-	internal static void dau(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void MedianOfThreeFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* a = (VideoSummary.tagMDFileInfo*)((long)_Mid + 8L);
 		if (DateTimeLess((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
 		{
-			dav(_Mid, _First);
+			SwapFileInfos(_Mid, _First);
 		}
 		if (DateTimeLess((MDDateTime*)((long)_Last + 8L), (MDDateTime*)a))
 		{
-			dav(_Last, _Mid);
+			SwapFileInfos(_Last, _Mid);
 		}
 		if (DateTimeLess((MDDateTime*)a, (MDDateTime*)((long)_First + 8L)))
 		{
-			dav(_Mid, _First);
+			SwapFileInfos(_Mid, _First);
 		}
 	}
 
-	internal static void dav(VideoSummary.tagMDFileInfo* _Left, VideoSummary.tagMDFileInfo* _Right)
+	internal static void SwapFileInfos(VideoSummary.tagMDFileInfo* _Left, VideoSummary.tagMDFileInfo* _Right)
 	{
 		VideoSummary.tagMDFileInfo a;
-		cxx(&a, _Left);
-		cxx(_Left, _Right);
-		cxx(_Right, &a);
+		AssignFileInfo(&a, _Left);
+		AssignFileInfo(_Left, _Right);
+		AssignFileInfo(_Right, &a);
 	}
 
-	internal static VideoSummary.tagMDFileInfo** daw(VideoSummary.tagMDFileInfo** _Arg) => _Arg;
+	internal static VideoSummary.tagMDFileInfo** ForwardFileInfoPointer(VideoSummary.tagMDFileInfo** _Arg) => _Arg;
 
-	internal static FileInfoPointerPairBase* dax(FileInfoPointerPairBase* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPairBase* ConstructFileInfoPointerPairBase(FileInfoPointerPairBase* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
 		return a;
 	}
 
-	internal static VideoSummary.tagMDFileInfo* day(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
+	internal static VideoSummary.tagMDFileInfo* ForwardHeapFileInfo(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static void daz(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Bottom, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
+	internal static void AdjustFileInfoHeap(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Bottom, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
 	{
 		int a;
 		VideoSummary.tagMDFileInfo* b;
@@ -890,59 +890,59 @@ internal static unsafe partial class Module1
 			*(int*)((long)b + 24L) = *(int*)((long)f + 24L);
 			_Hole = _Bottom - 1;
 		}
-		dbo(_First, _Hole, l, _Val, _Pred);
+		PushFileInfoHeap(_First, _Hole, l, _Val, _Pred);
 	}
 
-	internal static void dba(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static void PopFileInfoHeap(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
-		dbp(_First, _Last, _Pred, (int*)(long)0);
+		PopFileInfoHeapImpl(_First, _Last, _Pred, (int*)(long)0);
 	}
 
-	internal static VideoSummary.tagMDFileInfo* dbb(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest)
+	internal static VideoSummary.tagMDFileInfo* MoveBackwardFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return dbb(_First, _Last, _Dest, tag2);
+		return MoveBackwardFileInfos(_First, _Last, _Dest, tag2);
 	}
 
-	internal static void dbc(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
+	internal static void MedianOfThreeObjects(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
 	{
 		MDObject a;
-		if (DateTimeLess((MDDateTime*)dzn(_Mid, 0), (MDDateTime*)dzn(_First, 0)))
+		if (DateTimeLess((MDDateTime*)GetFrameAt(_Mid, 0), (MDDateTime*)GetFrameAt(_First, 0)))
 		{
-			blq(&a, _Mid);
-			cxw(_Mid, _First);
-			cxw(_First, &a);
-			brl(&a);
+			ConstructObject(&a, _Mid);
+			AssignObject(_Mid, _First);
+			AssignObject(_First, &a);
+			DestroyObject(&a);
 		}
-		if (DateTimeLess((MDDateTime*)dzn(_Last, 0), (MDDateTime*)dzn(_Mid, 0)))
+		if (DateTimeLess((MDDateTime*)GetFrameAt(_Last, 0), (MDDateTime*)GetFrameAt(_Mid, 0)))
 		{
-			blq(&a, _Last);
-			cxw(_Last, _Mid);
-			cxw(_Mid, &a);
-			brl(&a);
+			ConstructObject(&a, _Last);
+			AssignObject(_Last, _Mid);
+			AssignObject(_Mid, &a);
+			DestroyObject(&a);
 		}
-		if (DateTimeLess((MDDateTime*)dzn(_Mid, 0), (MDDateTime*)dzn(_First, 0)))
+		if (DateTimeLess((MDDateTime*)GetFrameAt(_Mid, 0), (MDDateTime*)GetFrameAt(_First, 0)))
 		{
-			blq(&a, _Mid);
-			cxw(_Mid, _First);
-			cxw(_First, &a);
-			brl(&a);
+			ConstructObject(&a, _Mid);
+			AssignObject(_Mid, _First);
+			AssignObject(_First, &a);
+			DestroyObject(&a);
 		}
 	}
 
-	internal static MDObject** dbe(MDObject** _Arg) => _Arg;
+	internal static MDObject** ForwardObjectPointer(MDObject** _Arg) => _Arg;
 
-	internal static ObjectPointerPairBase* dbf(ObjectPointerPairBase* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPairBase* ConstructObjectPointerPairBase(ObjectPointerPairBase* a, MDObject** _Val1, MDObject** _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*(int*)((long)a + 4L) = *(int*)_Val2;
 		return a;
 	}
 
-	internal static MDObject* dbg(MDObject* _Arg) => _Arg;
+	internal static MDObject* ForwardHeapObject(MDObject* _Arg) => _Arg;
 
-	internal static void dbh(MDObject* _First, int _Hole, int _Bottom, MDObject* _Val, ObjectLess _Pred)
+	internal static void AdjustObjectHeap(MDObject* _First, int _Hole, int _Bottom, MDObject* _Val, ObjectLess _Pred)
 	{
 		int a;
 		MDObject* b;
@@ -953,11 +953,11 @@ internal static unsafe partial class Module1
 			do
 			{
 				b = (MDObject*)((long)_First + a * 144);
-				if (DateTimeLess((MDDateTime*)dzn(b, 0), (MDDateTime*)dzn((MDObject*)((long)b - 144L), 0)))
+				if (DateTimeLess((MDDateTime*)GetFrameAt(b, 0), (MDDateTime*)GetFrameAt((MDObject*)((long)b - 144L), 0)))
 				{
 					a--;
 				}
-				cxw((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)(a * 144 + (long)_First));
+				AssignObject((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)(a * 144 + (long)_First));
 				_Hole = a;
 				a = a * 2 + 2;
 			}
@@ -965,28 +965,28 @@ internal static unsafe partial class Module1
 		}
 		if (a == _Bottom)
 		{
-			cxw((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)((long)_First + _Bottom * 144 - 144));
+			AssignObject((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)((long)_First + _Bottom * 144 - 144));
 			_Hole = _Bottom - 1;
 		}
-		dbq(_First, _Hole, f, _Val, _Pred);
+		PushObjectHeap(_First, _Hole, f, _Val, _Pred);
 	}
 
-	internal static MDObject* dbj(MDObject* _First, MDObject* _Last, MDObject* _Dest)
+	internal static MDObject* MoveBackwardObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return dbj(_First, _Last, _Dest, tag2);
+		return MoveBackwardObjects(_First, _Last, _Dest, tag2);
 	}
 
-	internal static MDDateTime* dbk(MDDateTime* _Arg) => _Arg;
+	internal static MDDateTime* ForwardDateTimeRvalue(MDDateTime* _Arg) => _Arg;
 
-	internal static _Nonscalar_ptr_iterator_tag dbm(ObjectConstIterator* a, MDObject** b)
+	internal static _Nonscalar_ptr_iterator_tag ObjectIteratorCategory(ObjectConstIterator* a, MDObject** b)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		return tag;
 	}
 
-	internal static void dbo(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Top, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
+	internal static void PushFileInfoHeap(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Top, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* a;
 		VideoSummary.tagMDFileInfo* b;
@@ -1022,15 +1022,15 @@ internal static unsafe partial class Module1
 		*(int*)((long)b + 24L) = *(int*)((long)_Val + 24L);
 	}
 
-	internal static void dbp(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int* _3)
+	internal static void PopFileInfoHeapImpl(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int* _3)
 	{
 		VideoSummary.tagMDFileInfo a;
 		VideoSummary.tagMDFileInfo* b = (VideoSummary.tagMDFileInfo*)((long)_Last - 32L);
-		cxx(&a, b);
-		dbt(_First, b, b, &a, _Pred, (int*)(long)0);
+		AssignFileInfo(&a, b);
+		PopFileInfoHeapInto(_First, b, b, &a, _Pred, (int*)(long)0);
 	}
 
-	internal static VideoSummary.tagMDFileInfo* dbb(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static VideoSummary.tagMDFileInfo* MoveBackwardFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, _Nonscalar_ptr_iterator_tag _3)
 	{
 		if (_First != _Last)
 		{
@@ -1049,14 +1049,14 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static void dbq(MDObject* _First, int _Hole, int _Top, MDObject* _Val, ObjectLess _Pred)
+	internal static void PushObjectHeap(MDObject* _First, int _Hole, int _Top, MDObject* _Val, ObjectLess _Pred)
 	{
 		int a = (_Hole - 1) / 2;
 		if (_Top < _Hole)
 		{
-			for (; DateTimeLess((MDDateTime*)dzn((MDObject*)((long)_First + a * 144), 0), (MDDateTime*)dzn(_Val, 0)); a = (a - 1) / 2)
+			for (; DateTimeLess((MDDateTime*)GetFrameAt((MDObject*)((long)_First + a * 144), 0), (MDDateTime*)GetFrameAt(_Val, 0)); a = (a - 1) / 2)
 			{
-				cxw((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)((long)_First + a * 144));
+				AssignObject((MDObject*)(_Hole * 144 + (long)_First), (MDObject*)((long)_First + a * 144));
 				_Hole = a;
 				if (_Top >= _Hole)
 				{
@@ -1064,10 +1064,10 @@ internal static unsafe partial class Module1
 				}
 			}
 		}
-		cxw((MDObject*)(_Hole * 144 + (long)_First), _Val);
+		AssignObject((MDObject*)(_Hole * 144 + (long)_First), _Val);
 	}
 
-	internal static MDObject* dbj(MDObject* _First, MDObject* _Last, MDObject* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static MDObject* MoveBackwardObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest, _Nonscalar_ptr_iterator_tag _3)
 	{
 		if (_First != _Last)
 		{
@@ -1080,7 +1080,7 @@ internal static unsafe partial class Module1
 				_Dest = (MDObject*)((long)_Dest - 144L);
 				b = (MDObject*)((long)b - 144L);
 				*(int*)_Dest = *(int*)((long)a - 32L);
-				chh((IntVector*)((long)b - 28L), (IntVector*)((long)a - 28L));
+				AssignIntVector((IntVector*)((long)b - 28L), (IntVector*)((long)a - 28L));
 				*(int*)((long)b - 8L) = *(int*)((long)a - 8L);
 				*(int*)((long)b - 4L) = *(int*)((long)a - 4L);
 				ConstructInterval((MDInterval*)b, (MDInterval*)a);
@@ -1096,8 +1096,8 @@ internal static unsafe partial class Module1
 				*(int*)((long)b + 60L) = *(int*)((long)a + 60L);
 				*(int*)((long)b + 64L) = *(int*)((long)a + 64L);
 				*(byte*)((long)b + 68L) = *(byte*)((long)a + 68L);
-				cyc((FrameVector*)((long)b + 72L), (FrameVector*)((long)a + 72L));
-				cyc((FrameVector*)((long)b + 88L), (FrameVector*)((long)a + 88L));
+				AssignFrameVector((FrameVector*)((long)b + 72L), (FrameVector*)((long)a + 72L));
+				AssignFrameVector((FrameVector*)((long)b + 88L), (FrameVector*)((long)a + 88L));
 				*(int*)((long)b + 104L) = *(int*)((long)a + 104L);
 				*(int*)((long)b + 108L) = *(int*)((long)a + 108L);
 			}
@@ -1106,27 +1106,27 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObjectFrame* dbl(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObjectFrame* UninitializedCopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
 	{
 		for (; _First != _Last; _First = (MDObjectFrame*)((long)_First + 48L))
 		{
-			dbs(_Al, _Dest, _First);
+			ConstructFrameValueFromRef(_Al, _Dest, _First);
 			_Dest = (MDObjectFrame*)((long)_Dest + 48L);
 		}
 		return _Dest;
 	}
 
-	internal static MDObject* dbn(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObject* UninitializedCopyObjects(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
 	{
-		for (; !cts(&_First, &_Last); cyl(&_First))
+		for (; !ObjectIteratorEqual(&_First, &_Last); IncrementObjectConstIterator(&_First))
 		{
-			cww(_Al, _Dest, (MDObject*)(*(int*)&_First));
+			ConstructObjectFromRef(_Al, _Dest, (MDObject*)(*(int*)&_First));
 			_Dest = (MDObject*)((long)_Dest + 144L);
 		}
 		return _Dest;
 	}
 
-	internal static void dbs(FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
+	internal static void ConstructFrameValueFromRef(FrameAllocator* _Alval, MDObjectFrame* _Pdest, MDObjectFrame* _Src)
 	{
 		MDObjectFrame* a = _Pdest;
 		bool b = false;
@@ -1147,20 +1147,20 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void dbt(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred, int* _5)
+	internal static void PopFileInfoHeapInto(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred, int* _5)
 	{
 		*(byte*)_Dest = *(byte*)_First;
 		AssignDateTime((MDDateTime*)((long)_Dest + 8L), (MDDateTime*)((long)_First + 8L));
 		AssignDateTime((MDDateTime*)((long)_Dest + 16L), (MDDateTime*)((long)_First + 16L));
 		*(int*)((long)_Dest + 24L) = *(int*)((long)_First + 24L);
-		daz(_First, 0, (int)((long)_Last - (long)_First >> 5), _Val, _Pred);
+		AdjustFileInfoHeap(_First, 0, (int)((long)_Last - (long)_First >> 5), _Val, _Pred);
 	}
 
-	internal static void dbu(MDObject* _First, MDObject* _Last, MDObject* _Dest, MDObject* _Val, ObjectLess _Pred, int* _5)
+	internal static void PopObjectHeapInto(MDObject* _First, MDObject* _Last, MDObject* _Dest, MDObject* _Val, ObjectLess _Pred, int* _5)
 	{
-		cxw(_Dest, _First);
-		dbh(_First, 0, (int)(((long)_Last - (long)_First) / 144L), _Val, _Pred);
+		AssignObject(_Dest, _First);
+		AdjustObjectHeap(_First, 0, (int)(((long)_Last - (long)_First) / 144L), _Val, _Pred);
 	}
 
-	internal static MDObjectFrame* dbv(MDObjectFrame* _Arg) => _Arg;
+	internal static MDObjectFrame* ForwardFrameRvalue(MDObjectFrame* _Arg) => _Arg;
 }

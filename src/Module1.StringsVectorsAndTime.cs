@@ -30,7 +30,7 @@ internal static partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        bfo(self, _Right);
+        AssignIteratorBase12(self, _Right);
         return self;
     }
 
@@ -38,7 +38,7 @@ internal static partial class Module1
     {
     }
 
-    internal static unsafe std._Iterator_base12* bfo(std._Iterator_base12* self, std._Iterator_base12* _Right)
+    internal static unsafe std._Iterator_base12* AssignIteratorBase12(std._Iterator_base12* self, std._Iterator_base12* _Right)
     {
         if (*(int*)self != *(int*)_Right)
         {
@@ -60,7 +60,7 @@ internal static partial class Module1
 
     internal static unsafe void DestroyRuntimeError(std.runtime_error* self)
     {
-        dtv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     [SpecialName]
@@ -68,23 +68,23 @@ internal static partial class Module1
     {
         var impl = *(int*)_Right;
         *(int*)self = impl;
-        dto(impl);
+        LocaleImplAddRef(impl);
         return self;
     }
 
-    internal static unsafe void dto(int impl)
+    internal static unsafe void LocaleImplAddRef(int impl)
     {
         System.Threading.Interlocked.Increment(ref *(int*)((nint)impl + 4));
     }
 
     internal static unsafe void DestroySystemError(std.system_error* self)
     {
-        dtv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyIosFailure(std.ios_base.failure* self)
     {
-        dtv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     [SpecialName]
@@ -93,11 +93,11 @@ internal static partial class Module1
         *(int*)((nint)self + 20) = 7;
         *(int*)((nint)self + 16) = 0;
         *(short*)self = (short)0;
-        bgf(self, _Right, 0u, uint.MaxValue);
+        WideStringAssign(self, _Right, 0u, uint.MaxValue);
         return self;
     }
 
-    internal static unsafe std.WideString* bgf(std.WideString* self, std.WideString* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.WideString* WideStringAssign(std.WideString* self, std.WideString* _Right, uint _Roff, uint _Count)
     {
         var _Num = WideStringSize(_Right) - _Roff;
         if (_Count < _Num)
@@ -203,10 +203,10 @@ internal static partial class Module1
 
     internal static unsafe char* AllocateWideChars(std.WideCharAllocator* self, uint _Count)
     {
-        return bgw(_Count, 0);
+        return AllocateWideCharBlock(_Count, 0);
     }
 
-    internal static unsafe char* bgw(uint _Count, int _Unused)
+    internal static unsafe char* AllocateWideCharBlock(uint _Count, int _Unused)
     {
         void* _Ptr = null;
         if (_Count != 0u && (2147483647u < _Count || (_Ptr = @new(_Count << 1)) == null))
@@ -227,7 +227,7 @@ internal static partial class Module1
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
         *(sbyte*)self = 0;
-        bhd(self, _Ptr, _Count);
+        NarrowStringAssign(self, _Ptr, _Count);
         return self;
     }
 
@@ -351,12 +351,12 @@ internal static partial class Module1
         return _Newsize != 0u;
     }
 
-    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, std.NarrowString* _Right)
+    internal static unsafe std.NarrowString* NarrowStringAssign(std.NarrowString* self, std.NarrowString* _Right)
     {
-        return bhd(self, _Right, 0u, uint.MaxValue);
+        return NarrowStringAssign(self, _Right, 0u, uint.MaxValue);
     }
 
-    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, std.NarrowString* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.NarrowString* NarrowStringAssign(std.NarrowString* self, std.NarrowString* _Right, uint _Roff, uint _Count)
     {
         var _Num = (uint)(*(int*)((nint)_Right + 16)) - _Roff;
         if (_Count < _Num)
@@ -383,12 +383,12 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.NarrowString* bhd(std.NarrowString* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.NarrowString* NarrowStringAssign(std.NarrowString* self, sbyte* _Ptr, uint _Count)
     {
         if (NarrowStringInside(self, _Ptr))
         {
             var _Myptr = ((uint)(*(int*)((nint)self + 20)) >= 16u) ? (sbyte*)*(int*)self : (sbyte*)self;
-            return bhd(self, self, (uint)(_Ptr - _Myptr), _Count);
+            return NarrowStringAssign(self, self, (uint)(_Ptr - _Myptr), _Count);
         }
 
         if (GrowNarrowString(self, _Count))
@@ -402,7 +402,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.NarrowString* bys(std.NarrowString* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.NarrowString* NarrowStringAppend(std.NarrowString* self, sbyte* _Ptr, uint _Count)
     {
         var _Size = (uint)(*(int*)((nint)self + 16));
         var _Inside = NarrowStringInside(self, _Ptr);
@@ -585,7 +585,7 @@ internal static partial class Module1
     [SpecialName]
     internal static unsafe CArchive* AssignArchive(CArchive* self, CArchive* arSrc)
     {
-        dty((ATL.CString*)((nint)self + 20));
+        ReleaseCString((ATL.CString*)((nint)self + 20));
         return self;
     }
 
@@ -623,10 +623,10 @@ internal static partial class Module1
 
     internal static unsafe void RegisterAtlTermination()
     {
-        _atexit_m((delegate*<void>)&bka);
+        _atexit_m((delegate*<void>)&DestroyReleaseManagedClassFactories);
     }
 
-    internal static void bka()
+    internal static void DestroyReleaseManagedClassFactories()
     {
     }
 
@@ -680,7 +680,7 @@ internal static partial class Module1
         *(int*)((nint)self + 20) = 15;
         *(int*)((nint)self + 16) = 0;
         *(sbyte*)self = 0;
-        bhd(self, _Right, 0u, uint.MaxValue);
+        NarrowStringAssign(self, _Right, 0u, uint.MaxValue);
         return self;
     }
 
@@ -688,7 +688,7 @@ internal static partial class Module1
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             delete((void*)*(int*)self);
         }
 
@@ -701,9 +701,9 @@ internal static partial class Module1
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             var tag = new std._Nonscalar_ptr_iterator_tag();
-            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
+            DestroyFrames((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
             delete((void*)*(int*)self);
         }
 
@@ -721,7 +721,7 @@ internal static partial class Module1
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             delete((void*)*(int*)self);
         }
 
@@ -752,9 +752,9 @@ internal static partial class Module1
     {
         if (*(int*)self != 0)
         {
-            dtx((std._Container_base0*)self);
+            OrphanAllIterators((std._Container_base0*)self);
             var tag = new std._Nonscalar_ptr_iterator_tag();
-            blp((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
+            DestroyFrames((MDObjectFrame*)*(int*)self, (MDObjectFrame*)*(int*)((nint)self + 4), (std.FrameAllocator*)((nint)self + 12), tag);
             delete((void*)*(int*)self);
         }
 
@@ -779,7 +779,7 @@ internal static partial class Module1
     internal static unsafe void DestroyFrameRange(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last)
     {
         var tag = new std._Nonscalar_ptr_iterator_tag();
-        blp(_First, _Last, (std.FrameAllocator*)((nint)self + 12), tag);
+        DestroyFrames(_First, _Last, (std.FrameAllocator*)((nint)self + 12), tag);
     }
 
     internal static unsafe void DeallocateFrames(std.FrameAllocator* self, MDObjectFrame* _Ptr, uint count)
@@ -838,7 +838,7 @@ internal static partial class Module1
     internal static unsafe void DestroyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, std.FrameAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag;
-        blp(_First, _Last, _Al, tag);
+        DestroyFrames(_First, _Last, _Al, tag);
     }
 
     [SpecialName]
@@ -901,7 +901,7 @@ internal static partial class Module1
 
     internal static unsafe int* AllocateInts(std.IntAllocator* self, uint _Count)
     {
-        return bmp(_Count, 0);
+        return AllocateIntBlock(_Count, 0);
     }
 
     internal static unsafe uint FrameVectorMaxSize(std.FrameVector* self)
@@ -911,7 +911,7 @@ internal static partial class Module1
 
     internal static unsafe MDObjectFrame* AllocateFrames(std.FrameAllocator* self, uint _Count)
     {
-        return bmq(_Count, 0);
+        return AllocateFrameBlock(_Count, 0);
     }
 
     internal static unsafe uint IntAllocatorMaxSize(std.IntAllocator* self)
@@ -945,7 +945,7 @@ internal static partial class Module1
         std._Nonscalar_ptr_iterator_tag whatever;
         std.IntConstIterator _Last2 = _Last;
         std.IntConstIterator _First2 = _First;
-        return bmw(_First2, _Last2, _Ptr, (std.IntAllocator*)((nint)self + 12), whatever);
+        return UninitializedCopyInts(_First2, _Last2, _Ptr, (std.IntAllocator*)((nint)self + 12), whatever);
     }
 
     internal static unsafe MDObjectFrame* UncheckedCopyFrames(std.FrameVector* self, std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Ptr)
@@ -953,32 +953,32 @@ internal static partial class Module1
         std._Nonscalar_ptr_iterator_tag whatever;
         std.FrameConstIterator _Last2 = _Last;
         std.FrameConstIterator _First2 = _First;
-        return bmy(_First2, _Last2, _Ptr, (std.FrameAllocator*)((nint)self + 12), whatever);
+        return UninitializedCopyFrames(_First2, _Last2, _Ptr, (std.FrameAllocator*)((nint)self + 12), whatever);
     }
 
     internal static unsafe int* UninitializedCopyInts(std.IntConstIterator _First, std.IntConstIterator _Last, int* _Dest, std.IntAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag whatever;
-        return bmw(_First, _Last, _Dest, _Al, whatever);
+        return UninitializedCopyInts(_First, _Last, _Dest, _Al, whatever);
     }
 
     internal static unsafe MDObjectFrame* UninitializedCopyFrames(std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag whatever;
-        return bmy(_First, _Last, _Dest, _Al, whatever);
+        return UninitializedCopyFrames(_First, _Last, _Dest, _Al, whatever);
     }
 
-    internal static unsafe int* bmp(uint _Count, uint __unnamed001)
+    internal static unsafe int* AllocateIntBlock(uint _Count, uint __unnamed001)
     {
         return (int*)@new(_Count * 4u);
     }
 
-    internal static unsafe MDObjectFrame* bmq(uint _Count, uint __unnamed001)
+    internal static unsafe MDObjectFrame* AllocateFrameBlock(uint _Count, uint __unnamed001)
     {
         return (MDObjectFrame*)@new(_Count * 48u);
     }
 
-    internal static unsafe int* bmw(std.IntConstIterator _First, std.IntConstIterator _Last, int* _Dest, std.IntAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe int* UninitializedCopyInts(std.IntConstIterator _First, std.IntConstIterator _Last, int* _Dest, std.IntAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (IntIteratorNotEqual(&_First, &_Last))
         {
@@ -990,7 +990,7 @@ internal static partial class Module1
         return _Dest;
     }
 
-    internal static unsafe MDObjectFrame* bmy(std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe MDObjectFrame* UninitializedCopyFrames(std.FrameConstIterator _First, std.FrameConstIterator _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (FrameIteratorNotEqual(&_First, &_Last))
         {
@@ -1002,7 +1002,7 @@ internal static partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void blp(MDObjectFrame* _First, MDObjectFrame* _Last, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, std.FrameAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         while (_First != _Last)
         {
@@ -1012,7 +1012,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void dtx(std._Container_base0* self)
+    internal static unsafe void OrphanAllIterators(std._Container_base0* self)
     {
     }
 
@@ -1399,7 +1399,7 @@ internal static partial class Module1
     internal static unsafe long DateTimeLocalSeconds(MDDateTime* self, _TIME_ZONE_INFORMATION* tz)
     {
         var num = (long)((ulong)(*(long*)self) / 1000uL);
-        return num - (bpj(self, num, tz) ? 1 : 0) * *(int*)((nint)tz + 168) * 60 - *(int*)tz * 60;
+        return num - (IsDaylightTime(self, num, tz) ? 1 : 0) * *(int*)((nint)tz + 168) * 60 - *(int*)tz * 60;
     }
 
     internal static unsafe int DateTimeMilliseconds(MDDateTime* self)

@@ -16,11 +16,11 @@ internal static unsafe partial class Module1
 	}
 
 	// CString release: the CStringData header (string manager, length, allocated length, references) sits 16 bytes before the text.
-	internal static void dty(ATL.CString* str)
+	internal static void ReleaseCString(ATL.CString* str)
 	{
 		int data = *(int*)str - 16;
 		if (Interlocked.Decrement(ref *(int*)(data + 12)) <= 0)
-			dtp((void*)data);
+			free((void*)data);
 	}
 
 	internal static int _atexit_m(delegate*<void> func)

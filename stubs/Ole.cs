@@ -3,7 +3,7 @@ internal static unsafe partial class Module1
 {
 	internal static char* SysAllocStringByteLen(int psz, uint len)
 	{
-		byte* p = (byte*)dtw(len + 6u);
+		byte* p = (byte*)malloc(len + 6u);
 		if (p == null)
 			return null;
 		*(uint*)p = len;
@@ -25,7 +25,7 @@ internal static unsafe partial class Module1
 		if (dest == src)
 			return 0;
 		if (*(ushort*)dest == 8 && *(int*)((nint)dest + 8) != 0)
-			dtp((void*)(*(int*)((nint)dest + 8) - 4));
+			free((void*)(*(int*)((nint)dest + 8) - 4));
 		*(long*)dest = *(long*)src;
 		*(long*)((nint)dest + 8) = *(long*)((nint)src + 8);
 		if (*(ushort*)src == 8 && *(int*)((nint)src + 8) != 0)

@@ -3,7 +3,7 @@
 #include <stdint.h>
 
 /* _Container_base0::_Swap_all: a release-build container has no iterator list to swap. */
-void dxg(void *self, void *right)
+void _Swap_all(void *self, void *right)
 {
 	(void)self;
 	(void)right;
@@ -29,14 +29,14 @@ struct codecvt_facet {
 static struct codecvt_facet char_codecvt = { 0, 1, 1 };
 
 /* use_facet<codecvt<char, char, _Mbstatet>>(locale): every locale here holds the one char codecvt facet. */
-struct codecvt_facet *cef(void *locale)
+struct codecvt_facet *use_facet(void *locale)
 {
 	(void)locale;
 	return &char_codecvt;
 }
 
 /* codecvt_base::always_noconv */
-unsigned char duf(const struct codecvt_facet *self)
+unsigned char always_noconv(const struct codecvt_facet *self)
 {
 	return self->noconv != 0;
 }

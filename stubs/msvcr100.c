@@ -220,7 +220,7 @@ int msvc_fclose(uint32_t file) { return file == 0 ? EOF : _IO_fclose((FILE *)(ui
 
 /* std::exception's destructor (in msvcr100): frees the message it owns.
  * 32-bit layout: vtable +0, message +4, "owns the message" flag +8. */
-void dtv(uint8_t *self)
+void DestroyException(uint8_t *self)
 {
 	if (*(uint8_t *)(self + 8) != 0)
 		heap_free((void *)(uintptr_t)*(uint32_t *)(self + 4));

@@ -21,7 +21,7 @@ public unsafe class DataManagerTests
 			box[3] = centres[2 * k + 1] + h / 2;
 			MDObjectFrame* frame = (MDObjectFrame*)TestHeap.Zeroed(48);
 			Module1.InitObjectFrame(frame, time, (MDBoundingBox*)box, default, default, default);
-			Assert.True(Module1.dfb(o, frame));
+			Assert.True(Module1.AddFrame(o, frame));
 		}
 		Module1.ObjectVectorPushBack(Objects(m), o);
 		Module1.ClearFrameVector((std.FrameVector*)((byte*)o + 104));
@@ -51,7 +51,7 @@ public unsafe class DataManagerTests
 		Assert.Equal(8, *(int*)((byte*)m + 56));
 		for (int i = 0; i < 8; i++)
 		{
-			MDObject* listed = Module1.brw(m, 0, i);
+			MDObject* listed = Module1.GetLayerObject(m, 0, i);
 			Assert.True(listed == Module1.ObjectVectorAt(Objects(m), (uint)i));
 			Assert.Equal(1, *(int*)listed);
 			Assert.Equal(100 + i, *(int*)((byte*)listed + 52));
@@ -63,7 +63,7 @@ public unsafe class DataManagerTests
 		{
 			Assert.Equal(2, *(int*)((byte*)m + 56 + layer * 4));
 			for (int j = 0; j < 2; j++)
-				Assert.Equal(100 + layer * 2 + j, *(int*)((byte*)Module1.brw(m, layer, j) + 52));
+				Assert.Equal(100 + layer * 2 + j, *(int*)((byte*)Module1.GetLayerObject(m, layer, j) + 52));
 		}
 		Module1.DestroyInstance();
 	}

@@ -96,8 +96,8 @@ public unsafe class EngineTests
 		CMotionOverlap* overlap = (CMotionOverlap*)*((int*)engine + 2661);
 		*(int*)((byte*)overlap + 44) = 4;
 		*(int*)((byte*)overlap + 48) = 4;
-		Module1.dcq(overlap, manager);
-		Module1.dcu(overlap, 4);
+		Module1.InitMotionOverlap(overlap, manager);
+		Module1.ReserveMotionRectCapacity(overlap, 4);
 		byte* queue = TestHeap.Zeroed(48);
 		*(int*)((byte*)engine + 10728) = (int)queue;
 		*(int*)((byte*)engine + 10732) = (int)(queue + 48);
@@ -106,7 +106,7 @@ public unsafe class EngineTests
 
 		Assert.Equal(0, *((int*)engine + 2660));
 		Assert.Equal(0, *((int*)engine + 2661));
-		Assert.True(Module1.ays == null);
+		Assert.True(Module1.g_pDataManager == null);
 		Assert.Equal((int)queue, *(int*)((byte*)engine + 10732));
 		Assert.Equal(0, Module1.GetMotionState(engine));
 	}

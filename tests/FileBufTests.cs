@@ -2,11 +2,11 @@ using Xunit;
 
 public unsafe class FileBufTests
 {
-	// a filebuf set up by dvt whose get area holds `text`, read position at `next`
+	// a filebuf set up by StreamBufInit whose get area holds `text`, read position at `next`
 	static std.FileBuf* Buffer(sbyte* text, int length, int next)
 	{
 		var fb = (std.FileBuf*)TestHeap.Zeroed(88);
-		Module1.dvt((std.StreamBuf*)fb);
+		Module1.StreamBufInit((std.StreamBuf*)fb);
 		*(int*)((byte*)fb + 8) = (int)text;
 		*(int*)((byte*)fb + 24) = (int)(text + next);
 		*(int*)((byte*)fb + 40) = length - next;
@@ -47,7 +47,7 @@ public unsafe class FileBufTests
 	{
 		byte* stream = TestHeap.Zeroed(80 + 88);
 		var fb = (std.FileBuf*)(stream + 80);
-		Module1.dvt((std.StreamBuf*)fb);
+		Module1.StreamBufInit((std.StreamBuf*)fb);
 		*((byte*)fb + 80) = 1;
 		*(int*)((byte*)fb + 56) = (int)TestHeap.Zeroed(4);
 		Module1.FileStreamDestroy((std.FileStream*)stream);

@@ -26,8 +26,8 @@ public unsafe class MetadataDatabaseTests
 		Int(r + 184, values[0]);
 		Int(r + 188, values[1]);
 
-		Module1.dim(null, (VideoSummary.xns_metadata_time_header_tag*)h);
-		Module1.din(null, (VideoSummary.NvrFixedFrameMeta_tag*)r);
+		Module1.TimeHeaderToHostOrder(null, (VideoSummary.xns_metadata_time_header_tag*)h);
+		Module1.NvrFrameMetaToHostOrder(null, (VideoSummary.NvrFixedFrameMeta_tag*)r);
 
 		Assert.Equal(header, new[] { ((int*)h)[0], ((int*)h)[1], ((int*)h)[2], ((int*)h)[3], ((int*)h)[4] });
 		Assert.Equal(shorts[0], *(ushort*)r);
@@ -59,13 +59,13 @@ public unsafe class MetadataDatabaseTests
 		*(int*)((nint)events + 4) = (int)(objects + 3 * 144);
 		bool[] Flags() => new[] { *(bool*)(objects + 100), *(bool*)(objects + 244), *(bool*)(objects + 388) };
 
-		Module1.diu(null, 2, events);
+		Module1.FilterEventsByClass(null, 2, events);
 		Assert.Equal(new[] { false, true, true }, Flags());
-		Module1.dir(null, events);
+		Module1.FilterEventsByDefaultClasses(null, events);
 		Assert.Equal(new[] { false, false, false }, Flags());
-		Module1.div(null, 16, events);
+		Module1.FilterEventsBySize(null, 16, events);
 		Assert.Equal(new[] { false, true, true }, Flags());
-		Module1.diw(null, 2, events);
+		Module1.FilterEventsByFrameCount(null, 2, events);
 		Assert.Equal(new[] { false, true, false }, Flags());
 	}
 
@@ -102,16 +102,16 @@ public unsafe class MetadataDatabaseTests
 		MDDataBase* db = (MDDataBase*)TestHeap.Zeroed(65876);
 		std.IntMapTree* map = Map((nint)db + 65816);
 		int head = *(int*)((nint)map + 4);
-		Module1.dij(db);
+		Module1.BeginDatabaseLoad(db);
 		Assert.NotEqual(0, *(int*)((nint)db + 65836));
 		*(int*)((nint)db + 65840) = 1;
 
-		Assert.Equal(5002, (int)Module1.dil(db));
+		Assert.Equal(5002, (int)Module1.EndDatabaseLoad(db));
 
 		Assert.Equal(0, *(int*)((nint)map + 8));
 		Assert.Equal(new[] { head, head, head }, new[] { *(int*)head, *(int*)(head + 4), *(int*)(head + 8) });
 		Assert.Equal(0, *(int*)((nint)db + 65836));
-		Assert.Equal(0, (int)Module1.dil(db));
+		Assert.Equal(0, (int)Module1.EndDatabaseLoad(db));
 	}
 
 	[Fact]
@@ -119,26 +119,26 @@ public unsafe class MetadataDatabaseTests
 	{
 		std.IntMapTree* map = Map((nint)TestHeap.Zeroed(12));
 		std.IntMapIterator* it = (std.IntMapIterator*)TestHeap.Zeroed(4);
-		std.IntMapIterator* end = Module1.djs(map, (std.IntMapIterator*)TestHeap.Zeroed(4));
+		std.IntMapIterator* end = Module1.IntMapEnd(map, (std.IntMapIterator*)TestHeap.Zeroed(4));
 		int key = 5;
-		Assert.Equal(5, *(int*)Module1.dkw(Module1.dkm(map, it, &key)));
+		Assert.Equal(5, *(int*)Module1.IntMapIteratorArrow(Module1.IntMapLowerBoundIterator(map, it, &key)));
 		key = 4;
-		Assert.Equal(5, *(int*)Module1.dkw(Module1.dkm(map, it, &key)));
+		Assert.Equal(5, *(int*)Module1.IntMapIteratorArrow(Module1.IntMapLowerBoundIterator(map, it, &key)));
 		key = 9;
-		Assert.Equal(*(int*)end, *(int*)Module1.dkm(map, it, &key));
+		Assert.Equal(*(int*)end, *(int*)Module1.IntMapLowerBoundIterator(map, it, &key));
 
 		var walked = new List<int>();
-		for (*(int*)it = *(int*)Module1.dko(map); *(int*)it != *(int*)end; Module1.djx(it))
-			walked.Add(*(int*)Module1.dkw(it));
+		for (*(int*)it = *(int*)Module1.IntMapLeftmost(map); *(int*)it != *(int*)end; Module1.IncrementIntMapIterator(it))
+			walked.Add(*(int*)Module1.IntMapIteratorArrow(it));
 		Assert.Equal(new[] { 3, 5, 8 }, walked);
-		Module1.dih((std.IntMap*)map);
+		Module1.DestroyIntMap((std.IntMap*)map);
 
 		// The set of times (std.TimeMapNodeBase nodes: time at +16, isnil at +33) walks the same way, then is destroyed.
 		std.TimeMap* list = (std.TimeMap*)Tree((nint)TestHeap.Zeroed(12), 40, 33, 16);
 		nint setHead = *(int*)((nint)list + 4);
 		walked.Clear();
 		std.TimeMapConstIterator* cursor = (std.TimeMapConstIterator*)TestHeap.Zeroed(4);
-		for (*(int*)cursor = *(int*)setHead; *(int*)cursor != (int)setHead; Module1.cty(cursor))
+		for (*(int*)cursor = *(int*)setHead; *(int*)cursor != (int)setHead; Module1.IncrementTimeMapConstIterator(cursor))
 			walked.Add((int)*(long*)(*(int*)cursor + 16));
 		Assert.Equal(new[] { 3, 5, 8 }, walked);
 		Module1.DestroyList(list);

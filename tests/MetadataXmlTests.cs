@@ -2,16 +2,16 @@ using Xunit;
 
 public unsafe class MetadataXmlTests
 {
-	// A parsed element, as rapidxml would leave it: set up by dkg/dlh, linked at the layout's offsets.
+	// A parsed element, as rapidxml would leave it: set up by ConstructXmlNode/ConstructXmlBase, linked at the layout's offsets.
 	static rapidxml.XmlNode* Node(rapidxml.XmlNode* parent, string name, params string[] attributes)
 	{
-		rapidxml.XmlNode* node = Module1.dkg((rapidxml.XmlNode*)TestHeap.Zeroed(48), (rapidxml.node_type)1);
+		rapidxml.XmlNode* node = Module1.ConstructXmlNode((rapidxml.XmlNode*)TestHeap.Zeroed(48), (rapidxml.node_type)1);
 		*(int*)node = (int)TestHeap.Ansi(name);
 		*(int*)((nint)node + 8) = name.Length;
 		foreach (string pair in attributes)
 		{
 			string[] kv = pair.Split('=');
-			rapidxml.XmlBase* attribute = Module1.dlh((rapidxml.XmlBase*)TestHeap.Zeroed(28));
+			rapidxml.XmlBase* attribute = Module1.ConstructXmlBase((rapidxml.XmlBase*)TestHeap.Zeroed(28));
 			*(int*)attribute = (int)TestHeap.Ansi(kv[0]);
 			*(int*)((nint)attribute + 4) = (int)TestHeap.Ansi(kv[1]);
 			*(int*)((nint)attribute + 8) = kv[0].Length;
@@ -43,7 +43,7 @@ public unsafe class MetadataXmlTests
 		return obj;
 	}
 
-	static rapidxml.XmlDocument* Document() => Module1.djl((rapidxml.XmlDocument*)TestHeap.Zeroed(48 + 65556));
+	static rapidxml.XmlDocument* Document() => Module1.ConstructXmlDocument((rapidxml.XmlDocument*)TestHeap.Zeroed(48 + 65556));
 
 	[Fact]
 	public void FrameObjectsAreReadOneAfterAnotherIntoNormalisedBoxes()
@@ -57,11 +57,11 @@ public unsafe class MetadataXmlTests
 		*(float*)((nint)frame + 16) = 1f;
 		*(float*)((nint)frame + 20) = 1f;
 
-		rapidxml.XmlNode* found = Module1.diy(null, (rapidxml.XmlNode*)doc, null);
+		rapidxml.XmlNode* found = Module1.NextObjectNode(null, (rapidxml.XmlNode*)doc, null);
 		Assert.True(found == first);
-		found = Module1.diy(null, (rapidxml.XmlNode*)doc, found);
+		found = Module1.NextObjectNode(null, (rapidxml.XmlNode*)doc, found);
 		Assert.True(found == second);
-		Assert.True(Module1.diy(null, (rapidxml.XmlNode*)doc, found) == null);
+		Assert.True(Module1.NextObjectNode(null, (rapidxml.XmlNode*)doc, found) == null);
 
 		foreach (nint obj in new[] { (nint)first, (nint)second })
 		{
@@ -90,7 +90,7 @@ public unsafe class MetadataXmlTests
 			MDObject* item = (MDObject*)TestHeap.Zeroed(144);
 			std.FrameVector* frames = (std.FrameVector*)((nint)item + 104);
 
-			bool read = Module1.dfr(item, obj, frames);
+			bool read = Module1.ReadObjectFromXml(item, obj, frames);
 
 			Assert.Equal(count == 2, read);
 			Assert.Equal(7, *(int*)((nint)item + 52));
@@ -124,14 +124,14 @@ public unsafe class MetadataXmlTests
 		OnvifObject(frameNode, "1");
 		nint pool = (nint)doc + 48;
 		byte* block = TestHeap.Zeroed(256);
-		*(int*)Module1.dlj((rapidxml.MemoryPool*)pool, (sbyte*)block) = *(int*)pool;
+		*(int*)Module1.AlignPoolPointer((rapidxml.MemoryPool*)pool, (sbyte*)block) = *(int*)pool;
 		*(int*)pool = (int)block;
 
-		Module1.djm(doc);
+		Module1.ClearXmlDocument(doc);
 
 		Assert.Equal(0, *(int*)((nint)doc + 24));
 		Assert.Equal(0, *(int*)((nint)frameNode + 16));
-		Assert.True(Module1.diy(null, (rapidxml.XmlNode*)doc, null) == null);
+		Assert.True(Module1.NextObjectNode(null, (rapidxml.XmlNode*)doc, null) == null);
 		Assert.Equal((int)(pool + 12), *(int*)pool);
 		Assert.Equal((int)(pool + 65548), *(int*)(pool + 8));
 	}

@@ -36,7 +36,7 @@ public unsafe class RegionFilterTests
 		string ids = "";
 		for (int i = 0; i < *(int*)((byte*)m + 56); i++)
 		{
-			MDObject* o = Module1.brw(m, 0, i);
+			MDObject* o = Module1.GetLayerObject(m, 0, i);
 			if (*(int*)o != 0)
 				ids += *(int*)((byte*)o + 52);
 		}

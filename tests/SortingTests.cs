@@ -57,7 +57,7 @@ public unsafe class SortingTests
 	{
 		int[] keys = ShuffledKeys(40, 1);
 		byte* infos = (byte*)FileInfos(keys);
-		Module1.cyn((VideoSummary.tagMDFileInfo*)infos, (VideoSummary.tagMDFileInfo*)(infos + 40 * 32), default);
+		Module1.SortFileInfos((VideoSummary.tagMDFileInfo*)infos, (VideoSummary.tagMDFileInfo*)(infos + 40 * 32), default);
 		AssertSorted(keys, 40, i => *(long*)(infos + i * 32 + 8), i => *(int*)(infos + i * 32 + 24));
 		for (int i = 0; i < 40; i++)
 			Assert.Equal(*(long*)(infos + i * 32 + 8) + 500, *(long*)(infos + i * 32 + 16));
@@ -68,7 +68,7 @@ public unsafe class SortingTests
 	{
 		int[] keys = ShuffledKeys(10, 3);
 		byte* infos = (byte*)FileInfos(keys);
-		Module1.cyn((VideoSummary.tagMDFileInfo*)infos, (VideoSummary.tagMDFileInfo*)(infos + 10 * 32), default);
+		Module1.SortFileInfos((VideoSummary.tagMDFileInfo*)infos, (VideoSummary.tagMDFileInfo*)(infos + 10 * 32), default);
 		AssertSorted(keys, 10, i => *(long*)(infos + i * 32 + 8), i => *(int*)(infos + i * 32 + 24));
 	}
 
@@ -84,9 +84,9 @@ public unsafe class SortingTests
 			*(int*)((byte*)item + 52) = i;
 			long start = 1700000000000L + keys[i] * 1000L;
 			for (int f = 0; f <= i % 3; f++)
-				Assert.True(Module1.dfb(item, Frame(frame, start + f * 100, i)));
+				Assert.True(Module1.AddFrame(item, Frame(frame, start + f * 100, i)));
 		}
-		Module1.cyr((MDObject*)objects, (MDObject*)(objects + 40 * 144), default);
+		Module1.SortObjects((MDObject*)objects, (MDObject*)(objects + 40 * 144), default);
 		AssertSorted(keys, 40, i => *(long*)*(int*)(objects + i * 144 + 104), i => *(int*)(objects + i * 144 + 52));
 		for (int i = 0; i < 40; i++)
 		{
@@ -107,7 +107,7 @@ public unsafe class SortingTests
 		byte* frames = TestHeap.Zeroed(40 * 48);
 		for (int i = 0; i < 40; i++)
 			Frame((MDObjectFrame*)(frames + i * 48), 1700000000000L + keys[i] * 1000L, i);
-		Module1.dgv((MDObjectFrame*)frames, (MDObjectFrame*)(frames + 40 * 48), default);
+		Module1.SortFrames((MDObjectFrame*)frames, (MDObjectFrame*)(frames + 40 * 48), default);
 		AssertSorted(keys, 40, i => *(long*)(frames + i * 48), i => *(int*)(frames + i * 48 + 36));
 		for (int i = 0; i < 40; i++)
 			Assert.Equal(0.2f + *(int*)(frames + i * 48 + 36) / 100f, *(float*)(frames + i * 48 + 20));
