@@ -5,93 +5,93 @@ using System.Security;
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool FileInfoIteratorEqual(std.FileInfoConstIterator* a, std.FileInfoConstIterator* _Right)
+	internal unsafe static bool FileInfoIteratorEqual(std.FileInfoConstIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static std.ObjectIterator* AdvanceObjectIterator(std.ObjectIterator* a, int _Off)
+	internal unsafe static std.ObjectIterator* AdvanceObjectIterator(std.ObjectIterator* self, int _Off)
 	{
-		int* num = (int*)a;
+		int* num = (int*)self;
 		*num += _Off * 144;
-		return a;
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ObjectIteratorEqual(std.ObjectConstIterator* a, std.ObjectConstIterator* _Right)
+	internal unsafe static bool ObjectIteratorEqual(std.ObjectConstIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static MDDateTime* AllocateDateTimes(std.DateTimeAllocator* a, uint _Count)
+	internal unsafe static MDDateTime* AllocateDateTimes(std.DateTimeAllocator* self, uint _Count)
 	{
 		return Module1.AllocateDateTimeBlock(_Count, 0u);
 	}
 
-	internal unsafe static uint DateTimeAllocatorMaxSize(std.DateTimeAllocator* a)
+	internal unsafe static uint DateTimeAllocatorMaxSize(std.DateTimeAllocator* self)
 	{
 		return 536870911u;
 	}
 
-	internal unsafe static std.ChunkConstIterator* ConstructChunkIterator(std.ChunkConstIterator* a, std.ObjectVector* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.ChunkConstIterator* ConstructChunkIterator(std.ChunkConstIterator* self, std.ObjectVector* _Parg, std._Container_base0* _Pvector)
 	{
-		*(int*)a = (int)_Parg;
-		return a;
+		*(int*)self = (int)_Parg;
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ChunkIteratorEqual(std.ChunkConstIterator* a, std.ChunkConstIterator* _Right)
+	internal unsafe static bool ChunkIteratorEqual(std.ChunkConstIterator* self, std.ChunkConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
-	internal unsafe static std.TimeMapIterator* ConstructTimeMapIterator(std.TimeMapIterator* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
+	internal unsafe static std.TimeMapIterator* ConstructTimeMapIterator(std.TimeMapIterator* self, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
-		*(int*)a = (int)_Pnode;
-		return a;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool TimeMapConstIteratorEqual(std.TimeMapConstIterator* a, std.TimeMapConstIterator* _Right)
+	internal unsafe static bool TimeMapConstIteratorEqual(std.TimeMapConstIterator* self, std.TimeMapConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num == num2;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool TimeMapConstIteratorNotEqual(std.TimeMapConstIterator* a, std.TimeMapConstIterator* _Right)
+	internal unsafe static bool TimeMapConstIteratorNotEqual(std.TimeMapConstIterator* self, std.TimeMapConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num != num2;
 	}
 
-	internal unsafe static void DestroyTimeMapTree(std.TimeMapTree* a)
+	internal unsafe static void DestroyTimeMapTree(std.TimeMapTree* self)
 	{
-		std.TimeMapNodeBase._Node* head = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)a + 4));
-		Module1.EraseTimeMapTree(a, (std.TimeMapNodeBase._Node*)(*(int*)Module1.TimeMapRoot(a)));
-		*(int*)Module1.TimeMapRoot(a) = (int)head;
+		std.TimeMapNodeBase._Node* head = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)self + 4));
+		Module1.EraseTimeMapTree(self, (std.TimeMapNodeBase._Node*)(*(int*)Module1.TimeMapRoot(self)));
+		*(int*)Module1.TimeMapRoot(self) = (int)head;
 		*(int*)head = (int)head;
-		*(int*)Module1.TimeMapRightmost(a) = (int)head;
-		*(int*)((byte*)a + 8) = 0;
+		*(int*)Module1.TimeMapRightmost(self) = (int)head;
+		*(int*)((byte*)self + 8) = 0;
 		Module1.delete(head);
 	}
 
-	internal unsafe static void EraseTimeMapTree(std.TimeMapTree* a, std.TimeMapNodeBase._Node* _Rootnode)
+	internal unsafe static void EraseTimeMapTree(std.TimeMapTree* self, std.TimeMapNodeBase._Node* _Rootnode)
 	{
 		std.TimeMapNodeBase._Node* ptr = _Rootnode;
 		if (*(sbyte*)((byte*)_Rootnode + 33) == 0)
 		{
 			do
 			{
-				Module1.EraseTimeMapTree(a, (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 8)));
+				Module1.EraseTimeMapTree(self, (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 8)));
 				ptr = (std.TimeMapNodeBase._Node*)(*(int*)ptr);
 				std.TimeMapPair* ptr2 = (std.TimeMapPair*)((byte*)_Rootnode + 16);
 				Module1.DestroyDateTime((MDDateTime*)ptr2);
@@ -102,14 +102,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.TimeMapNodeBase._Node** TimeMapRightmost(std.TimeMapTree* a)
+	internal unsafe static std.TimeMapNodeBase._Node** TimeMapRightmost(std.TimeMapTree* self)
 	{
-		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)a + 4) + 8);
+		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)self + 4) + 8);
 	}
 
-	internal unsafe static std.TimeMapNodeBase._Node** TimeMapRoot(std.TimeMapTree* a)
+	internal unsafe static std.TimeMapNodeBase._Node** TimeMapRoot(std.TimeMapTree* self)
 	{
-		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)a + 4) + 4);
+		return (std.TimeMapNodeBase._Node**)(*(int*)((byte*)self + 4) + 4);
 	}
 
 	internal unsafe static std.TimeMapPair* TimeMapNodeValue(std.TimeMapNodeBase._Node* _Pnode)
@@ -117,50 +117,50 @@ internal partial class Module1
 		return (std.TimeMapPair*)((byte*)_Pnode + 16);
 	}
 
-	internal unsafe static std.TimeMapTraits* ConstructTimeMapTraits(std.TimeMapTraits* a, std.TimeKeyLess _Parg)
+	internal unsafe static std.TimeMapTraits* ConstructTimeMapTraits(std.TimeMapTraits* self, std.TimeKeyLess _Parg)
 	{
-		return a;
+		return self;
 	}
 
-	internal unsafe static void CheckFileInfoIteratorCompat(std.FileInfoConstIterator* a, std.FileInfoConstIterator* b)
+	internal unsafe static void CheckFileInfoIteratorCompat(std.FileInfoConstIterator* self, std.FileInfoConstIterator* other)
 	{
 	}
 
-	internal unsafe static std.ObjectConstIterator* AdvanceObjectConstIterator(std.ObjectConstIterator* a, int _Off)
+	internal unsafe static std.ObjectConstIterator* AdvanceObjectConstIterator(std.ObjectConstIterator* self, int _Off)
 	{
-		int* num = (int*)a;
+		int* num = (int*)self;
 		*num += _Off * 144;
-		return a;
+		return self;
 	}
 
-	internal unsafe static void CheckObjectIteratorCompat(std.ObjectConstIterator* a, std.ObjectConstIterator* b)
+	internal unsafe static void CheckObjectIteratorCompat(std.ObjectConstIterator* self, std.ObjectConstIterator* other)
 	{
 	}
 
-	internal unsafe static void CheckChunkIteratorCompat(std.ChunkConstIterator* a, std.ChunkConstIterator* b)
+	internal unsafe static void CheckChunkIteratorCompat(std.ChunkConstIterator* self, std.ChunkConstIterator* other)
 	{
 	}
 
-	internal unsafe static std.TimeMapConstIterator* ConstructTimeMapConstIterator(std.TimeMapConstIterator* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
+	internal unsafe static std.TimeMapConstIterator* ConstructTimeMapConstIterator(std.TimeMapConstIterator* self, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
-		*(int*)a = (int)_Pnode;
-		return a;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
-	internal unsafe static std.TimeMapConstIterator* IncrementTimeMapConstIterator(std.TimeMapConstIterator* a)
+	internal unsafe static std.TimeMapConstIterator* IncrementTimeMapConstIterator(std.TimeMapConstIterator* self)
 	{
-		Module1.IncrementTimeMapIteratorBase((std.TimeMapIteratorBase*)a);
-		return a;
+		Module1.IncrementTimeMapIteratorBase((std.TimeMapIteratorBase*)self);
+		return self;
 	}
 
-	internal unsafe static std.TimeMapNodeBase._Node* TimeMapIteratorNode(std.TimeMapIteratorBase* a)
+	internal unsafe static std.TimeMapNodeBase._Node* TimeMapIteratorNode(std.TimeMapIteratorBase* self)
 	{
-		return (std.TimeMapNodeBase._Node*)(*(int*)a);
+		return (std.TimeMapNodeBase._Node*)(*(int*)self);
 	}
 
-	internal unsafe static void IncrementTimeMapIteratorBase(std.TimeMapIteratorBase* a)
+	internal unsafe static void IncrementTimeMapIteratorBase(std.TimeMapIteratorBase* self)
 	{
-		std.TimeMapNodeBase._Node* ptr = Module1.TimeMapIteratorNode(a);
+		std.TimeMapNodeBase._Node* ptr = Module1.TimeMapIteratorNode(self);
 		if (*(sbyte*)((byte*)ptr + 33) != 0)
 		{
 			return;
@@ -172,7 +172,7 @@ internal partial class Module1
 			{
 				ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)ptr2);
 			}
-			*(int*)a = (int)ptr2;
+			*(int*)self = (int)ptr2;
 			return;
 		}
 		ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 4));
@@ -181,13 +181,13 @@ internal partial class Module1
 			ptr = ptr2;
 			ptr2 = (std.TimeMapNodeBase._Node*)(*(int*)((byte*)ptr + 4));
 		}
-		*(int*)a = (int)ptr2;
+		*(int*)self = (int)ptr2;
 	}
 
-	internal unsafe static std.TimeMapIteratorBase* ConstructTimeMapIteratorBase(std.TimeMapIteratorBase* a, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
+	internal unsafe static std.TimeMapIteratorBase* ConstructTimeMapIteratorBase(std.TimeMapIteratorBase* self, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
 	{
-		*(int*)a = (int)_Pnode;
-		return a;
+		*(int*)self = (int)_Pnode;
+		return self;
 	}
 
 	internal unsafe static std.IntVector* ForwardIntVector(std.IntVector* _Arg)
@@ -475,16 +475,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int* UncheckedCopyInts(std.IntVector* a, int* _First, int* _Last, int* _Ptr)
+	internal unsafe static int* UncheckedCopyInts(std.IntVector* self, int* _First, int* _Last, int* _Ptr)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (int*)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static std.ObjectVector* UncheckedMoveChunks(std.ChunkVector* a, std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Ptr)
+	internal unsafe static std.ObjectVector* UncheckedMoveChunks(std.ChunkVector* self, std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveChunks(_First, _Last, _Ptr, (std.ChunkAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveChunks(_First, _Last, _Ptr, (std.ChunkAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al)
@@ -505,16 +505,16 @@ internal partial class Module1
 		Module1.DestroyWideCharPointers(_First, _Last, _Al, _Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* UncheckedMoveFileInfos(std.FileInfoVector* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Ptr)
+	internal unsafe static VideoSummary.tagMDFileInfo* UncheckedMoveFileInfos(std.FileInfoVector* self, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveFileInfos(_First, _Last, _Ptr, (std.FileInfoAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveFileInfos(_First, _Last, _Ptr, (std.FileInfoAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static MDDateTime* UncheckedMoveDateTimes(std.DateTimeVector* a, MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Ptr)
+	internal unsafe static MDDateTime* UncheckedMoveDateTimes(std.DateTimeVector* self, MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveDateTimes(_First, _Last, _Ptr, (std.DateTimeAllocator*)((byte*)a + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveDateTimes(_First, _Last, _Ptr, (std.DateTimeAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyDateTimes(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al)
@@ -549,12 +549,12 @@ internal partial class Module1
 		Module1.DestroyDateTime((MDDateTime*)_Pdest);
 	}
 
-	internal unsafe static std.TimeMapNodeAllocator* ConstructTimeMapNodeAllocator(std.TimeMapNodeAllocator* a, std.TimeMapPairAllocator* b)
+	internal unsafe static std.TimeMapNodeAllocator* ConstructTimeMapNodeAllocator(std.TimeMapNodeAllocator* self, std.TimeMapPairAllocator* other)
 	{
-		return a;
+		return self;
 	}
 
-	internal unsafe static void MoveConstructInt(std.IntAllocator* a, int* _Ptr, int* _Val)
+	internal unsafe static void MoveConstructInt(std.IntAllocator* self, int* _Ptr, int* _Val)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -579,7 +579,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void MoveConstructObject(std.ObjectAllocator* a, MDObject* _Ptr, MDObject* _Val)
+	internal unsafe static void MoveConstructObject(std.ObjectAllocator* self, MDObject* _Ptr, MDObject* _Val)
 	{
 		MDObject* ptr = _Ptr;
 		MDObject* ptr2 = _Ptr;
@@ -605,7 +605,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructChunk(std.ChunkAllocator* a, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
+	internal unsafe static void ConstructChunk(std.ChunkAllocator* self, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
 	{
 		std.ObjectVector* ptr = _Ptr;
 		std.ObjectVector* ptr2 = _Ptr;
@@ -631,26 +631,26 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyTimeMapPair(std.TimeMapPairAllocator* a, std.TimeMapPair* _Ptr)
+	internal unsafe static void DestroyTimeMapPair(std.TimeMapPairAllocator* self, std.TimeMapPair* _Ptr)
 	{
 		Module1.DestroyDateTime((MDDateTime*)_Ptr);
 	}
 
-	internal unsafe static int FileInfoIteratorDifference(std.FileInfoIterator* a, std.FileInfoConstIterator* _Right)
+	internal unsafe static int FileInfoIteratorDifference(std.FileInfoIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num - num2 >> 5;
 	}
 
-	internal unsafe static int ObjectIteratorDifference(std.ObjectIterator* a, std.ObjectConstIterator* _Right)
+	internal unsafe static int ObjectIteratorDifference(std.ObjectIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return (num - num2) / 144;
 	}
 
-	internal unsafe static void ConstructDateTime(std.DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal unsafe static void ConstructDateTime(std.DateTimeAllocator* self, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* ptr = _Ptr;
 		MDDateTime* ptr2 = _Ptr;
@@ -676,21 +676,21 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int FileInfoConstIteratorDifference(std.FileInfoConstIterator* a, std.FileInfoConstIterator* _Right)
+	internal unsafe static int FileInfoConstIteratorDifference(std.FileInfoConstIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return num - num2 >> 5;
 	}
 
-	internal unsafe static int ObjectConstIteratorDifference(std.ObjectConstIterator* a, std.ObjectConstIterator* _Right)
+	internal unsafe static int ObjectConstIteratorDifference(std.ObjectConstIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)a;
+		int num = *(int*)self;
 		int num2 = *(int*)_Right;
 		return (num - num2) / 144;
 	}
 
-	internal unsafe static int* IntValueType(int* a)
+	internal unsafe static int* IntValueType(int* self)
 	{
 		return null;
 	}
@@ -700,7 +700,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructIntFromRef(std.IntAllocator* a, int* _Ptr, int* _Val)
+	internal unsafe static void ConstructIntFromRef(std.IntAllocator* self, int* _Ptr, int* _Val)
 	{
 		int* ptr = _Ptr;
 		bool flag = false;
@@ -730,7 +730,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructObjectFromRef(std.ObjectAllocator* a, MDObject* _Ptr, MDObject* _Val)
+	internal unsafe static void ConstructObjectFromRef(std.ObjectAllocator* self, MDObject* _Ptr, MDObject* _Val)
 	{
 		MDObject* ptr = _Ptr;
 		bool flag = false;
@@ -765,7 +765,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructChunkFromRef(std.ChunkAllocator* a, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
+	internal unsafe static void ConstructChunkFromRef(std.ChunkAllocator* self, std.ObjectVector* _Ptr, std.ObjectVector* _Val)
 	{
 		std.ObjectVector* ptr = _Ptr;
 		bool flag = false;
@@ -795,18 +795,18 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* FileInfoValueType(VideoSummary.tagMDFileInfo* a)
+	internal unsafe static VideoSummary.tagMDFileInfo* FileInfoValueType(VideoSummary.tagMDFileInfo* self)
 	{
 		return null;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag FileInfoPointerCategory(VideoSummary.tagMDFileInfo* a, VideoSummary.tagMDFileInfo* b)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag FileInfoPointerCategory(VideoSummary.tagMDFileInfo* first, VideoSummary.tagMDFileInfo* last)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void UninitializedFillFileInfos(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static void UninitializedFillFileInfos(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _Count != 0u; _Count--)
 		{
@@ -820,7 +820,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructDateTimeFromRef(std.DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal unsafe static void ConstructDateTimeFromRef(std.DateTimeAllocator* self, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* ptr = _Ptr;
 		bool flag = false;
@@ -851,12 +851,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IntAllocatorEqual(std.IntAllocator* a, std.IntAllocator* b)
+	internal unsafe static bool IntAllocatorEqual(std.IntAllocator* self, std.IntAllocator* other)
 	{
 		return true;
 	}
 
-	internal unsafe static MDObjectFrame* CopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static MDObjectFrame* CopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -871,7 +871,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static MDObject* CopyObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static MDObject* CopyObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -909,13 +909,13 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag ChunkPointerCategory(std.ObjectVector* a, std.ObjectVector* b)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag ChunkPointerCategory(std.ObjectVector* first, std.ObjectVector* last)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static std.ObjectVector* MoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static std.ObjectVector* MoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -940,7 +940,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* CopyFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static VideoSummary.tagMDFileInfo* CopyFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -971,7 +971,7 @@ internal partial class Module1
 		return Module1.UninitializedMoveChunks(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void DestroyChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static void DestroyChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1002,23 +1002,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag BytePointerPointerCategory(byte** a, byte** b)
+	internal unsafe static std._Scalar_ptr_iterator_tag BytePointerPointerCategory(byte** first, byte** last)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void DestroyBytePointers(byte** _First, byte** _Last, std.BytePointerAllocator* _Al, std._Scalar_ptr_iterator_tag param3)
+	internal unsafe static void DestroyBytePointers(byte** _First, byte** _Last, std.BytePointerAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag WideCharPointerPointerCategory(char** a, char** b)
+	internal unsafe static std._Scalar_ptr_iterator_tag WideCharPointerPointerCategory(char** first, char** last)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void DestroyWideCharPointers(char** _First, char** _Last, std.WideCharPointerAllocator* _Al, std._Scalar_ptr_iterator_tag param3)
+	internal unsafe static void DestroyWideCharPointers(char** _First, char** _Last, std.WideCharPointerAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
@@ -1034,13 +1034,13 @@ internal partial class Module1
 		return Module1.UninitializedMoveDateTimes(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag DateTimePointerCategory(MDDateTime* a, MDDateTime* b)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag DateTimePointerCategory(MDDateTime* first, MDDateTime* last)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void DestroyDateTimes(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al, std._Nonscalar_ptr_iterator_tag param3)
+	internal unsafe static void DestroyDateTimes(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1141,193 +1141,193 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static MDObject* AssignObject(MDObject* a, MDObject* b)
+	internal unsafe static MDObject* AssignObject(MDObject* self, MDObject* other)
 	{
-		*(int*)a = *(int*)b;
-		Module1.AssignIntVector((std.IntVector*)((byte*)a + 4), (std.IntVector*)((byte*)b + 4));
-		_groupEvent* ptr = (_groupEvent*)((byte*)a + 24);
-		_groupEvent* ptr2 = (_groupEvent*)((byte*)b + 24);
+		*(int*)self = *(int*)other;
+		Module1.AssignIntVector((std.IntVector*)((byte*)self + 4), (std.IntVector*)((byte*)other + 4));
+		_groupEvent* ptr = (_groupEvent*)((byte*)self + 24);
+		_groupEvent* ptr2 = (_groupEvent*)((byte*)other + 24);
 		*(int*)ptr = *(int*)ptr2;
 		*(int*)((byte*)ptr + 4) = *(int*)((byte*)ptr2 + 4);
 		Module1.ConstructInterval((MDInterval*)((byte*)ptr + 8), (MDInterval*)((byte*)ptr2 + 8));
 		Module1.ConstructInterval((MDInterval*)((byte*)ptr + 16), (MDInterval*)((byte*)ptr2 + 16));
-		*(int*)((byte*)a + 48) = *(int*)((byte*)b + 48);
-		*(int*)((byte*)a + 52) = *(int*)((byte*)b + 52);
-		*((byte*)a + 56) = *((byte*)b + 56);
-		Module1.AssignDateTime((MDDateTime*)((byte*)a + 64), (MDDateTime*)((byte*)b + 64));
-		Module1.AssignDateTime((MDDateTime*)((byte*)a + 72), (MDDateTime*)((byte*)b + 72));
-		*(int*)((byte*)a + 80) = *(int*)((byte*)b + 80);
-		*(float*)((byte*)a + 84) = *(float*)((byte*)b + 84);
-		*(float*)((byte*)a + 88) = *(float*)((byte*)b + 88);
-		*(int*)((byte*)a + 92) = *(int*)((byte*)b + 92);
-		*(int*)((byte*)a + 96) = *(int*)((byte*)b + 96);
-		*((byte*)a + 100) = *((byte*)b + 100);
-		Module1.AssignFrameVector((std.FrameVector*)((byte*)a + 104), (std.FrameVector*)((byte*)b + 104));
-		Module1.AssignFrameVector((std.FrameVector*)((byte*)a + 120), (std.FrameVector*)((byte*)b + 120));
-		*(int*)((byte*)a + 136) = *(int*)((byte*)b + 136);
-		*(int*)((byte*)a + 140) = *(int*)((byte*)b + 140);
-		return a;
+		*(int*)((byte*)self + 48) = *(int*)((byte*)other + 48);
+		*(int*)((byte*)self + 52) = *(int*)((byte*)other + 52);
+		*((byte*)self + 56) = *((byte*)other + 56);
+		Module1.AssignDateTime((MDDateTime*)((byte*)self + 64), (MDDateTime*)((byte*)other + 64));
+		Module1.AssignDateTime((MDDateTime*)((byte*)self + 72), (MDDateTime*)((byte*)other + 72));
+		*(int*)((byte*)self + 80) = *(int*)((byte*)other + 80);
+		*(float*)((byte*)self + 84) = *(float*)((byte*)other + 84);
+		*(float*)((byte*)self + 88) = *(float*)((byte*)other + 88);
+		*(int*)((byte*)self + 92) = *(int*)((byte*)other + 92);
+		*(int*)((byte*)self + 96) = *(int*)((byte*)other + 96);
+		*((byte*)self + 100) = *((byte*)other + 100);
+		Module1.AssignFrameVector((std.FrameVector*)((byte*)self + 104), (std.FrameVector*)((byte*)other + 104));
+		Module1.AssignFrameVector((std.FrameVector*)((byte*)self + 120), (std.FrameVector*)((byte*)other + 120));
+		*(int*)((byte*)self + 136) = *(int*)((byte*)other + 136);
+		*(int*)((byte*)self + 140) = *(int*)((byte*)other + 140);
+		return self;
 	}
 
-	internal unsafe static MDObject* ConstructObject(MDObject* a, MDObject* b)
+	internal unsafe static MDObject* ConstructObject(MDObject* self, MDObject* other)
 	{
-		*(int*)((byte*)a + 4) = 0;
-		*(int*)((byte*)a + 8) = 0;
-		*(int*)((byte*)a + 12) = 0;
-		*(int*)((byte*)a + 104) = 0;
-		*(int*)((byte*)a + 108) = 0;
-		*(int*)((byte*)a + 112) = 0;
-		*(int*)((byte*)a + 120) = 0;
-		*(int*)((byte*)a + 124) = 0;
-		*(int*)((byte*)a + 128) = 0;
-		return Module1.AssignObject(a, b);
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		*(int*)((byte*)self + 104) = 0;
+		*(int*)((byte*)self + 108) = 0;
+		*(int*)((byte*)self + 112) = 0;
+		*(int*)((byte*)self + 120) = 0;
+		*(int*)((byte*)self + 124) = 0;
+		*(int*)((byte*)self + 128) = 0;
+		return Module1.AssignObject(self, other);
 	}
 
-	internal unsafe static void DestroyObject(MDObject* a)
+	internal unsafe static void DestroyObject(MDObject* self)
 	{
-		Module1.TidyFrameVector((std.FrameVector*)((byte*)a + 120));
-		Module1.TidyFrameVector((std.FrameVector*)((byte*)a + 104));
-		Module1.TidyIntVector((std.IntVector*)((byte*)a + 4));
+		Module1.TidyFrameVector((std.FrameVector*)((byte*)self + 120));
+		Module1.TidyFrameVector((std.FrameVector*)((byte*)self + 104));
+		Module1.TidyIntVector((std.IntVector*)((byte*)self + 4));
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* AssignFileInfo(VideoSummary.tagMDFileInfo* a, VideoSummary.tagMDFileInfo* b)
+	internal unsafe static VideoSummary.tagMDFileInfo* AssignFileInfo(VideoSummary.tagMDFileInfo* self, VideoSummary.tagMDFileInfo* other)
 	{
-		*(byte*)a = *(byte*)b;
-		Module1.AssignDateTime((MDDateTime*)((byte*)a + 8), (MDDateTime*)((byte*)b + 8));
-		Module1.AssignDateTime((MDDateTime*)((byte*)a + 16), (MDDateTime*)((byte*)b + 16));
-		*(int*)((byte*)a + 24) = *(int*)((byte*)b + 24);
-		return a;
+		*(byte*)self = *(byte*)other;
+		Module1.AssignDateTime((MDDateTime*)((byte*)self + 8), (MDDateTime*)((byte*)other + 8));
+		Module1.AssignDateTime((MDDateTime*)((byte*)self + 16), (MDDateTime*)((byte*)other + 16));
+		*(int*)((byte*)self + 24) = *(int*)((byte*)other + 24);
+		return self;
 	}
 
-	internal unsafe static void* DestroyTimeMapPair(std.TimeMapPair* a, uint b)
+	internal unsafe static void* DestroyTimeMapPair(std.TimeMapPair* self, uint flags)
 	{
-		Module1.DestroyDateTime((MDDateTime*)a);
-		if ((b & 1u) != 0u)
+		Module1.DestroyDateTime((MDDateTime*)self);
+		if ((flags & 1u) != 0u)
 		{
-			Module1.delete(a);
+			Module1.delete(self);
 		}
-		return a;
+		return self;
 	}
 
-	internal unsafe static _groupEvent* ConstructGroupEvent(_groupEvent* a, _groupEvent* b)
+	internal unsafe static _groupEvent* ConstructGroupEvent(_groupEvent* self, _groupEvent* other)
 	{
-		*(int*)a = *(int*)b;
-		*(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
-		Module1.ConstructInterval((MDInterval*)((byte*)a + 8), (MDInterval*)((byte*)b + 8));
-		Module1.ConstructInterval((MDInterval*)((byte*)a + 16), (MDInterval*)((byte*)b + 16));
-		return a;
+		*(int*)self = *(int*)other;
+		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
+		Module1.ConstructInterval((MDInterval*)((byte*)self + 8), (MDInterval*)((byte*)other + 8));
+		Module1.ConstructInterval((MDInterval*)((byte*)self + 16), (MDInterval*)((byte*)other + 16));
+		return self;
 	}
 
-	internal unsafe static void DestroyTimeMapPair(std.TimeMapPair* a)
+	internal unsafe static void DestroyTimeMapPair(std.TimeMapPair* self)
 	{
-		Module1.DestroyDateTime((MDDateTime*)a);
+		Module1.DestroyDateTime((MDDateTime*)self);
 	}
 
-	internal unsafe static void DestroyTimeMapPairBase(std.TimeMapPairBase* a)
+	internal unsafe static void DestroyTimeMapPairBase(std.TimeMapPairBase* self)
 	{
-		Module1.DestroyDateTime((MDDateTime*)a);
+		Module1.DestroyDateTime((MDDateTime*)self);
 	}
 
-	internal unsafe static std.IntVector* AssignIntVector(std.IntVector* a, std.IntVector* _Right)
+	internal unsafe static std.IntVector* AssignIntVector(std.IntVector* self, std.IntVector* _Right)
 	{
-		if (a != _Right)
+		if (self != _Right)
 		{
-			Module1.OrphanAllIterators((std._Container_base0*)a);
+			Module1.OrphanAllIterators((std._Container_base0*)self);
 			uint num = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right >> 2);
 			if (num == 0u)
 			{
-				*(int*)((byte*)a + 4) = *(int*)a;
+				*(int*)((byte*)self + 4) = *(int*)self;
 			}
-			else if (num <= (uint)(*(int*)((byte*)a + 8) - *(int*)a >> 2))
+			else if (num <= (uint)(*(int*)((byte*)self + 8) - *(int*)self >> 2))
 			{
-				*(int*)((byte*)a + 4) = (int)Module1.UncheckedCopyInts(a, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), (int*)(*(int*)a));
+				*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyInts(self, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), (int*)(*(int*)self));
 			}
 			else
 			{
-				if (*(int*)a != 0)
+				if (*(int*)self != 0)
 				{
-					Module1.delete((void*)(*(int*)a));
+					Module1.delete((void*)(*(int*)self));
 				}
 				int* ptr = Module1.AllocateIntBlock(num, 0u);
-				*(int*)a = (int)ptr;
-				*(int*)((byte*)a + 8) = (int)ptr + (int)(num * 4u);
-				*(int*)((byte*)a + 4) = (int)Module1.UncheckedCopyInts(a, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), ptr);
+				*(int*)self = (int)ptr;
+				*(int*)((byte*)self + 8) = (int)ptr + (int)(num * 4u);
+				*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyInts(self, (int*)(*(int*)_Right), (int*)(*(int*)((byte*)_Right + 4)), ptr);
 			}
 		}
-		return a;
+		return self;
 	}
 
-	internal unsafe static std.FrameVector* AssignFrameVector(std.FrameVector* a, std.FrameVector* _Right)
+	internal unsafe static std.FrameVector* AssignFrameVector(std.FrameVector* self, std.FrameVector* _Right)
 	{
-		if (a != _Right)
+		if (self != _Right)
 		{
-			Module1.OrphanAllIterators((std._Container_base0*)a);
+			Module1.OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			MDObjectFrame* ptr = (MDObjectFrame*)(*(int*)_Right);
 			MDObjectFrame* ptr2 = (MDObjectFrame*)(*(int*)((byte*)_Right + 4));
 			int num = (int)((byte*)ptr2 - (byte*)ptr) / 48;
-			int num2 = (*(int*)((byte*)a + 4) - *(int*)a) / 48;
+			int num2 = (*(int*)((byte*)self + 4) - *(int*)self) / 48;
 			if (num == 0)
 			{
-				Module1.DestroyFrames((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
-				*(int*)((byte*)a + 4) = *(int*)a;
+				Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+				*(int*)((byte*)self + 4) = *(int*)self;
 			}
 			else if (num <= num2)
 			{
-				MDObjectFrame* ptr3 = Module1.CopyFrames(ptr, ptr2, (MDObjectFrame*)(*(int*)a));
-				Module1.DestroyFrames(ptr3, (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
-				*(int*)((byte*)a + 4) = *(int*)a + num * 48;
+				MDObjectFrame* ptr3 = Module1.CopyFrames(ptr, ptr2, (MDObjectFrame*)(*(int*)self));
+				Module1.DestroyFrames(ptr3, (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+				*(int*)((byte*)self + 4) = *(int*)self + num * 48;
 			}
-			else if (num <= (*(int*)((byte*)a + 8) - *(int*)a) / 48)
+			else if (num <= (*(int*)((byte*)self + 8) - *(int*)self) / 48)
 			{
 				MDObjectFrame* ptr3 = (MDObjectFrame*)((byte*)ptr + num2 * 48);
-				Module1.CopyFrames(ptr, ptr3, (MDObjectFrame*)(*(int*)a));
-				*(int*)((byte*)a + 4) = (int)Module1.UncheckedCopyFrames(a, ptr3, ptr2, (MDObjectFrame*)(*(int*)((byte*)a + 4)));
+				Module1.CopyFrames(ptr, ptr3, (MDObjectFrame*)(*(int*)self));
+				*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyFrames(self, ptr3, ptr2, (MDObjectFrame*)(*(int*)((byte*)self + 4)));
 			}
 			else
 			{
-				if (*(int*)a != 0)
+				if (*(int*)self != 0)
 				{
-					Module1.DestroyFrames((MDObjectFrame*)(*(int*)a), (MDObjectFrame*)(*(int*)((byte*)a + 4)), (std.FrameAllocator*)((byte*)a + 12), _Nonscalar_ptr_iterator_tag);
-					Module1.delete((void*)(*(int*)a));
+					Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+					Module1.delete((void*)(*(int*)self));
 				}
 				MDObjectFrame* ptr3 = Module1.AllocateFrameBlock((uint)num, 0u);
-				*(int*)a = (int)ptr3;
-				*(int*)((byte*)a + 8) = (int)ptr3 + num * 48;
-				*(int*)((byte*)a + 4) = (int)Module1.UncheckedCopyFrames(a, ptr, ptr2, ptr3);
+				*(int*)self = (int)ptr3;
+				*(int*)((byte*)self + 8) = (int)ptr3 + num * 48;
+				*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyFrames(self, ptr, ptr2, ptr3);
 			}
 		}
-		return a;
+		return self;
 	}
 
-	internal unsafe static std.ObjectVector* ConstructObjectVector(std.ObjectVector* a, std.ObjectVector* _Right)
+	internal unsafe static std.ObjectVector* ConstructObjectVector(std.ObjectVector* self, std.ObjectVector* _Right)
 	{
-		*(int*)a = 0;
-		*(int*)((byte*)a + 4) = 0;
-		*(int*)((byte*)a + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		uint num = (uint)(*(int*)((byte*)_Right + 4) - *(int*)_Right) / 144u;
 		if (num != 0u)
 		{
 			MDObject* ptr = (MDObject*)Module1.@new(num * 144u);
-			*(int*)a = (int)ptr;
-			*(int*)((byte*)a + 4) = (int)ptr;
-			*(int*)((byte*)a + 8) = (int)ptr + (int)(num * 144u);
+			*(int*)self = (int)ptr;
+			*(int*)((byte*)self + 4) = (int)ptr;
+			*(int*)((byte*)self + 8) = (int)ptr + (int)(num * 144u);
 			std.ObjectConstIterator zt = default(std.ObjectConstIterator);
 			std.ObjectConstIterator zt2 = default(std.ObjectConstIterator);
 			Module1.ObjectVectorBegin(_Right, &zt);
 			Module1.ObjectVectorEnd(_Right, &zt2);
-			*(int*)((byte*)a + 4) = (int)Module1.UncheckedCopyObjects(a, zt, zt2, ptr);
+			*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyObjects(self, zt, zt2, ptr);
 		}
-		return a;
+		return self;
 	}
 
-	internal unsafe static void TidyObjectVector(std.ObjectVector* a)
+	internal unsafe static void TidyObjectVector(std.ObjectVector* self)
 	{
-		if (*(int*)a != 0)
+		if (*(int*)self != 0)
 		{
-			Module1.OrphanAllIterators((std._Container_base0*)a);
-			MDObject* ptr = (MDObject*)(*(int*)a);
-			MDObject* ptr2 = (MDObject*)(*(int*)((byte*)a + 4));
+			Module1.OrphanAllIterators((std._Container_base0*)self);
+			MDObject* ptr = (MDObject*)(*(int*)self);
+			MDObject* ptr2 = (MDObject*)(*(int*)((byte*)self + 4));
 			if (ptr != ptr2)
 			{
 				do
@@ -1337,11 +1337,11 @@ internal partial class Module1
 				}
 				while (ptr != ptr2);
 			}
-			Module1.delete((void*)(*(int*)a));
+			Module1.delete((void*)(*(int*)self));
 		}
-		*(int*)a = 0;
-		*(int*)((byte*)a + 4) = 0;
-		*(int*)((byte*)a + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 	}
 
 	internal unsafe static MDDateTime* AllocateDateTimeBlock(uint _Count, uint a)
@@ -1349,7 +1349,7 @@ internal partial class Module1
 		return (MDDateTime*)Module1.@new(_Count * 8u);
 	}
 
-	internal unsafe static std.ObjectVector* UninitializedMoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std.ChunkAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static std.ObjectVector* UninitializedMoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std.ChunkAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1364,7 +1364,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static MDDateTime* UninitializedMoveDateTimes(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.DateTimeAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static MDDateTime* UninitializedMoveDateTimes(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.DateTimeAllocator* _Al, uint a, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1379,33 +1379,33 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static std.ObjectVector* MoveAssignObjectVector(std.ObjectVector* a, std.ObjectVector* _Right)
+	internal unsafe static std.ObjectVector* MoveAssignObjectVector(std.ObjectVector* self, std.ObjectVector* _Right)
 	{
-		if (a != _Right)
+		if (self != _Right)
 		{
-			Module1.TidyObjectVector(a);
-			Module1._Swap_all((std._Container_base0*)a, (std._Container_base0*)_Right);
-			*(int*)a = *(int*)_Right;
-			*(int*)((byte*)a + 4) = *(int*)((byte*)_Right + 4);
-			*(int*)((byte*)a + 8) = *(int*)((byte*)_Right + 8);
+			Module1.TidyObjectVector(self);
+			Module1._Swap_all((std._Container_base0*)self, (std._Container_base0*)_Right);
+			*(int*)self = *(int*)_Right;
+			*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
+			*(int*)((byte*)self + 8) = *(int*)((byte*)_Right + 8);
 			*(int*)_Right = 0;
 			*(int*)((byte*)_Right + 4) = 0;
 			*(int*)((byte*)_Right + 8) = 0;
 		}
-		return a;
+		return self;
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* DereferenceFileInfoIterator(std.FileInfoIterator* a)
+	internal unsafe static VideoSummary.tagMDFileInfo* DereferenceFileInfoIterator(std.FileInfoIterator* self)
 	{
-		return (VideoSummary.tagMDFileInfo*)(*(int*)a);
+		return (VideoSummary.tagMDFileInfo*)(*(int*)self);
 	}
 
-	internal unsafe static MDObject* DereferenceObjectIterator(std.ObjectIterator* a)
+	internal unsafe static MDObject* DereferenceObjectIterator(std.ObjectIterator* self)
 	{
-		return (MDObject*)(*(int*)a);
+		return (MDObject*)(*(int*)self);
 	}
 
-	internal unsafe static VideoSummary.tagMDFileInfo* UninitializedMoveFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag param5)
+	internal unsafe static VideoSummary.tagMDFileInfo* UninitializedMoveFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First = (VideoSummary.tagMDFileInfo*)((byte*)_First + 32))
 		{

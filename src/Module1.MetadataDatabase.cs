@@ -188,7 +188,7 @@ internal partial class Module1
 		return (MDObjectFrame*)(*(int*)self);
 	}
 
-	internal static unsafe void UninitializedFillFrames(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe void UninitializedFillFrames(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		while (_Count > 0u)
 		{
@@ -198,7 +198,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe MDObjectFrame* UninitializedMoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe MDObjectFrame* UninitializedMoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		while ((nint)_First != (nint)_Last)
 		{
@@ -499,7 +499,7 @@ internal partial class Module1
 		PopFrameHeapInto(_First, last, last, &value, _Pred, null);
 	}
 
-	internal static unsafe MDObjectFrame* MoveBackwardFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe MDObjectFrame* MoveBackwardFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		while ((nint)_First != (nint)_Last)
 		{

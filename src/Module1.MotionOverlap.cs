@@ -877,7 +877,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+    internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag tag)
     {
         MotionRect* source = _First;
         MotionRect* target = _Dest;

@@ -98,50 +98,50 @@ internal static unsafe partial class Module1
 
 	internal static int g_nMaxVirtualMem;
 
-	internal static uint FrameVectorCapacity(FrameVector* a) => (uint)((*(int*)((long)a + 8L) - *(int*)a) / 48);
+	internal static uint FrameVectorCapacity(FrameVector* self) => (uint)((*(int*)((long)self + 8L) - *(int*)self) / 48);
 
-	internal static void ObjectVectorAssignRvalue(ObjectVector* a, ObjectVector* _Right)
+	internal static void ObjectVectorAssignRvalue(ObjectVector* self, ObjectVector* _Right)
 	{
-		if (a != _Right)
+		if (self != _Right)
 		{
-			TidyObjectVector(a);
-			_Swap_all((_Container_base0*)a, (_Container_base0*)_Right);
-			*(int*)a = *(int*)_Right;
-			*(int*)((long)a + 4L) = *(int*)((long)_Right + 4L);
-			*(int*)((long)a + 8L) = *(int*)((long)_Right + 8L);
+			TidyObjectVector(self);
+			_Swap_all((_Container_base0*)self, (_Container_base0*)_Right);
+			*(int*)self = *(int*)_Right;
+			*(int*)((long)self + 4L) = *(int*)((long)_Right + 4L);
+			*(int*)((long)self + 8L) = *(int*)((long)_Right + 8L);
 			*(int*)_Right = 0;
 			*(int*)((long)_Right + 4L) = 0;
 			*(int*)((long)_Right + 8L) = 0;
 		}
 	}
 
-	internal static ObjectConstIterator* ObjectVectorBegin(ObjectVector* a, ObjectConstIterator* b)
+	internal static ObjectConstIterator* ObjectVectorBegin(ObjectVector* self, ObjectConstIterator* result)
 	{
-		*(int*)b = *(int*)a;
-		return b;
+		*(int*)result = *(int*)self;
+		return result;
 	}
 
-	internal static ObjectConstIterator* ObjectVectorEnd(ObjectVector* a, ObjectConstIterator* b)
+	internal static ObjectConstIterator* ObjectVectorEnd(ObjectVector* self, ObjectConstIterator* result)
 	{
-		*(int*)b = *(int*)((long)a + 4L);
-		return b;
+		*(int*)result = *(int*)((long)self + 4L);
+		return result;
 	}
 
-	internal static ObjectAllocator* ObjectVectorGetAllocator(ObjectVector* a, ObjectAllocator* b) => b;
+	internal static ObjectAllocator* ObjectVectorGetAllocator(ObjectVector* self, ObjectAllocator* result) => result;
 
-	internal static ObjectIterator* IncrementObjectIterator(ObjectIterator* a)
+	internal static ObjectIterator* IncrementObjectIterator(ObjectIterator* self)
 	{
-		*(int*)a += 144;
-		return a;
+		*(int*)self += 144;
+		return self;
 	}
 
-	internal static ObjectConstIterator* IncrementObjectConstIterator(ObjectConstIterator* a)
+	internal static ObjectConstIterator* IncrementObjectConstIterator(ObjectConstIterator* self)
 	{
-		*(int*)a += 144;
-		return a;
+		*(int*)self += 144;
+		return self;
 	}
 
-	internal static FileInfoPointerPair* UnguardedPartitionFileInfos(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
+	internal static FileInfoPointerPair* UnguardedPartitionFileInfos(FileInfoPointerPair* self, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
 	{
 		VideoSummary.tagMDFileInfo* b;
 		VideoSummary.tagMDFileInfo* f;
@@ -273,9 +273,9 @@ internal static unsafe partial class Module1
 			SwapFileInfos(h, i);
 			h = (VideoSummary.tagMDFileInfo*)((long)h + 32L);
 		}
-		*(int*)a = (int)b;
-		*(int*)((long)a + 4L) = (int)f;
-		return a;
+		*(int*)self = (int)b;
+		*(int*)((long)self + 4L) = (int)f;
+		return self;
 	}
 
 	internal static void SortFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
@@ -337,20 +337,20 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo* ForwardFileInfoRef(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
 
-	internal static int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, IntAllocator* _0, int* _1, _Scalar_ptr_iterator_tag _2)
+	internal static int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, IntAllocator* _Al, int* _1, _Scalar_ptr_iterator_tag tag)
 	{
 		uint a = (uint)(int)((long)((long)_Last - (long)_First >> 2) * 4);
 		return (int*)((long)memmove(_Dest, _First, a) + (int)a);
 	}
 
-	internal static ObjectVector* ChunkValueType(ObjectVector* a) => null;
+	internal static ObjectVector* ChunkValueType(ObjectVector* self) => null;
 
 	internal static void DestroyChunkValue(ChunkAllocator* _Alval, ObjectVector* _Pdest)
 	{
 		TidyObjectVector(_Pdest);
 	}
 
-	internal static MDDateTime* DateTimeValueType(MDDateTime* a) => null;
+	internal static MDDateTime* DateTimeValueType(MDDateTime* self) => null;
 
 	internal static void DestroyDateTimeValue(DateTimeAllocator* _Alval, MDDateTime* _Pdest)
 	{
@@ -369,16 +369,16 @@ internal static unsafe partial class Module1
 		return b;
 	}
 
-	internal static MDObjectFrame* UncheckedCopyFrames(FrameVector* a, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
+	internal static MDObjectFrame* UncheckedCopyFrames(FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyFrames(_First, _Last, _Ptr, (FrameAllocator*)((long)a + 12L), tag);
+		return UninitializedCopyFrames(_First, _Last, _Ptr, (FrameAllocator*)((long)self + 12L), tag);
 	}
 
-	internal static MDObject* UncheckedCopyObjects(ObjectVector* a, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
+	internal static MDObject* UncheckedCopyObjects(ObjectVector* self, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyObjects(_First, _Last, _Ptr, (ObjectAllocator*)((long)a + 12L), tag);
+		return UninitializedCopyObjects(_First, _Last, _Ptr, (ObjectAllocator*)((long)self + 12L), tag);
 	}
 
 	internal static ObjectVector* ForwardChunkRvalue(ObjectVector* _Arg) => _Arg;
@@ -386,7 +386,7 @@ internal static unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ObjectAllocatorNotEqual(ObjectAllocator* _Left, ObjectAllocator* _Right) => false;
 
-	internal static void DestroyChunk(ChunkAllocator* a, ObjectVector* _Ptr)
+	internal static void DestroyChunk(ChunkAllocator* self, ObjectVector* _Ptr)
 	{
 		TidyObjectVector(_Ptr);
 	}
@@ -412,7 +412,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void AllocatorDestroyDateTime(DateTimeAllocator* a, MDDateTime* _Ptr)
+	internal static void AllocatorDestroyDateTime(DateTimeAllocator* self, MDDateTime* _Ptr)
 	{
 		DestroyDateTime(_Ptr);
 	}
@@ -446,16 +446,16 @@ internal static unsafe partial class Module1
 		SwapFileInfos(_Left, _Right);
 	}
 
-	internal static FileInfoPointerPair* ConstructFileInfoPointerPair(FileInfoPointerPair* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPair* ConstructFileInfoPointerPair(FileInfoPointerPair* self, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
-		*(int*)a = *(int*)_Val1;
-		*(int*)((long)a + 4L) = *(int*)_Val2;
-		return a;
+		*(int*)self = *(int*)_Val1;
+		*(int*)((long)self + 4L) = *(int*)_Val2;
+		return self;
 	}
 
 	internal static VideoSummary.tagMDFileInfo* UncheckedFileInfoIterator(VideoSummary.tagMDFileInfo* _Src) => _Src;
 
-	internal static int* FileInfoDistanceType(VideoSummary.tagMDFileInfo* a) => null;
+	internal static int* FileInfoDistanceType(VideoSummary.tagMDFileInfo* self) => null;
 
 	internal static void IntroSortFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred, int _Ideal, int _4)
 	{
@@ -570,16 +570,16 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static ObjectPointerPair* ConstructObjectPointerPair(ObjectPointerPair* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPair* ConstructObjectPointerPair(ObjectPointerPair* self, MDObject** _Val1, MDObject** _Val2)
 	{
-		*(int*)a = *(int*)_Val1;
-		*(int*)((long)a + 4L) = *(int*)_Val2;
-		return a;
+		*(int*)self = *(int*)_Val1;
+		*(int*)((long)self + 4L) = *(int*)_Val2;
+		return self;
 	}
 
 	internal static MDObject* UncheckedObjectIterator(MDObject* _Src) => _Src;
 
-	internal static int* ObjectDistanceType(MDObject* a) => null;
+	internal static int* ObjectDistanceType(MDObject* self) => null;
 
 	internal static void IntroSortObjects(MDObject* _First, MDObject* _Last, ObjectLess _Pred, int _Ideal, int _4)
 	{
@@ -691,7 +691,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static MDObjectFrame* MoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static MDObjectFrame* MoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -721,7 +721,7 @@ internal static unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ObjectAllocatorEqual(ObjectAllocator* a, ObjectAllocator* b) => true;
+	internal static bool ObjectAllocatorEqual(ObjectAllocator* self, ObjectAllocator* other) => true;
 
 	internal static void DestroyChunkAt(ObjectVector* _Ptr)
 	{
@@ -733,27 +733,27 @@ internal static unsafe partial class Module1
 		DestroyDateTime(_Ptr);
 	}
 
-	internal static void* DestroyObjectVector(ObjectVector* a, uint b)
+	internal static void* DestroyObjectVector(ObjectVector* self, uint flags)
 	{
-		TidyObjectVector(a);
-		if ((b & 1) != 0)
+		TidyObjectVector(self);
+		if ((flags & 1) != 0)
 		{
-			delete(a);
+			delete(self);
 		}
-		return a;
+		return self;
 	}
 
-	internal static void* DestroyDateTime(MDDateTime* a, uint b)
+	internal static void* DestroyDateTime(MDDateTime* self, uint flags)
 	{
-		DestroyDateTime(a);
-		if ((b & 1) != 0)
+		DestroyDateTime(self);
+		if ((flags & 1) != 0)
 		{
-			delete(a);
+			delete(self);
 		}
-		return a;
+		return self;
 	}
 
-	internal static void MoveConstructChunk(ChunkAllocator* a, ObjectVector* _Ptr, ObjectVector* _Val)
+	internal static void MoveConstructChunk(ChunkAllocator* self, ObjectVector* _Ptr, ObjectVector* _Val)
 	{
 		ObjectVector* b = _Ptr;
 		bool f = false;
@@ -774,7 +774,7 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static void MoveConstructDateTime(DateTimeAllocator* a, MDDateTime* _Ptr, MDDateTime* _Val)
+	internal static void MoveConstructDateTime(DateTimeAllocator* self, MDDateTime* _Ptr, MDDateTime* _Val)
 	{
 		MDDateTime* b = _Ptr;
 		bool f = false;
@@ -795,23 +795,23 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	internal static ObjectVector* MoveConstructObjectVector(ObjectVector* a, ObjectVector* _Right)
+	internal static ObjectVector* MoveConstructObjectVector(ObjectVector* self, ObjectVector* _Right)
 	{
-		*(int*)a = 0;
-		*(int*)((long)a + 4L) = 0;
-		*(int*)((long)a + 8L) = 0;
-		if (a != _Right)
+		*(int*)self = 0;
+		*(int*)((long)self + 4L) = 0;
+		*(int*)((long)self + 8L) = 0;
+		if (self != _Right)
 		{
-			TidyObjectVector(a);
-			_Swap_all((_Container_base0*)a, (_Container_base0*)_Right);
-			*(int*)a = *(int*)_Right;
-			*(int*)((long)a + 4L) = *(int*)((long)_Right + 4L);
-			*(int*)((long)a + 8L) = *(int*)((long)_Right + 8L);
+			TidyObjectVector(self);
+			_Swap_all((_Container_base0*)self, (_Container_base0*)_Right);
+			*(int*)self = *(int*)_Right;
+			*(int*)((long)self + 4L) = *(int*)((long)_Right + 4L);
+			*(int*)((long)self + 8L) = *(int*)((long)_Right + 8L);
 			*(int*)_Right = 0;
 			*(int*)((long)_Right + 4L) = 0;
 			*(int*)((long)_Right + 8L) = 0;
 		}
-		return a;
+		return self;
 	}
 
 	internal static void MedianOfThreeFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Mid, VideoSummary.tagMDFileInfo* _Last, FileInfoLess _Pred)
@@ -841,11 +841,11 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo** ForwardFileInfoPointer(VideoSummary.tagMDFileInfo** _Arg) => _Arg;
 
-	internal static FileInfoPointerPairBase* ConstructFileInfoPointerPairBase(FileInfoPointerPairBase* a, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
+	internal static FileInfoPointerPairBase* ConstructFileInfoPointerPairBase(FileInfoPointerPairBase* self, VideoSummary.tagMDFileInfo** _Val1, VideoSummary.tagMDFileInfo** _Val2)
 	{
-		*(int*)a = *(int*)_Val1;
-		*(int*)((long)a + 4L) = *(int*)_Val2;
-		return a;
+		*(int*)self = *(int*)_Val1;
+		*(int*)((long)self + 4L) = *(int*)_Val2;
+		return self;
 	}
 
 	internal static VideoSummary.tagMDFileInfo* ForwardHeapFileInfo(VideoSummary.tagMDFileInfo* _Arg) => _Arg;
@@ -933,11 +933,11 @@ internal static unsafe partial class Module1
 
 	internal static MDObject** ForwardObjectPointer(MDObject** _Arg) => _Arg;
 
-	internal static ObjectPointerPairBase* ConstructObjectPointerPairBase(ObjectPointerPairBase* a, MDObject** _Val1, MDObject** _Val2)
+	internal static ObjectPointerPairBase* ConstructObjectPointerPairBase(ObjectPointerPairBase* self, MDObject** _Val1, MDObject** _Val2)
 	{
-		*(int*)a = *(int*)_Val1;
-		*(int*)((long)a + 4L) = *(int*)_Val2;
-		return a;
+		*(int*)self = *(int*)_Val1;
+		*(int*)((long)self + 4L) = *(int*)_Val2;
+		return self;
 	}
 
 	internal static MDObject* ForwardHeapObject(MDObject* _Arg) => _Arg;
@@ -980,7 +980,7 @@ internal static unsafe partial class Module1
 
 	internal static MDDateTime* ForwardDateTimeRvalue(MDDateTime* _Arg) => _Arg;
 
-	internal static _Nonscalar_ptr_iterator_tag ObjectIteratorCategory(ObjectConstIterator* a, MDObject** b)
+	internal static _Nonscalar_ptr_iterator_tag ObjectIteratorCategory(ObjectConstIterator* iterator, MDObject** pointer)
 	{
 		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
 		return tag;
@@ -1030,7 +1030,7 @@ internal static unsafe partial class Module1
 		PopFileInfoHeapInto(_First, b, b, &a, _Pred, (int*)(long)0);
 	}
 
-	internal static VideoSummary.tagMDFileInfo* MoveBackwardFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static VideoSummary.tagMDFileInfo* MoveBackwardFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1067,7 +1067,7 @@ internal static unsafe partial class Module1
 		AssignObject((MDObject*)(_Hole * 144 + (long)_First), _Val);
 	}
 
-	internal static MDObject* MoveBackwardObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest, _Nonscalar_ptr_iterator_tag _3)
+	internal static MDObject* MoveBackwardObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -1106,7 +1106,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObjectFrame* UninitializedCopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObjectFrame* UninitializedCopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First = (MDObjectFrame*)((long)_First + 48L))
 		{
@@ -1116,7 +1116,7 @@ internal static unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static MDObject* UninitializedCopyObjects(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al, _Nonscalar_ptr_iterator_tag _4)
+	internal static MDObject* UninitializedCopyObjects(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; !ObjectIteratorEqual(&_First, &_Last); IncrementObjectConstIterator(&_First))
 		{
