@@ -7,24 +7,19 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FileInfoIteratorEqual(std.FileInfoConstIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num == num2;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal unsafe static std.ObjectIterator* AdvanceObjectIterator(std.ObjectIterator* self, int _Off)
 	{
-		int* num = (int*)self;
-		*num += _Off * 144;
+		*(int*)self += _Off * 144;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ObjectIteratorEqual(std.ObjectConstIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num == num2;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal unsafe static MDDateTime* AllocateDateTimes(std.DateTimeAllocator* self, uint _Count)
@@ -46,9 +41,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ChunkIteratorEqual(std.ChunkConstIterator* self, std.ChunkConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num == num2;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal unsafe static std.TimeMapIterator* ConstructTimeMapIterator(std.TimeMapIterator* self, std.TimeMapNodeBase._Node* _Pnode, std.TimeMapTreeVal* _Plist)
@@ -60,17 +53,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool TimeMapConstIteratorEqual(std.TimeMapConstIterator* self, std.TimeMapConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num == num2;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool TimeMapConstIteratorNotEqual(std.TimeMapConstIterator* self, std.TimeMapConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num != num2;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal unsafe static void DestroyTimeMapTree(std.TimeMapTree* self)
@@ -128,8 +117,7 @@ internal partial class Module1
 
 	internal unsafe static std.ObjectConstIterator* AdvanceObjectConstIterator(std.ObjectConstIterator* self, int _Off)
 	{
-		int* num = (int*)self;
-		*num += _Off * 144;
+		*(int*)self += _Off * 144;
 		return self;
 	}
 
@@ -339,8 +327,7 @@ internal partial class Module1
 
 	internal unsafe static void UninitializedFillFileInfos(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		Module1.UninitializedFillFileInfos(_First, _Count, _Pval, _Al, 0u, _Nonscalar_ptr_iterator_tag);
+		Module1.UninitializedFillFileInfos(_First, _Count, _Pval, _Al, 0u, default);
 	}
 
 	internal unsafe static MDDateTime* AddressOfDateTime(MDDateTime* _Val)
@@ -429,20 +416,17 @@ internal partial class Module1
 
 	internal unsafe static MDObject* CopyObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.CopyObjects(_First, _Last, _Dest, _Nonscalar_ptr_iterator_tag);
+		return Module1.CopyObjects(_First, _Last, _Dest, default);
 	}
 
 	internal unsafe static std.ObjectVector* MoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.MoveChunks(_First, _Last, _Dest, _Nonscalar_ptr_iterator_tag);
+		return Module1.MoveChunks(_First, _Last, _Dest, default);
 	}
 
 	internal unsafe static VideoSummary.tagMDFileInfo* CopyFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.CopyFileInfos(_First, _Last, _Dest, _Nonscalar_ptr_iterator_tag);
+		return Module1.CopyFileInfos(_First, _Last, _Dest, default);
 	}
 
 	internal unsafe static int* AddressOfMutableInt(int* _Val)
@@ -483,38 +467,32 @@ internal partial class Module1
 
 	internal unsafe static std.ObjectVector* UncheckedMoveChunks(std.ChunkVector* self, std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveChunks(_First, _Last, _Ptr, (std.ChunkAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveChunks(_First, _Last, _Ptr, (std.ChunkAllocator*)((byte*)self + 12), 0u, default);
 	}
 
 	internal unsafe static void DestroyChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		Module1.DestroyChunks(_First, _Last, _Al, _Nonscalar_ptr_iterator_tag);
+		Module1.DestroyChunks(_First, _Last, _Al, default);
 	}
 
 	internal unsafe static void DestroyBytePointers(byte** _First, byte** _Last, std.BytePointerAllocator* _Al)
 	{
-		std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		Module1.DestroyBytePointers(_First, _Last, _Al, _Scalar_ptr_iterator_tag);
+		Module1.DestroyBytePointers(_First, _Last, _Al, default);
 	}
 
 	internal unsafe static void DestroyWideCharPointers(char** _First, char** _Last, std.WideCharPointerAllocator* _Al)
 	{
-		std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag = default(std._Scalar_ptr_iterator_tag);
-		Module1.DestroyWideCharPointers(_First, _Last, _Al, _Scalar_ptr_iterator_tag);
+		Module1.DestroyWideCharPointers(_First, _Last, _Al, default);
 	}
 
 	internal unsafe static VideoSummary.tagMDFileInfo* UncheckedMoveFileInfos(std.FileInfoVector* self, VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveFileInfos(_First, _Last, _Ptr, (std.FileInfoAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveFileInfos(_First, _Last, _Ptr, (std.FileInfoAllocator*)((byte*)self + 12), 0u, default);
 	}
 
 	internal unsafe static MDDateTime* UncheckedMoveDateTimes(std.DateTimeVector* self, MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveDateTimes(_First, _Last, _Ptr, (std.DateTimeAllocator*)((byte*)self + 12), 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveDateTimes(_First, _Last, _Ptr, (std.DateTimeAllocator*)((byte*)self + 12), 0u, default);
 	}
 
 	internal unsafe static void DestroyDateTimes(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al)
@@ -638,16 +616,12 @@ internal partial class Module1
 
 	internal unsafe static int FileInfoIteratorDifference(std.FileInfoIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num - num2 >> 5;
+		return *(int*)self - *(int*)_Right >> 5;
 	}
 
 	internal unsafe static int ObjectIteratorDifference(std.ObjectIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return (num - num2) / 144;
+		return (*(int*)self - *(int*)_Right) / 144;
 	}
 
 	internal unsafe static void ConstructDateTime(std.DateTimeAllocator* self, MDDateTime* _Ptr, MDDateTime* _Val)
@@ -678,16 +652,12 @@ internal partial class Module1
 
 	internal unsafe static int FileInfoConstIteratorDifference(std.FileInfoConstIterator* self, std.FileInfoConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return num - num2 >> 5;
+		return *(int*)self - *(int*)_Right >> 5;
 	}
 
 	internal unsafe static int ObjectConstIteratorDifference(std.ObjectConstIterator* self, std.ObjectConstIterator* _Right)
 	{
-		int num = *(int*)self;
-		int num2 = *(int*)_Right;
-		return (num - num2) / 144;
+		return (*(int*)self - *(int*)_Right) / 144;
 	}
 
 	internal unsafe static int* IntValueType(int* self)
@@ -802,8 +772,7 @@ internal partial class Module1
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag FileInfoPointerCategory(VideoSummary.tagMDFileInfo* first, VideoSummary.tagMDFileInfo* last)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal unsafe static void UninitializedFillFileInfos(VideoSummary.tagMDFileInfo* _First, uint _Count, VideoSummary.tagMDFileInfo* _Pval, std.FileInfoAllocator* _Al, uint param4, std._Nonscalar_ptr_iterator_tag tag)
@@ -911,8 +880,7 @@ internal partial class Module1
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag ChunkPointerCategory(std.ObjectVector* first, std.ObjectVector* last)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal unsafe static std.ObjectVector* MoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std._Nonscalar_ptr_iterator_tag tag)
@@ -967,8 +935,7 @@ internal partial class Module1
 
 	internal unsafe static std.ObjectVector* UninitializedMoveChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ObjectVector* _Dest, std.ChunkAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveChunks(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveChunks(_First, _Last, _Dest, _Al, 0u, default);
 	}
 
 	internal unsafe static void DestroyChunks(std.ObjectVector* _First, std.ObjectVector* _Last, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
@@ -1004,8 +971,7 @@ internal partial class Module1
 
 	internal unsafe static std._Scalar_ptr_iterator_tag BytePointerPointerCategory(byte** first, byte** last)
 	{
-		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal unsafe static void DestroyBytePointers(byte** _First, byte** _Last, std.BytePointerAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -1014,8 +980,7 @@ internal partial class Module1
 
 	internal unsafe static std._Scalar_ptr_iterator_tag WideCharPointerPointerCategory(char** first, char** last)
 	{
-		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal unsafe static void DestroyWideCharPointers(char** _First, char** _Last, std.WideCharPointerAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -1024,20 +989,17 @@ internal partial class Module1
 
 	internal unsafe static VideoSummary.tagMDFileInfo* UninitializedMoveFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest, std.FileInfoAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveFileInfos(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveFileInfos(_First, _Last, _Dest, _Al, 0u, default);
 	}
 
 	internal unsafe static MDDateTime* UninitializedMoveDateTimes(MDDateTime* _First, MDDateTime* _Last, MDDateTime* _Dest, std.DateTimeAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedMoveDateTimes(_First, _Last, _Dest, _Al, 0u, _Nonscalar_ptr_iterator_tag);
+		return Module1.UninitializedMoveDateTimes(_First, _Last, _Dest, _Al, 0u, default);
 	}
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag DateTimePointerCategory(MDDateTime* first, MDDateTime* last)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default;
 	}
 
 	internal unsafe static void DestroyDateTimes(MDDateTime* _First, MDDateTime* _Last, std.DateTimeAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
@@ -1262,20 +1224,19 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			Module1.OrphanAllIterators((std._Container_base0*)self);
-			std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			MDObjectFrame* ptr = (MDObjectFrame*)(*(int*)_Right);
 			MDObjectFrame* ptr2 = (MDObjectFrame*)(*(int*)((byte*)_Right + 4));
 			int num = (int)((byte*)ptr2 - (byte*)ptr) / 48;
 			int num2 = (*(int*)((byte*)self + 4) - *(int*)self) / 48;
 			if (num == 0)
 			{
-				Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+				Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), default);
 				*(int*)((byte*)self + 4) = *(int*)self;
 			}
 			else if (num <= num2)
 			{
 				MDObjectFrame* ptr3 = Module1.CopyFrames(ptr, ptr2, (MDObjectFrame*)(*(int*)self));
-				Module1.DestroyFrames(ptr3, (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+				Module1.DestroyFrames(ptr3, (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), default);
 				*(int*)((byte*)self + 4) = *(int*)self + num * 48;
 			}
 			else if (num <= (*(int*)((byte*)self + 8) - *(int*)self) / 48)
@@ -1288,7 +1249,7 @@ internal partial class Module1
 			{
 				if (*(int*)self != 0)
 				{
-					Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), _Nonscalar_ptr_iterator_tag);
+					Module1.DestroyFrames((MDObjectFrame*)(*(int*)self), (MDObjectFrame*)(*(int*)((byte*)self + 4)), (std.FrameAllocator*)((byte*)self + 12), default);
 					Module1.delete((void*)(*(int*)self));
 				}
 				MDObjectFrame* ptr3 = Module1.AllocateFrameBlock((uint)num, 0u);
@@ -1312,11 +1273,11 @@ internal partial class Module1
 			*(int*)self = (int)ptr;
 			*(int*)((byte*)self + 4) = (int)ptr;
 			*(int*)((byte*)self + 8) = (int)ptr + (int)(num * 144u);
-			std.ObjectConstIterator zt = default(std.ObjectConstIterator);
-			std.ObjectConstIterator zt2 = default(std.ObjectConstIterator);
-			Module1.ObjectVectorBegin(_Right, &zt);
-			Module1.ObjectVectorEnd(_Right, &zt2);
-			*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyObjects(self, zt, zt2, ptr);
+			std.ObjectConstIterator first = default(std.ObjectConstIterator);
+			std.ObjectConstIterator last = default(std.ObjectConstIterator);
+			Module1.ObjectVectorBegin(_Right, &first);
+			Module1.ObjectVectorEnd(_Right, &last);
+			*(int*)((byte*)self + 4) = (int)Module1.UncheckedCopyObjects(self, first, last, ptr);
 		}
 		return self;
 	}

@@ -961,7 +961,7 @@ internal partial class Module1
     FileBufPutBack(std.FileBuf* fileBuf, int _Meta)
     {
         if (StreamBufGetNext((std.StreamBuf*)fileBuf) != null && (nuint)StreamBufGetFirst((std.StreamBuf*)fileBuf) < (nuint)StreamBufGetNext((std.StreamBuf*)fileBuf) &&
-            (_Meta == -1 || (byte)*((sbyte*)StreamBufGetNext((std.StreamBuf*)fileBuf) - 1) == _Meta))
+            (_Meta == -1 || (byte)*(StreamBufGetNext((std.StreamBuf*)fileBuf) - 1) == _Meta))
         {
             StreamBufStepBack((std.StreamBuf*)fileBuf);
             return _Meta == -1 ? 0 : _Meta;

@@ -147,8 +147,7 @@ internal partial class Module1
 
 	internal static unsafe void UninitializedFillFrames(MDObjectFrame* _First, uint _Count, MDObjectFrame* _Pval, std.FrameAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default;
-		UninitializedFillFrames(_First, _Count, _Pval, _Al, 0, tag);
+		UninitializedFillFrames(_First, _Count, _Pval, _Al, 0, default);
 	}
 
 	internal static unsafe MDObjectFrame* AddressOfFrame(MDObjectFrame* _Val)
@@ -158,8 +157,7 @@ internal partial class Module1
 
 	internal static unsafe MDObjectFrame* UncheckedMoveFrames(std.FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default;
-		return UninitializedMoveFrames(_First, _Last, _Ptr, (std.FrameAllocator*)((nint)self + 12), 0, tag);
+		return UninitializedMoveFrames(_First, _Last, _Ptr, (std.FrameAllocator*)((nint)self + 12), 0, default);
 	}
 
 	internal static unsafe int FrameIteratorDifference(std.FrameIterator* self, std.FrameConstIterator* _Right)
@@ -179,8 +177,7 @@ internal partial class Module1
 
 	internal static unsafe MDObjectFrame* UninitializedMoveFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, std.FrameAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default;
-		return UninitializedMoveFrames(_First, _Last, _Dest, _Al, 0, tag);
+		return UninitializedMoveFrames(_First, _Last, _Dest, _Al, 0, default);
 	}
 
 	internal static unsafe MDObjectFrame* DereferenceFrameIterator(std.FrameIterator* self)

@@ -50,17 +50,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool MotionRectsIntersect(MotionRect* self, MotionRect* r2)
     {
-        int intersects;
-
-        if (*(int*)self < *(int*)((byte*)r2 + 4) && *(int*)r2 < *(int*)((byte*)self + 4) && *(int*)((byte*)self + 8) < *(int*)((byte*)r2 + 12) && *(int*)((byte*)r2 + 8) < *(int*)((byte*)self + 12))
-        {
-            intersects = 1;
-        }
-        else
-        {
-            intersects = 0;
-        }
-        return (byte)intersects != 0;
+        return *(int*)self < *(int*)((byte*)r2 + 4) && *(int*)r2 < *(int*)((byte*)self + 4) && *(int*)((byte*)self + 8) < *(int*)((byte*)r2 + 12) && *(int*)((byte*)r2 + 8) < *(int*)((byte*)self + 12);
     }
 
     internal static void UnionWithMotionRect(MotionRect* self, MotionRect* r2)
@@ -288,7 +278,7 @@ internal unsafe partial class Module1
         {
             for (; ; )
             {
-                if (*(byte*)((byte*)self + 40) != 0)
+                if (*((byte*)self + 40) != 0)
                 {
                     return 0;
                 }
@@ -411,7 +401,7 @@ internal unsafe partial class Module1
         uint byteCount;
         int cellCount;
 
-        result = default(VideoSummary.ResultCode);
+        result = VideoSummary.ResultCode.E_OK;
         *(int*)((byte*)self + 60) = (int)dataManager;
         free((void*)(*(int*)((byte*)self + 68)));
         *(int*)((byte*)self + 68) = 0;
@@ -425,7 +415,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                byteCount = 4294967295u;
+                byteCount = uint.MaxValue;
             }
             *(int*)((byte*)self + 68) = (int)malloc(byteCount);
         }
@@ -785,8 +775,7 @@ internal unsafe partial class Module1
 
     internal static MotionRect* UncheckedMoveMotionRects(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, tag);
+        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, default);
         return result;
     }
 
@@ -872,8 +861,7 @@ internal unsafe partial class Module1
 
     internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Dest, _Al, 0, tag);
+        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Dest, _Al, 0, default);
         return result;
     }
 

@@ -318,7 +318,7 @@ internal static unsafe partial class Module1
 	{
 		while (_Count > 0)
 		{
-			*(int*)_Dest = *(int*)_Val;
+			*_Dest = *_Val;
 			_Count--;
 			_Dest++;
 		}
@@ -339,7 +339,7 @@ internal static unsafe partial class Module1
 
 	internal static int* UninitializedMoveInts(int* _First, int* _Last, int* _Dest, IntAllocator* _Al, int* _1, _Scalar_ptr_iterator_tag tag)
 	{
-		uint a = (uint)(int)((long)((long)_Last - (long)_First >> 2) * 4);
+		uint a = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 		return (int*)((long)memmove(_Dest, _First, a) + (int)a);
 	}
 
@@ -371,14 +371,12 @@ internal static unsafe partial class Module1
 
 	internal static MDObjectFrame* UncheckedCopyFrames(FrameVector* self, MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Ptr)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyFrames(_First, _Last, _Ptr, (FrameAllocator*)((long)self + 12L), tag);
+		return UninitializedCopyFrames(_First, _Last, _Ptr, (FrameAllocator*)((long)self + 12L), default);
 	}
 
 	internal static MDObject* UncheckedCopyObjects(ObjectVector* self, ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Ptr)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return UninitializedCopyObjects(_First, _Last, _Ptr, (ObjectAllocator*)((long)self + 12L), tag);
+		return UninitializedCopyObjects(_First, _Last, _Ptr, (ObjectAllocator*)((long)self + 12L), default);
 	}
 
 	internal static ObjectVector* ForwardChunkRvalue(ObjectVector* _Arg) => _Arg;
@@ -708,16 +706,12 @@ internal static unsafe partial class Module1
 
 	internal static MDObjectFrame* UninitializedCopyFrames(MDObjectFrame* _First, MDObjectFrame* _Last, MDObjectFrame* _Dest, FrameAllocator* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return UninitializedCopyFrames(_First, _Last, _Dest, _Al, tag2);
+		return UninitializedCopyFrames(_First, _Last, _Dest, _Al, default);
 	}
 
 	internal static MDObject* UninitializedCopyObjects(ObjectConstIterator _First, ObjectConstIterator _Last, MDObject* _Dest, ObjectAllocator* _Al)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return UninitializedCopyObjects(_First, _Last, _Dest, _Al, tag2);
+		return UninitializedCopyObjects(_First, _Last, _Dest, _Al, default);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -900,9 +894,7 @@ internal static unsafe partial class Module1
 
 	internal static VideoSummary.tagMDFileInfo* MoveBackwardFileInfos(VideoSummary.tagMDFileInfo* _First, VideoSummary.tagMDFileInfo* _Last, VideoSummary.tagMDFileInfo* _Dest)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return MoveBackwardFileInfos(_First, _Last, _Dest, tag2);
+		return MoveBackwardFileInfos(_First, _Last, _Dest, default);
 	}
 
 	internal static void MedianOfThreeObjects(MDObject* _First, MDObject* _Mid, MDObject* _Last, ObjectLess _Pred)
@@ -973,17 +965,14 @@ internal static unsafe partial class Module1
 
 	internal static MDObject* MoveBackwardObjects(MDObject* _First, MDObject* _Last, MDObject* _Dest)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		_Nonscalar_ptr_iterator_tag tag2 = tag;
-		return MoveBackwardObjects(_First, _Last, _Dest, tag2);
+		return MoveBackwardObjects(_First, _Last, _Dest, default);
 	}
 
 	internal static MDDateTime* ForwardDateTimeRvalue(MDDateTime* _Arg) => _Arg;
 
 	internal static _Nonscalar_ptr_iterator_tag ObjectIteratorCategory(ObjectConstIterator* iterator, MDObject** pointer)
 	{
-		_Nonscalar_ptr_iterator_tag tag = default(_Nonscalar_ptr_iterator_tag);
-		return tag;
+		return default;
 	}
 
 	internal static void PushFileInfoHeap(VideoSummary.tagMDFileInfo* _First, int _Hole, int _Top, VideoSummary.tagMDFileInfo* _Val, FileInfoLess _Pred)

@@ -543,7 +543,7 @@ internal static partial class Module1
     internal static unsafe ATL.CComVariant* CopyVariant(ATL.CComVariant* self, ATL.CComVariant* varSrc)
     {
         *(short*)self = 0;
-        var num = (int)VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
+        var num = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
         if (num < 0)
         {
             *(short*)self = 10;
@@ -556,12 +556,12 @@ internal static partial class Module1
 
     internal static unsafe int CopyVariantValue(ATL.CComVariant* self, tagVARIANT* pSrc)
     {
-        return (int)VariantCopy((tagVARIANT*)self, pSrc);
+        return VariantCopy((tagVARIANT*)self, pSrc);
     }
 
     internal static unsafe void InternalCopyVariant(ATL.CComVariant* self, tagVARIANT* pSrc)
     {
-        var num = (int)VariantCopy((tagVARIANT*)self, pSrc);
+        var num = VariantCopy((tagVARIANT*)self, pSrc);
         if (num < 0)
         {
             *(short*)self = 10;
@@ -1052,7 +1052,7 @@ internal static partial class Module1
 
     internal static unsafe void ConstructIntValue(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
     {
-        var _Tmp = (int*)_Pdest;
+        var _Tmp = _Pdest;
         var _Ptmp = _Pdest;
         var flag = false;
         try
@@ -1108,7 +1108,7 @@ internal static partial class Module1
 
     internal static unsafe void ConstructInt(std.IntAllocator* self, int* _Ptr, int* _Val)
     {
-        var _Tmp = (int*)_Ptr;
+        var _Tmp = _Ptr;
         var _Ptmp = _Ptr;
         var flag = false;
         try
@@ -1174,7 +1174,7 @@ internal static partial class Module1
 
     internal static unsafe void PlaceInt(int* _Ptr, int* _Val)
     {
-        var _Tmp = (int*)_Ptr;
+        var _Tmp = _Ptr;
         var _Ptmp = _Ptr;
         var flag = false;
         try
