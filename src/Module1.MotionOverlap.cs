@@ -775,8 +775,7 @@ internal unsafe partial class Module1
 
     internal static MotionRect* UncheckedMoveMotionRects(std.MotionRectVector* self, MotionRect* _First, MotionRect* _Last, MotionRect* _Ptr)
     {
-        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, default);
-        return result;
+        return UninitializedMoveMotionRects(_First, _Last, _Ptr, (std.MotionRectAllocator*)((byte*)self + 12), 0, default);
     }
 
     internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al)
@@ -861,8 +860,7 @@ internal unsafe partial class Module1
 
     internal static MotionRect* UninitializedMoveMotionRects(MotionRect* _First, MotionRect* _Last, MotionRect* _Dest, std.MotionRectAllocator* _Al)
     {
-        MotionRect* result = UninitializedMoveMotionRects(_First, _Last, _Dest, _Al, 0, default);
-        return result;
+        return UninitializedMoveMotionRects(_First, _Last, _Dest, _Al, 0, default);
     }
 
     internal static void DestroyMotionRects(MotionRect* _First, MotionRect* _Last, std.MotionRectAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
